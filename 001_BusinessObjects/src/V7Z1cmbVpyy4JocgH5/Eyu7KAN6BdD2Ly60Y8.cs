@@ -1,0 +1,6 @@
+namespace Runtime {
+    internal class RuntimeInitializer {
+        private static bool initialized;
+        internal static void Initialize() { }
+    }
+}
