@@ -2,7 +2,6 @@ using System;
 
 using Weldetra.Framework.Enums;
 using Weldetra.Framework.BaseObjects;
-using Weldetra.Framework.DataAccess;
 
 
 namespace Weldetra.Framework.BaseObjects.DataAccess

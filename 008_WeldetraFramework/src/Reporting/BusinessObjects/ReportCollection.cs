@@ -3,15 +3,11 @@ using System.Collections;
 using System.Collections.Generic;
 
 using Weldetra.Framework.BaseObjects;
-using Weldetra.Framework.BaseObjects.Data;
-using Weldetra.Framework.BaseObjects.Data.Provider;
 using Weldetra.Framework;
 using Weldetra.Framework.Enums;
 using Weldetra.Framework.BaseObjects.ExpressionParser;
 
 
-using Weldetra.Framework.BusinessObjects;
-using Weldetra.Framework.BusinessObjects.Data;
 
 using System.ComponentModel.DataAnnotations;
 

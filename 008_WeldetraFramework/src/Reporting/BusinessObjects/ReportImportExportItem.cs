@@ -1,10 +1,7 @@
 using System;
 
 using Weldetra.Framework.BaseObjects;
-using Weldetra.Framework.BaseObjects.Data;
 using Weldetra.Framework;
-using Weldetra.Framework.BusinessObjects;
-using Weldetra.Framework.BusinessObjects.Data;
 
 namespace Weldetra.Reporting.BusinessObjects
 {

@@ -5,8 +5,6 @@ using System.Data;
 using Weldetra.Framework.BaseObjects;
 using Weldetra.Framework;
 using Weldetra.Framework.Enums;
-using Weldetra.Framework.BusinessObjects;
-using Weldetra.Framework.BusinessObjects.Data;
 
 namespace Weldetra.Reporting.BusinessObjects
 {

@@ -17,6 +17,12 @@ namespace Weldetra.Framework.BaseObjects
             Error = 1,
 
             Warning = 2,
+
+            Good = Success,
+
+            Failure = Error,
+
+            Exception = Error,
         }
 
         private int m_resultCode = 0;

@@ -3,14 +3,10 @@ using System.ComponentModel;
 using System.Diagnostics;
 
 using Weldetra.Framework.BaseObjects;
-using Weldetra.Framework.BaseObjects.Data;
-using Weldetra.Framework.BaseObjects.Data.Provider;
 using Weldetra.Framework;
 using Weldetra.Framework.Enums;
 using Weldetra.Framework.BaseObjects.ExpressionParser;
 
-using Weldetra.Framework.BusinessObjects;
-using Weldetra.Framework.BusinessObjects.Data;
 
 using System.Runtime.Serialization;
 

@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using Weldetra.Framework.BaseObjects.BaseCollections;
 
 namespace Weldetra.Framework.BaseObjects.ExpressionParser
 {

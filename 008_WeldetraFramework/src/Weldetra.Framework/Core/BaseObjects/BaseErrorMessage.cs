@@ -11,6 +11,18 @@ namespace Weldetra.Framework.BaseObjects
 	public class BaseErrorMessage: BaseClass
 	{
 		/// <summary>
+		/// Kinds of validation error, used as error codes
+		/// </summary>
+		public enum ErrorTypes
+		{
+			RequiredField = -1,
+			StringTooLong = -2,
+			OutOfRange = -3,
+			InvalidFormat = -4,
+			IllegalValue = -5
+		}
+
+		/// <summary>
 		/// New Base Error Message
 		/// </summary>
 		public BaseErrorMessage()

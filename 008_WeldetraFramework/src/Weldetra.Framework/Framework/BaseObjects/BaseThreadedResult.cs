@@ -2,7 +2,6 @@
 using System;
 using System.Threading;
 using Weldetra.Framework.BaseObjects.DataAccess;
-using Weldetra.Framework.BaseObjects.Utility;
 #endregion
 
 namespace Weldetra.Framework.BaseObjects

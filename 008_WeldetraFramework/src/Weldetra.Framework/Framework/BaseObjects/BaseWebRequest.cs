@@ -2,7 +2,6 @@
 using System;
 using System.Runtime.Serialization;
 using Weldetra.Framework.BaseObjects;
-using Weldetra.Framework.BaseObjects.Utility;
 using Weldetra.Framework.BaseObjects.DataAccess;
 #endregion
 

@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 using Weldetra.Framework.BaseObjects;
-using Weldetra.Framework.BaseObjects.Utility;
 using Weldetra.Framework.BaseObjects.DataAccess;
 #endregion
 
@@ -21,7 +20,9 @@ namespace Weldetra.Framework.BaseObjects
         {
             Success = 0,
             Error = 1,
-            Warning = 2
+            Warning = 2,
+            NoData = 3,
+            WebServiceToLocalConversionError = 4
         }
 
         #region " Member Variables "

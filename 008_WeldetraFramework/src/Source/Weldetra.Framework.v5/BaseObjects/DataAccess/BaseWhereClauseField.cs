@@ -829,7 +829,7 @@ namespace Weldetra.Framework.BaseObjects.DataAccess
             // Populate a sorted list from all the numbers and expand ranges.
             foreach (string l_currentValue in l_values)
             {
-                if (Validation.IsNumeric(l_currentValue.Trim()))
+                if (Weldetra.Framework.Common.Validation.IsNumeric(l_currentValue.Trim()))
                 {
                     if (!l_valueList.ContainsKey(int.Parse(l_currentValue.Trim())))
                         l_valueList.Add(int.Parse(l_currentValue.Trim()), l_currentValue);
