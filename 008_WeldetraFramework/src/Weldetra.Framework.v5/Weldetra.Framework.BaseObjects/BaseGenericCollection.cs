@@ -870,7 +870,7 @@ namespace Weldetra.Framework.BaseObjects
 		{
 			if (this.Filter != null)
 			{
-				this.Filter = null;
+				this.Filter = "";
 			}
 		}
         
