@@ -251,7 +251,7 @@ namespace Weldetra.Framework.Common.TemplateProcessing
 
             if (sConditionalContent.StartsWith(Environment.NewLine))
             {
-                sConditionalContent = sConditionalContent.Substring(2);
+                sConditionalContent = sConditionalContent.Substring(Environment.NewLine.Length);
             }
 
             //Check For IfEval
@@ -352,7 +352,7 @@ namespace Weldetra.Framework.Common.TemplateProcessing
 
             if (sProcessedOption.EndsWith(Environment.NewLine))
             {
-                sProcessedOption = sProcessedOption.Substring(0, sProcessedOption.Length - 2);
+                sProcessedOption = sProcessedOption.Substring(0, sProcessedOption.Length - Environment.NewLine.Length);
             }
 
             return sProcessedOption;
@@ -640,7 +640,7 @@ namespace Weldetra.Framework.Common.TemplateProcessing
 
             if (sProcessedText.StartsWith(Environment.NewLine))
             {
-                sProcessedText = sProcessedText.Substring(2);
+                sProcessedText = sProcessedText.Substring(Environment.NewLine.Length);
             }
 
             //Find the Options Block
@@ -863,7 +863,7 @@ namespace Weldetra.Framework.Common.TemplateProcessing
             //There is always ONE extra CRLF through replacements so remove it it!
             if (currentProcessedText.EndsWith(Environment.NewLine))
             {
-                currentProcessedText = currentProcessedText.Substring(0, currentProcessedText.Length - 2);
+                currentProcessedText = currentProcessedText.Substring(0, currentProcessedText.Length - Environment.NewLine.Length);
             }
 
 			return currentProcessedText;
