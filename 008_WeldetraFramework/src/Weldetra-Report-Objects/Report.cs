@@ -1045,7 +1045,7 @@ namespace Weldetra.Reporting.BusinessObjects
             int l_matchCount = 0;
             foreach (string l_propertyName in p_propertiesToCompare)
             {
-                if (this.GetPropertyValue(l_propertyName) == p_item.GetPropertyValue(l_propertyName))
+                if (object.Equals(this.GetPropertyValue(l_propertyName), p_item.GetPropertyValue(l_propertyName)))
                 {
                     l_matchCount += 1;
                 }

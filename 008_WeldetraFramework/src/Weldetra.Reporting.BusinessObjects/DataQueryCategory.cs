@@ -560,7 +560,7 @@ namespace Weldetra.Reporting.BusinessObjects
             int compareCount = 0;
             foreach (string propertyName in p_propertiesToCompare)
             {
-                if ((this.GetPropertyValue(propertyName) == p_item.GetPropertyValue(propertyName)))
+                if (object.Equals(this.GetPropertyValue(propertyName), p_item.GetPropertyValue(propertyName)))
                 {
                     compareCount = (compareCount + 1);
                 }

@@ -435,7 +435,7 @@ namespace Weldetra.Reporting.BusinessObjects
             int matchCount = 0;
             foreach (string theProperty in p_propertiesToCompare)
             {
-                if (GetPropertyValue(theProperty)==p_item.GetPropertyValue(theProperty))
+                if (object.Equals(GetPropertyValue(theProperty), p_item.GetPropertyValue(theProperty)))
                 {
                     matchCount++;
                 }

@@ -651,7 +651,7 @@ namespace Weldetra.Reporting.BusinessObjects.Email
             //		will not work
             foreach (string l_property in p_propertiesToCompare)
             {
-                if (this.GetPropertyValue(l_property) == p_item.GetPropertyValue(l_property))
+                if (object.Equals(this.GetPropertyValue(l_property), p_item.GetPropertyValue(l_property)))
                 {
                     l_properyCount++;
                 }
