@@ -1,7 +1,5 @@
 using System;
 using Weldetra.Framework.BaseObjects;
-using Weldetra.Framework.Validation;
-using Weldetra.Framework.Validation.Rules;
 using System.Runtime.Serialization;
 
 namespace LorraTro.ArcadePcbDebugger.BusinessObjects
@@ -33,7 +31,7 @@ namespace LorraTro.ArcadePcbDebugger.BusinessObjects
       {
         m_title = value;
         Modified = true;
-        NotifyPropertyChanged(Tua36e3Vpqp04WP3ib.nYss3oFfTvvahyx97d.U0sFBOgHUT(12562));
+        NotifyPropertyChanged("Title");
       }
     }
 
@@ -49,7 +47,7 @@ namespace LorraTro.ArcadePcbDebugger.BusinessObjects
       {
         m_filename = value;
         Modified = true;
-        NotifyPropertyChanged(Tua36e3Vpqp04WP3ib.nYss3oFfTvvahyx97d.U0sFBOgHUT(12576));
+        NotifyPropertyChanged("Filename");
       }
     }
 
@@ -75,7 +73,7 @@ namespace LorraTro.ArcadePcbDebugger.BusinessObjects
 
       // Cast the base class object to an instance of this BO type
       if (!(p_item is ProjectReference))
-        throw new BaseException(Tua36e3Vpqp04WP3ib.nYss3oFfTvvahyx97d.U0sFBOgHUT(340));
+        throw new BaseException("You can not assign a different class to this instance.");
       m_filename = ((ProjectReference)p_item).Filename;
       m_title = ((ProjectReference)p_item).Title;
 

@@ -1,7 +1,5 @@
 using System;
 using Weldetra.Framework.BaseObjects;
-using Weldetra.Framework.Validation;
-using Weldetra.Framework.Validation.Rules;
 using System.Runtime.Serialization;
 
 namespace LorraTro.ArcadePcbDebugger.BusinessObjects
@@ -37,7 +35,7 @@ namespace LorraTro.ArcadePcbDebugger.BusinessObjects
       {
         m_status = value;
         Modified = true;
-        NotifyPropertyChanged(Tua36e3Vpqp04WP3ib.nYss3oFfTvvahyx97d.U0sFBOgHUT(12596));
+        NotifyPropertyChanged("Status");
       }
     }
 
@@ -53,7 +51,7 @@ namespace LorraTro.ArcadePcbDebugger.BusinessObjects
       {
         m_sortOrder = value;
         Modified = true;
-        NotifyPropertyChanged(Tua36e3Vpqp04WP3ib.nYss3oFfTvvahyx97d.U0sFBOgHUT(12612));
+        NotifyPropertyChanged("SortOrder");
       }
     }
 
@@ -69,7 +67,7 @@ namespace LorraTro.ArcadePcbDebugger.BusinessObjects
       {
         m_statusDetails = value;
         Modified = true;
-        NotifyPropertyChanged(Tua36e3Vpqp04WP3ib.nYss3oFfTvvahyx97d.U0sFBOgHUT(12634));
+        NotifyPropertyChanged("StatusDetails");
       }
     }
 
@@ -86,7 +84,7 @@ namespace LorraTro.ArcadePcbDebugger.BusinessObjects
         m_sourceCode = value;
         Modified = true;
 
-        NotifyPropertyChanged(Tua36e3Vpqp04WP3ib.nYss3oFfTvvahyx97d.U0sFBOgHUT(12664));
+        NotifyPropertyChanged("SourceCode");
       }
     }
 
@@ -102,7 +100,7 @@ namespace LorraTro.ArcadePcbDebugger.BusinessObjects
       {
         m_dateLastRun = value;
         Modified = true;
-        NotifyPropertyChanged(Tua36e3Vpqp04WP3ib.nYss3oFfTvvahyx97d.U0sFBOgHUT(12688));
+        NotifyPropertyChanged("DateLastRun");
       }
     }
 
@@ -118,7 +116,7 @@ namespace LorraTro.ArcadePcbDebugger.BusinessObjects
       {
         m_testName = value;
         Modified = true;
-        NotifyPropertyChanged(Tua36e3Vpqp04WP3ib.nYss3oFfTvvahyx97d.U0sFBOgHUT(12714));
+        NotifyPropertyChanged("TestName");
       }
     }
 
@@ -148,7 +146,7 @@ namespace LorraTro.ArcadePcbDebugger.BusinessObjects
 
       // Cast the base class object to an instance of this BO type
       if (!(p_item is ProjectTest))
-        throw new BaseException(Tua36e3Vpqp04WP3ib.nYss3oFfTvvahyx97d.U0sFBOgHUT(340));
+        throw new BaseException("You can not assign a different class to this instance.");
       m_testName = ((ProjectTest)p_item).TestName;
       m_dateLastRun = ((ProjectTest)p_item).DateLastRun;
       m_sourceCode = ((ProjectTest)p_item).SourceCode;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Weldetra.Framework.BaseObjects;
-using Weldetra.Framework.Validation;
 
 namespace LorraTro.ArcadePcbDebugger.BusinessObjects
 {
@@ -114,7 +113,7 @@ namespace LorraTro.ArcadePcbDebugger.BusinessObjects
       if (Count != p_items.Count)
       {
 
-        throw new BaseException(Tua36e3Vpqp04WP3ib.nYss3oFfTvvahyx97d.U0sFBOgHUT(82));
+        throw new BaseException("The collection sizes do not match for reference preservation!");
       }
 
       for (l_seq = 0; l_seq <= Count - 1; l_seq += 1)

@@ -2,7 +2,6 @@ using System;
 using System.Runtime.Serialization;
 using System.Drawing;
 using Weldetra.Framework.BaseObjects;
-using Weldetra.Framework.Delegates;
 
 
 namespace LorraTro.ArcadePcbDebugger.BusinessObjects.Settings
@@ -21,12 +20,12 @@ namespace LorraTro.ArcadePcbDebugger.BusinessObjects.Settings
       }
       set
       {
-        NotifyPropertyChanging(Tua36e3Vpqp04WP3ib.nYss3oFfTvvahyx97d.U0sFBOgHUT(12734));
+        NotifyPropertyChanging("ThemeName");
         
         m_themename = value;
         Modified = true;
 
-        NotifyPropertyChanged(Tua36e3Vpqp04WP3ib.nYss3oFfTvvahyx97d.U0sFBOgHUT(12734));
+        NotifyPropertyChanged("ThemeName");
       }
     }
 
@@ -40,12 +39,12 @@ namespace LorraTro.ArcadePcbDebugger.BusinessObjects.Settings
       }
       set
       {
-        NotifyPropertyChanging(Tua36e3Vpqp04WP3ib.nYss3oFfTvvahyx97d.U0sFBOgHUT(12756));
+        NotifyPropertyChanging("ForeColor");
         
         m_foreColor = value;
         Modified = true;
 
-        NotifyPropertyChanged(Tua36e3Vpqp04WP3ib.nYss3oFfTvvahyx97d.U0sFBOgHUT(12756));
+        NotifyPropertyChanged("ForeColor");
       }
     }
     
@@ -58,12 +57,12 @@ namespace LorraTro.ArcadePcbDebugger.BusinessObjects.Settings
       }
       set
       {
-        NotifyPropertyChanging(Tua36e3Vpqp04WP3ib.nYss3oFfTvvahyx97d.U0sFBOgHUT(12778));
+        NotifyPropertyChanging("BackColor");
         
         m_backColor = value;
         Modified = true;
 
-        NotifyPropertyChanged(Tua36e3Vpqp04WP3ib.nYss3oFfTvvahyx97d.U0sFBOgHUT(12778));
+        NotifyPropertyChanged("BackColor");
       }
     }
     
@@ -99,7 +98,7 @@ namespace LorraTro.ArcadePcbDebugger.BusinessObjects.Settings
 
       // Cast the base class object to an instance of this BO type
       if (!(p_item is AppearanceSetting))
-        throw new BaseException(Tua36e3Vpqp04WP3ib.nYss3oFfTvvahyx97d.U0sFBOgHUT(340));
+        throw new BaseException("You can not assign a different class to this instance.");
       m_themename = ((AppearanceSetting)p_item).ThemeName;
       m_foreColor = ((AppearanceSetting)p_item).ForeColor;
       m_backColor = ((AppearanceSetting)p_item).BackColor;

@@ -4,7 +4,7 @@ namespace LorraTro.ArcadePcbDebugger.BusinessObjects
 {
 	public class ArduinoResponse
 	{
-		public enum ResultCodes  {Success = 0, Warning = 1, Error = 2}
+		public enum ResultCodes  {Success = 0, Ok = 0, Warning = 1, Error = 2}
 
 		private ResultCodes _resultCode;
 		public ResultCodes ResultCode
@@ -56,7 +56,9 @@ namespace LorraTro.ArcadePcbDebugger.BusinessObjects
 				if (ErrorMessage.Contains("^"))
 					ErrorMessage = ErrorMessage.Substring(0, ErrorMessage.IndexOf("^"));
 
-				ExtendedData = ExtendedData.Replace("\r", "");
+				ExtendedData = ExtendedData.Replace("\r", "").TrimEnd();
+				if (ExtendedData.EndsWith(">>"))
+					ExtendedData = ExtendedData.Substring(0, ExtendedData.Length - 2).Trim();
 				ErrorMessage = ErrorMessage.Replace("\r", "");
 			}
 			else 

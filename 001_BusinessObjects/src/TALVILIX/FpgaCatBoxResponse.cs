@@ -2,7 +2,7 @@ namespace LorraTro.ArcadePcbDebugger.BusinessObjects
 {
 	public class FpgaCatBoxResponse
 	{
-		public enum ResultCodes  {Success = 0, Warning = 1, Error = 2}
+		public enum ResultCodes  {Success = 0, Ok = 0, Warning = 1, Error = 2}
 
 		private ResultCodes _resultCode;
 		public ResultCodes ResultCode
@@ -37,6 +37,7 @@ namespace LorraTro.ArcadePcbDebugger.BusinessObjects
 			ResultCode = ResultCodes.Success;
 			_extendedData = "";
 			_errorMessage = "";
+			p_response = p_response.TrimEnd().TrimEnd('>').TrimEnd();
 
 			if (p_response == "ERROR")
 			{

@@ -258,7 +258,7 @@ namespace LorraTro.ArcadePcbDebugger.DebuggerInterfaces
                     result.DumpDetails.Add(mdl);
                 }
 
-                mdl.SetProperty(string.Format("C{0}", i), b.ToString("X"));
+                mdl.SetProperty(string.Format("Byte{0}", i), b.ToString("X"));
                 i++;
             }
 

@@ -5,7 +5,6 @@ using System.Diagnostics;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
 
-using Weldetra.Framework.Data;
 using Weldetra.Framework.BaseObjects;
 
 namespace LorraTro.ArcadePcbDebugger.BusinessObjects

@@ -1,5 +1,4 @@
 using System.Linq.Expressions;
-using Weldetra.Framework.BusinessObjects;
 
 namespace LorraTro.ArcadePcbDebugger.BusinessObjects
 {

@@ -4,7 +4,6 @@ using System.ComponentModel.DataAnnotations;
 using System.Collections.Generic;
 using System.Linq;
 using Weldetra.Framework.BaseObjects;
-using Weldetra.Framework.Enums.BusinessObjects;
 
 namespace LorraTro.ArcadePcbDebugger.BusinessObjects
 {

@@ -4,7 +4,6 @@ using System.Runtime.Serialization;
 using System.ComponentModel.DataAnnotations;
 
 using Weldetra.Framework.BaseObjects;
-using Weldetra.Framework.Enums.BusinessObjects;
 
 namespace LorraTro.ArcadePcbDebugger.BusinessObjects
 {

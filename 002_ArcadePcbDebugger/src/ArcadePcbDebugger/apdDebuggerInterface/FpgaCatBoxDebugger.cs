@@ -214,7 +214,7 @@ namespace LorraTro.ArcadePcbDebugger.DebuggerInterfaces
       string strResult = "";
       FpgaCatBoxResponse objResponse = null;
 
-      strResult = SendCommand("FpgaCatBoxDebugger.ReadMemory()", string.Format("mr {0:X4}", p_address), p_saveCommandToHistory);
+      strResult = SendCommand("FpgaCatBoxDebugger.ReadMemory()", string.Format("mr 0x{0:X4},1", p_address), p_saveCommandToHistory);
 
       objResponse = new FpgaCatBoxResponse(strResult);
 
@@ -247,7 +247,7 @@ namespace LorraTro.ArcadePcbDebugger.DebuggerInterfaces
       string strResult = "";
       FpgaCatBoxResponse objResponse = null;
 
-      strResult = SendCommand("FpgaCatBoxDebugger.WriteMemory(int,byte)", string.Format("mw {0:X4},{1}", p_address, p_value), p_saveCommandToHistory);
+      strResult = SendCommand("FpgaCatBoxDebugger.WriteMemory(int,byte)", string.Format("mw 0x{0:X4},1,{1}", p_address, p_value), p_saveCommandToHistory);
 
       objResponse = new FpgaCatBoxResponse(strResult);
 
@@ -267,7 +267,7 @@ namespace LorraTro.ArcadePcbDebugger.DebuggerInterfaces
       string strResult = "";
       FpgaCatBoxResponse objResponse = null;
 
-      strResult = SendCommand("FpgaCatBoxDebugger.WriteMemory(int,int,byte)", String.Format("lw {0:X4},{1},{2}", p_address, p_length, p_value), p_saveCommandToHistory);
+      strResult = SendCommand("FpgaCatBoxDebugger.WriteMemory(int,int,byte)", String.Format("lw 0x{0:X4},{1},{2}", p_address, p_length, p_value), p_saveCommandToHistory);
 
       objResponse = new FpgaCatBoxResponse(strResult);
 
@@ -301,7 +301,7 @@ namespace LorraTro.ArcadePcbDebugger.DebuggerInterfaces
       foreach (byte bytParam in p_values)
         strParams += bytParam.ToString("X2");
 
-      strResult = SendCommand("FpgaCatBoxDebugger.WriteMemory(int,byte)", String.Format("lw {0:X4},{1},{2}", p_address, p_length, strParams), p_saveCommandToHistory);
+      strResult = SendCommand("FpgaCatBoxDebugger.WriteMemory(int,byte)", String.Format(p_length == 1 ? "mw 0x{0:X4},{1},0x{2}" : "mw 0x{0:X4},{1},{2}", p_address, p_length, strParams), p_saveCommandToHistory);
 
       objResponse = new FpgaCatBoxResponse(strResult);
 

@@ -105,6 +105,7 @@ namespace LorraTro.ArcadePcbDebugger.BusinessObjects
             {
                 foreach (string b in line.Bytes)
                 {
+                    if (b == "") continue;
                     rawDump.Add(System.Convert.ToByte(b, 16));
                 }
             }
