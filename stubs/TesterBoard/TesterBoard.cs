@@ -2,7 +2,8 @@
 // Arduino 2560 Mega in-circuit tester or the FPGA Cat Box over a simulated 64 KiB board memory, reading commands
 // from stdin and writing each reply to stdout in one write. Run it on a pty with socat, e.g.
 //   socat pty,raw,echo=0,link=/tmp/apd-tester EXEC:"mono TesterBoard.exe --board fpga"
-// and name that pty in the COM port setting (ArduinoSettings.ComPortName).
+// and name that pty in the COM port setting (ArduinoSettings.ComPortName). --image FILE puts the contents of the board's
+// ROM (FILE) into its memory from address 0 at start.
 using System;
 using System.Globalization;
 using System.IO;
@@ -27,19 +28,32 @@ namespace LorraTro.ArcadePcbDebugger.TesterBoard
     public static int Main(string[] p_args)
     {
       string strBoard = "";
+      string strImage = "";
+      string strResult = "";
       TesterBoard objBoard = null;
 
       for (int idx = 0; idx < p_args.Length - 1; idx++)
         if (p_args[idx] == "--board")
           strBoard = p_args[idx + 1].ToLower();
+        else if (p_args[idx] == "--image")
+          strImage = p_args[idx + 1];
 
       if ((strBoard != "arduino") && (strBoard != "fpga"))
       {
-        Console.Error.WriteLine("Usage: TesterBoard.exe --board arduino|fpga");
+        Console.Error.WriteLine("Usage: TesterBoard.exe --board arduino|fpga [--image FILE]");
         return 2;
       }
 
       objBoard = new TesterBoard(strBoard == "fpga");
+      if (strImage != "")
+      {
+        strResult = objBoard.LoadProgram(strImage);
+        if (strResult.StartsWith("error"))
+        {
+          Console.Error.WriteLine(strResult.Substring(0, strResult.Length - ArduinoPrompt.Length));
+          return 1;
+        }
+      }
       objBoard.Run(Console.OpenStandardInput(), Console.OpenStandardOutput());
       return 0;
     }
