@@ -6,8 +6,6 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using LorraTro.ArcadePcbDebugger.Global;
-using LorraTro.ArcadePcbDebugger.Global.ApplicationDatas;
-using LorraTro.ArcadePcbDebugger.Global.Scripting;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using ScintillaNET;
@@ -109,18 +107,18 @@ namespace LorraTro.ArcadePcbDebugger.GUI
 
             if (p_scriptRootFolder == "")
             {
-                root = MachineSettings.MachineSettingsInstance.ScriptsPath;
+                root = GlobalInfo.ApplicationLocalSettings.ScriptsPath;
             }
             else
             {
                 root = p_scriptRootFolder;
             }
 
-            fullFileName = root + @"\" + p_codeName + ".cs";
+            fullFileName = Path.Combine(root, p_codeName + ".cs");
 
             if (File.Exists(fullFileName))
             {
-                returnValue = File.ReadAllText(root + @"\" + p_codeName  + ".cs");
+                returnValue = File.ReadAllText(Path.Combine(root, p_codeName  + ".cs"));
             }
             else
             {
@@ -185,16 +183,16 @@ namespace LorraTro.ArcadePcbDebugger.GUI
 
             if (p_scriptRootFolder == "")
             {
-                root = MachineSettings.MachineSettingsInstance.ScriptsPath;
+                root = GlobalInfo.ApplicationLocalSettings.ScriptsPath;
             }
             else
             {
                 root = p_scriptRootFolder;
             }
 
-            if (File.Exists(root + @"\" +  "ScriptTemplate.cs"))
+            if (File.Exists(Path.Combine(root, "ScriptTemplate.cs")))
             {
-                returnValue = File.ReadAllText(root + @"\" + "ScriptTemplate.cs");
+                returnValue = File.ReadAllText(Path.Combine(root, "ScriptTemplate.cs"));
             }
             else
             {
@@ -241,11 +239,11 @@ namespace LorraTro.ArcadePcbDebugger.GUI
                 executer.CompilerParameters.ReferencedAssemblies.Add("System.dll");
                 executer.CompilerParameters.ReferencedAssemblies.Add("System.Drawing.dll");
                 executer.CompilerParameters.ReferencedAssemblies.Add("System.Windows.Forms.dll");
-                executer.CompilerParameters.ReferencedAssemblies.Add(Application.StartupPath + "\\ScintillaNet.dll");
-                executer.CompilerParameters.ReferencedAssemblies.Add(Application.StartupPath + "\\apdBOL.dll");
-                executer.CompilerParameters.ReferencedAssemblies.Add(Application.StartupPath + "\\apdGlobal.dll");
-                executer.CompilerParameters.ReferencedAssemblies.Add(Application.StartupPath + "\\apdDebuggerInterface.dll");
-                executer.CompilerParameters.ReferencedAssemblies.Add(Application.StartupPath + "\\Weldetra.Framework.v4.dll");
+                executer.CompilerParameters.ReferencedAssemblies.Add(Path.Combine(Application.StartupPath, "ScintillaNet.dll"));
+                executer.CompilerParameters.ReferencedAssemblies.Add(Path.Combine(Application.StartupPath, "apdBOL.dll"));
+                executer.CompilerParameters.ReferencedAssemblies.Add(Path.Combine(Application.StartupPath, "apdGUI.dll"));
+                executer.CompilerParameters.ReferencedAssemblies.Add(Path.Combine(Application.StartupPath, "apdDebuggerInterface.dll"));
+                executer.CompilerParameters.ReferencedAssemblies.Add(Path.Combine(Application.StartupPath, "Weldetra.Framework.v5.dll"));
                 executer.CompilerParameters.IncludeDebugInformation = true;
                 System.CodeDom.Compiler.CompilerResults results = executer.CompileCode(p_code);
 
@@ -329,7 +327,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI
                 //Add the root CS files to the root
                 foreach (string fileName in fileNames)
                 {
-                    if (fileName.ToLower() == (GlobalInfo.ApplicationLocalSettings.ScriptsPath + @"\" + "ScriptTemplate.cs").ToLower())
+                    if (fileName.ToLower() == Path.Combine(GlobalInfo.ApplicationLocalSettings.ScriptsPath, "ScriptTemplate.cs").ToLower())
                     {
                         continue;
                     }
@@ -353,7 +351,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI
             node = p_parentNode;
 
             //Divide the parts into chunks 
-            subfolders = p_parts.Split('\\');
+            subfolders = p_parts.Split(Path.DirectorySeparatorChar);
 
             for (fileIndex = 0; fileIndex <= subfolders.Count() - 1; fileIndex++)
             {

@@ -189,32 +189,32 @@ namespace LorraTro.ArcadePcbDebugger {
       }
 
       if ((GlobalInfo.ApplicationLocalSettings.MemoryDumpPath == "") || (GlobalInfo.ApplicationLocalSettings.MemoryDumpPath == null)) {
-        GlobalInfo.ApplicationLocalSettings.MemoryDumpPath = GlobalInfo.GetLocalSettingsPath() + "\\dumps";
+        GlobalInfo.ApplicationLocalSettings.MemoryDumpPath = Path.Combine(GlobalInfo.GetLocalSettingsPath(), "dumps");
         CheckDirectory(GlobalInfo.ApplicationLocalSettings.MemoryDumpPath);
       }
 
       if ((GlobalInfo.ApplicationLocalSettings.DefaultProjectPath == "") || (GlobalInfo.ApplicationLocalSettings.DefaultProjectPath == null)) {
-        GlobalInfo.ApplicationLocalSettings.DefaultProjectPath = GlobalInfo.GetLocalSettingsPath() + "\\projects";
+        GlobalInfo.ApplicationLocalSettings.DefaultProjectPath = Path.Combine(GlobalInfo.GetLocalSettingsPath(), "projects");
         CheckDirectory(GlobalInfo.ApplicationLocalSettings.DefaultProjectPath);
       }
 
       if ((GlobalInfo.ApplicationLocalSettings.ScriptsPath == "") || (GlobalInfo.ApplicationLocalSettings.ScriptsPath == null)) {
-        GlobalInfo.ApplicationLocalSettings.ScriptsPath = GlobalInfo.GetLocalSettingsPath() + "\\scripts";
+        GlobalInfo.ApplicationLocalSettings.ScriptsPath = Path.Combine(GlobalInfo.GetLocalSettingsPath(), "scripts");
         CheckDirectory(GlobalInfo.ApplicationLocalSettings.ScriptsPath);
       }
 
       if ((GlobalInfo.ApplicationLocalSettings.DocumentPath == "") || (GlobalInfo.ApplicationLocalSettings.DocumentPath == null)) {
-        GlobalInfo.ApplicationLocalSettings.DocumentPath = GlobalInfo.GetLocalSettingsPath() + "\\documents";
+        GlobalInfo.ApplicationLocalSettings.DocumentPath = Path.Combine(GlobalInfo.GetLocalSettingsPath(), "documents");
         CheckDirectory(GlobalInfo.ApplicationLocalSettings.DocumentPath);
       }
 
       if ((GlobalInfo.ApplicationLocalSettings.ExecutionLogPath == "") || (GlobalInfo.ApplicationLocalSettings.ExecutionLogPath == null)) {
-        GlobalInfo.ApplicationLocalSettings.ExecutionLogPath = GlobalInfo.GetLocalSettingsPath() + "\\logs";
+        GlobalInfo.ApplicationLocalSettings.ExecutionLogPath = Path.Combine(GlobalInfo.GetLocalSettingsPath(), "logs");
         CheckDirectory(GlobalInfo.ApplicationLocalSettings.ExecutionLogPath);
       }
 
       if ((GlobalInfo.ApplicationLocalSettings.CommandScriptPath == "") || (GlobalInfo.ApplicationLocalSettings.CommandScriptPath == null)) {
-        GlobalInfo.ApplicationLocalSettings.CommandScriptPath = GlobalInfo.GetLocalSettingsPath() + "\\scripts\\Commands";
+        GlobalInfo.ApplicationLocalSettings.CommandScriptPath = Path.Combine(GlobalInfo.GetLocalSettingsPath(), "scripts", "Commands");
         CheckDirectory(GlobalInfo.ApplicationLocalSettings.CommandScriptPath);
       }
 
@@ -223,7 +223,7 @@ namespace LorraTro.ArcadePcbDebugger {
       if (Debugger.IsAttached) {
         GlobalInfo.LoadGameList(@".\..\JSONFiles\GameList.json");
       } else {
-        GlobalInfo.LoadGameList(Application.StartupPath + @"\JSONFiles\GameList.json");
+        GlobalInfo.LoadGameList(Path.Combine(Application.StartupPath, "JSONFiles", "GameList.json"));
       }
 
       //If there is a Rom list, load it
@@ -231,14 +231,14 @@ namespace LorraTro.ArcadePcbDebugger {
       if (Debugger.IsAttached) {
         GlobalInfo.LoadRomList(@".\..\JSONFiles\RomList.json");
       } else {
-        GlobalInfo.LoadRomList(Application.StartupPath + @"\JSONFiles\RomList.json");
+        GlobalInfo.LoadRomList(Path.Combine(Application.StartupPath, "JSONFiles", "RomList.json"));
       }
 
       DisplayStatus("Load Memory Map List");
       if (Debugger.IsAttached) {
         GlobalInfo.LoadMemoryMapList(@".\..\JSONFiles\MemoryMapList.json");
       } else {
-        GlobalInfo.LoadMemoryMapList(Application.StartupPath + @"\JSONFiles\MemoryMapList.json");
+        GlobalInfo.LoadMemoryMapList(Path.Combine(Application.StartupPath, "JSONFiles", "MemoryMapList.json"));
       }
 
     
@@ -383,7 +383,7 @@ namespace LorraTro.ArcadePcbDebugger {
       menuItem.ImageOptions.Image = Properties.Resources.about;
       subMenu.Items.Add(menuItem);
 
-      fullFilename = Application.StartupPath + @"\Scripts\LibraryScripts.txt";
+      fullFilename = Path.Combine(Application.StartupPath, "Scripts", "LibraryScripts.txt");
       if (File.Exists(fullFilename)) {
         contents = File.ReadAllLines(fullFilename);
 
@@ -405,7 +405,7 @@ namespace LorraTro.ArcadePcbDebugger {
       }
 
       //Add user provided scripts
-      fullFilename = GlobalInfo.GetLocalSettingsPath() + @"\LibraryScripts.txt";
+      fullFilename = Path.Combine(GlobalInfo.GetLocalSettingsPath(), "LibraryScripts.txt");
       if (File.Exists(fullFilename)) {
         contents = File.ReadAllLines(fullFilename);
 
@@ -463,7 +463,7 @@ namespace LorraTro.ArcadePcbDebugger {
       }
       subMenu.Items.Clear();
 
-      fullFilename = Application.StartupPath + @"\JSONFiles\DocumentList.txt";
+      fullFilename = Path.Combine(Application.StartupPath, "JSONFiles", "DocumentList.txt");
       if (File.Exists(fullFilename)) {
         contents = File.ReadAllLines(fullFilename);
 
@@ -484,7 +484,7 @@ namespace LorraTro.ArcadePcbDebugger {
         }
       }
 
-      fullFilename = GlobalInfo.GetLocalSettingsPath() + @"\JSONFiles\DocumentList.txt";
+      fullFilename = Path.Combine(GlobalInfo.GetLocalSettingsPath(), "JSONFiles", "DocumentList.txt");
       if (File.Exists(fullFilename)) {
         contents = File.ReadAllLines(fullFilename);
 
@@ -2364,11 +2364,11 @@ namespace LorraTro.ArcadePcbDebugger {
         codeExecuter.CompilerParameters.ReferencedAssemblies.Add("System.Windows.Forms.dll"); //needed for Clipboard implementation
         codeExecuter.CompilerParameters.ReferencedAssemblies.Add("System.Xml.dll");
 
-        codeExecuter.CompilerParameters.ReferencedAssemblies.Add(System.Windows.Forms.Application.StartupPath + @"\Warp10.Framework.v5.dll");
-        codeExecuter.CompilerParameters.ReferencedAssemblies.Add(System.Windows.Forms.Application.StartupPath + @"\R4IP.Global.v5.dll");
-        codeExecuter.CompilerParameters.ReferencedAssemblies.Add(System.Windows.Forms.Application.StartupPath + @"\ClassicSoft.ArcadePcbDebugger.BOL.dll");
-        codeExecuter.CompilerParameters.ReferencedAssemblies.Add(System.Windows.Forms.Application.StartupPath + @"\ClassicSoft.ArcadePcbDebugger.DebuggerInterface.dll");
-        codeExecuter.CompilerParameters.ReferencedAssemblies.Add(System.Windows.Forms.Application.StartupPath + @"\ClassicSoft.ArcadePcbDebugger.GUI.dll");
+        codeExecuter.CompilerParameters.ReferencedAssemblies.Add(Path.Combine(System.Windows.Forms.Application.StartupPath, "Weldetra.Framework.v5.dll"));
+        codeExecuter.CompilerParameters.ReferencedAssemblies.Add(Path.Combine(System.Windows.Forms.Application.StartupPath, "apdGUI.dll"));
+        codeExecuter.CompilerParameters.ReferencedAssemblies.Add(Path.Combine(System.Windows.Forms.Application.StartupPath, "apdBOL.dll"));
+        codeExecuter.CompilerParameters.ReferencedAssemblies.Add(Path.Combine(System.Windows.Forms.Application.StartupPath, "apdDebuggerInterface.dll"));
+        codeExecuter.CompilerParameters.ReferencedAssemblies.Add(Path.Combine(System.Windows.Forms.Application.StartupPath, "apdGUI.dll"));
         codeExecuter.CompilerParameters.IncludeDebugInformation = true;
 
         fLastCode = retVal;
@@ -2522,7 +2522,7 @@ namespace LorraTro.ArcadePcbDebugger {
         ((ScriptErrorPage)page).ExecutionLog = fExecutionLog;
         DisplayStatus(fullFilename + " generated errors");
       } else {
-        GlobalInfo.AddToMruList(new LorraTro.ArcadePcbDebugger.BusinessObjects.Settings.MruItem("Mru Scripts", fullFilename, fullFilename.Replace(GlobalInfo.ApplicationLocalSettings.ScriptsPath + @"\", "")));
+        GlobalInfo.AddToMruList(new LorraTro.ArcadePcbDebugger.BusinessObjects.Settings.MruItem("MRU Scripts", fullFilename, fullFilename.Replace(GlobalInfo.ApplicationLocalSettings.ScriptsPath + Path.DirectorySeparatorChar, "")));
         RefreshRecentScripts(false);
         DisplayStatus(fullFilename + " executed");
       }

@@ -206,7 +206,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
 
         private void lnkHelp_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            string helpFile = string.Format("{0}\\Help.pdf", Path.GetDirectoryName(Application.ExecutablePath));
+            string helpFile = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "Help.pdf");
             if (File.Exists(helpFile))
             {
                 GlobalInfo.LogAction(this.Name, string.Format("Opening help file {0}", helpFile));
