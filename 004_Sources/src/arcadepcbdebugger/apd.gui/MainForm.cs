@@ -2330,7 +2330,7 @@ namespace LorraTro.ArcadePcbDebugger {
             using Weldetra.Framework.BaseObjects;
             using Weldetra.Framework.Common;
             using Weldetra.Framework.Common.CodeExecution;
-            using Weldetra.Framework.DataAccess.Sql2005;
+            using Weldetra.Framework.BaseObjects.DataAccess;
 
             using LorraTro.ArcadePcbDebugger;
             using LorraTro.ArcadePcbDebugger.BusinessObjects;

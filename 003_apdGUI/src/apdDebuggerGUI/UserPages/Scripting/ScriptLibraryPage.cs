@@ -314,7 +314,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
                 {
                     newNode = treeView.AppendNode(tag, tnode);
                     newNode.SetValue(0, tname);
-                    if (tname.ToLower().EndsWith(".cbl"))
+                    if (tname.ToLower().EndsWith(".cs"))
                         newNode.StateImageIndex = 2;
                     else
                         newNode.StateImageIndex = 0;
@@ -365,7 +365,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             if (_loading || e.Node == null)
                 return;
 
-            if (e.Node.Tag == null || e.Node.Tag.ToString().ToLower().EndsWith(".cbl") == false)
+            if (e.Node.Tag == null || e.Node.Tag.ToString().ToLower().EndsWith(".cs") == false)
                 _Code.Text = "";
 
             if (e.Node.StateImageIndex == 2)
@@ -631,8 +631,8 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
                 newFileName = InputBox.Show("File Name:", newFileName);
                 if (newFileName == "")
                     return;
-                if (newFileName.ToLower().EndsWith(".cbl") == false)
-                    newFileName = newFileName + ".cbl";
+                if (newFileName.ToLower().EndsWith(".cs") == false)
+                    newFileName = newFileName + ".cs";
                 if (newFileName.StartsWith(Path.DirectorySeparatorChar.ToString()))
                 {
                     OnDisplayError(-1, "Please do not start a name with a '\\' character.");
@@ -690,7 +690,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             {
                 return;
             }
-            CreateNewFile(treeView.FocusedNode.GetDisplayText(0).Replace(".cbl", "_Copy"));
+            CreateNewFile(treeView.FocusedNode.GetDisplayText(0).Replace(".cs", "_Copy"));
         }
 
         /// <summary>
@@ -804,7 +804,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             {
                 try
                 {
-                    if (s.ToLower().EndsWith(".cbl") == false)
+                    if (s.ToLower().EndsWith(".cs") == false)
                     {
                         skippedFiles++;
                         continue;
@@ -934,7 +934,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
                     while (File.Exists(newFile))
                     {
                         fileSkip++;
-                        newFile = string.Format("{0}_{1}.cbl", newFile.Substring(0, newFile.Length - 3), fileSkip);
+                        newFile = string.Format("{0}_{1}.cs", newFile.Substring(0, newFile.Length - 3), fileSkip);
                         if (fileSkip > 100)
                         {
                             OnDisplayError("File Already Exists. Cannot Rename to that name");
@@ -978,9 +978,9 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             {
                 oldPath = treeView.FocusedNode.Tag.ToString();
                 newPath = oldPath.Substring(0, oldPath.LastIndexOf(Path.DirectorySeparatorChar)) + Path.DirectorySeparatorChar + tTextEdit.Text;
-                if (newPath.ToLower().EndsWith(".cbl") == false
+                if (newPath.ToLower().EndsWith(".cs") == false
                     && treeView.FocusedNode.StateImageIndex == 2)
-                    newPath = newPath + ".cbl";
+                    newPath = newPath + ".cs";
                 if (oldPath == newPath)
                     return;
                 if (treeView.FocusedNode.StateImageIndex == 2)
