@@ -1,0 +1,1067 @@
+// Stand-in for the DevExpress WinForms suite (commercial, not served by any registry here), written from the
+// project's callers on plain System.Windows.Forms: DevExpress.XtraGrid — a GridControl hosting a DataGridView that
+// shows its DataSource's rows and its GridView's columns by FieldName, with focused row, selected rows, GetRow, the
+// row and cell events the project handles, and layout save/restore to a stream.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Security;
+using System.Text;
+using System.Windows.Forms;
+using System.Xml;
+using DevExpress.Data;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Grid;
+
+namespace DevExpress.XtraGrid
+{
+    public enum ColumnSortMode { Default, Value, DisplayText, Custom }
+
+    public class NavigatorButton { public bool Visible { get; set; } = true; public bool Enabled { get; set; } = true; public string Hint { get; set; } }
+    public class NavigatorButtons
+    {
+        public NavigatorButton Append { get; } = new NavigatorButton();
+        public NavigatorButton CancelEdit { get; } = new NavigatorButton();
+        public NavigatorButton Edit { get; } = new NavigatorButton();
+        public NavigatorButton EndEdit { get; } = new NavigatorButton();
+        public NavigatorButton Remove { get; } = new NavigatorButton();
+        public NavigatorButton First { get; } = new NavigatorButton();
+        public NavigatorButton Last { get; } = new NavigatorButton();
+        public NavigatorButton Next { get; } = new NavigatorButton();
+        public NavigatorButton Prev { get; } = new NavigatorButton();
+    }
+    public class ControlNavigator { public NavigatorButtons Buttons { get; } = new NavigatorButtons(); public bool Visible { get; set; } }
+
+    public class ViewRepositoryCollection : NotifyList<BaseView>
+    {
+        public void AddRange(BaseView[] p_views) { base.AddRange(p_views); }
+    }
+
+    /// <summary>Grid: a DataGridView showing its MainView's columns over the DataSource.</summary>
+    public class GridControl : UserControl, ISupportInitialize
+    {
+        public const int InvalidRowHandle = -2147483648;
+        public const int NewItemRowHandle = -2147483647;
+        public const int AutoFilterRowHandle = -2147483646;
+
+        private object m_dataSource;
+        private string m_dataMember = "";
+        private BaseView m_mainView;
+        internal readonly DataGridView Grid = new DataGridView();
+
+        public GridControl()
+        {
+            Grid.Dock = DockStyle.Fill;
+            Grid.AutoGenerateColumns = false;
+            Grid.AllowUserToAddRows = false;
+            Grid.AllowUserToDeleteRows = false;
+            Grid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            Grid.MultiSelect = false;
+            Grid.BackgroundColor = SystemColors.Window;
+            Grid.RowHeadersWidth = 24;
+            Grid.DoubleClick += (s, e) => OnDoubleClick(e);
+            Grid.Click += (s, e) => OnClick(e);
+            Grid.MouseUp += (s, e) => OnMouseUp(e);
+            Grid.MouseDown += (s, e) => OnMouseDown(e);
+            Grid.KeyDown += (s, e) => OnKeyDown(e);
+            Grid.KeyUp += (s, e) => OnKeyUp(e);
+            Grid.DataError += (s, e) => { e.ThrowException = false; };
+            Controls.Add(Grid);
+        }
+
+        [AttributeProvider(typeof(IListSource))]
+        public object DataSource { get { return m_dataSource; } set { m_dataSource = value; BindData(); DataSourceChanged?.Invoke(this, EventArgs.Empty); } }
+        public string DataMember { get { return m_dataMember; } set { m_dataMember = value ?? ""; BindData(); } }
+        public event EventHandler DataSourceChanged;
+
+        public BaseView MainView
+        {
+            get { return m_mainView; }
+            set
+            {
+                m_mainView = value;
+                if (value != null) { value.GridControl = this; if (!ViewCollection.Contains(value)) ViewCollection.Add(value); }
+                BindData();
+            }
+        }
+
+        public BaseView FocusedView { get { return m_mainView; } set { MainView = value; } }
+        public BaseView DefaultView { get { return m_mainView; } }
+        public ViewRepositoryCollection ViewCollection { get; } = new ViewRepositoryCollection();
+        public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
+        public bool UseEmbeddedNavigator { get; set; }
+        public ControlNavigator EmbeddedNavigator { get; } = new ControlNavigator();
+        public bool ShowOnlyPredefinedDetails { get; set; }
+        public object MenuManager { get; set; }
+        public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
+        public ToolTipController ToolTipController { get; set; }
+        public bool UseDisabledStatePainter { get; set; } = true;
+
+        private void BindData()
+        {
+            if (m_mainView is GridView) ((GridView)m_mainView).Bind(m_dataSource, m_dataMember);
+        }
+
+        public void RefreshDataSource() { Grid.Refresh(); (m_dataSource as BindingSource)?.ResetBindings(false); }
+        public void ForceInitialize() { BindData(); }
+        public void BeginUpdate() { Grid.SuspendLayout(); }
+        public void EndUpdate() { Grid.ResumeLayout(); Grid.Invalidate(); }
+
+        public void ExportToXlsx(string p_path) { (m_mainView as GridView)?.ExportToXlsx(p_path); }
+        public void ExportToCsv(string p_path) { (m_mainView as GridView)?.ExportToCsv(p_path); }
+        public void ShowPrintPreview() { }
+        public void Print() { }
+
+        public void BeginInit() { }
+        public void EndInit() { BindData(); }
+    }
+}
+
+namespace DevExpress.XtraGrid.Columns
+{
+    public enum FixedStyle { None, Left, Right }
+
+    public class OptionsColumn
+    {
+        internal GridColumn Owner;
+        private bool m_allowEdit = true, m_readOnly;
+        public bool AllowEdit { get { return m_allowEdit; } set { m_allowEdit = value; Owner?.Changed(); } }
+        public bool ReadOnly { get { return m_readOnly; } set { m_readOnly = value; Owner?.Changed(); } }
+        public bool AllowFocus { get; set; } = true;
+        public bool AllowSort { get; set; } = true;
+        public bool AllowMove { get; set; } = true;
+        public bool AllowSize { get; set; } = true;
+        public bool AllowGroup { get; set; } = true;
+        public bool FixedWidth { get; set; }
+        public bool ShowInCustomizationForm { get; set; } = true;
+        public bool ShowCaption { get; set; } = true;
+        public bool AllowShowHide { get; set; } = true;
+    }
+
+    public class OptionsColumnFilter { public bool AllowFilter { get; set; } = true; public bool AllowAutoFilter { get; set; } = true; }
+
+    /// <summary>A grid column showing one field of the rows.</summary>
+    public class GridColumn : Component
+    {
+        private string m_caption = "", m_fieldName = "";
+        private bool m_visible;
+        private int m_visibleIndex = -1, m_width = 75;
+        private RepositoryItem m_columnEdit;
+        private FixedStyle m_fixed;
+        internal GridView ViewInternal;
+
+        public GridColumn() { OptionsColumn.Owner = this; }
+
+        public string Caption { get { return m_caption; } set { m_caption = value ?? ""; Changed(); } }
+        public string FieldName { get { return m_fieldName; } set { m_fieldName = value ?? ""; Changed(); } }
+        public string Name { get; set; } = "";
+        public object Tag { get; set; }
+        public string ToolTip { get; set; }
+        public int Width { get { return m_width; } set { m_width = value; Changed(); } }
+        public int MinWidth { get; set; } = 20;
+        public int MaxWidth { get; set; }
+        public FixedStyle Fixed { get { return m_fixed; } set { m_fixed = value; Changed(); } }
+        public RepositoryItem ColumnEdit { get { return m_columnEdit; } set { m_columnEdit = value; Changed(); } }
+        public RepositoryItem RealColumnEdit { get { return m_columnEdit; } }
+        public FormatInfo DisplayFormat { get; } = new FormatInfo();
+        public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
+        public OptionsColumnFilter OptionsFilter { get; } = new OptionsColumnFilter();
+        public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
+        public ColumnSortOrder SortOrder { get; set; }
+        public int SortIndex { get; set; } = -1;
+        public ColumnSortMode SortMode { get; set; }
+        public int GroupIndex { get; set; } = -1;
+        public DevExpress.Data.UnboundColumnType UnboundType { get; set; }
+        public string UnboundExpression { get; set; }
+        public GridView View { get { return ViewInternal; } }
+        public int AbsoluteIndex { get { return ViewInternal == null ? -1 : ViewInternal.Columns.IndexOf(this); } }
+        public int ColumnHandle { get { return AbsoluteIndex; } }
+        public string GetCaption() { return string.IsNullOrEmpty(m_caption) ? m_fieldName : m_caption; }
+        public string CustomizationCaption { get; set; }
+        public void BestFit() { ViewInternal?.BestFitColumn(this); }
+
+        /// <summary>Shown columns have a VisibleIndex from 0; hidden ones have -1.</summary>
+        public bool Visible
+        {
+            get { return m_visible; }
+            set
+            {
+                if (m_visible == value) return;
+                m_visible = value;
+                if (value && m_visibleIndex < 0) m_visibleIndex = ViewInternal == null ? 0 : ViewInternal.Columns.Where(c => c != this && c.Visible).Select(c => c.VisibleIndex).DefaultIfEmpty(-1).Max() + 1;
+                if (!value) m_visibleIndex = -1;
+                Changed();
+            }
+        }
+
+        public int VisibleIndex
+        {
+            get { return m_visible ? m_visibleIndex : -1; }
+            set { m_visibleIndex = value; m_visible = value >= 0; Changed(); }
+        }
+
+        internal void Changed() { ViewInternal?.ColumnsChanged(); }
+        public override string ToString() { return GetCaption(); }
+    }
+
+    public class GridColumnCollection : NotifyList<GridColumn>
+    {
+        internal GridView Owner;
+        public void AddRange(GridColumn[] p_columns) { base.AddRange(p_columns); }
+        public GridColumn this[string p_fieldName] { get { return ColumnByFieldName(p_fieldName); } }
+        public GridColumn ColumnByFieldName(string p_fieldName) { return this.FirstOrDefault(c => string.Equals(c.FieldName, p_fieldName, StringComparison.Ordinal)) ?? this.FirstOrDefault(c => string.Equals(c.FieldName, p_fieldName, StringComparison.OrdinalIgnoreCase)); }
+        public GridColumn ColumnByName(string p_name) { return this.FirstOrDefault(c => c.Name == p_name); }
+        public GridColumn AddField(string p_fieldName) { var v_column = new GridColumn { FieldName = p_fieldName }; Add(v_column); return v_column; }
+        public GridColumn AddVisible(string p_fieldName) { var v_column = AddField(p_fieldName); v_column.Visible = true; return v_column; }
+        public GridColumn AddVisible(string p_fieldName, string p_caption) { var v_column = AddVisible(p_fieldName); v_column.Caption = p_caption; return v_column; }
+        protected override void OnItemAdded(GridColumn p_item) { p_item.ViewInternal = Owner; }
+    }
+
+    public class GridColumnSortInfo
+    {
+        public GridColumnSortInfo(GridColumn p_column, ColumnSortOrder p_sortOrder) { Column = p_column; SortOrder = p_sortOrder; }
+        public GridColumn Column { get; }
+        public ColumnSortOrder SortOrder { get; }
+    }
+
+    public class GridColumnSortInfoCollection : NotifyList<GridColumnSortInfo>
+    {
+        public void AddRange(GridColumnSortInfo[] p_items) { base.AddRange(p_items); }
+        public void ClearAndAddRange(GridColumnSortInfo[] p_items) { BeginUpdate(); Clear(); foreach (var v_item in p_items) Add(v_item); EndUpdate(); }
+    }
+}
+
+namespace DevExpress.Data
+{
+    public enum UnboundColumnType { Bound, Integer, Decimal, DateTime, String, Boolean, Object }
+}
+
+namespace DevExpress.XtraGrid.Views.Base
+{
+    /// <summary>A view of a GridControl.</summary>
+    public abstract class BaseView : Component, ISupportInitialize
+    {
+        public GridControl GridControl { get; set; }
+        public string Name { get; set; } = "";
+        public string ViewCaption { get; set; } = "";
+        public string LevelName { get; set; }
+        public object Tag { get; set; }
+        public bool IsLoading { get; protected set; }
+        public virtual void BeginInit() { IsLoading = true; }
+        public virtual void EndInit() { IsLoading = false; }
+        public virtual void LayoutChanged() { }
+        public virtual void RefreshData() { }
+        public void Invalidate() { GridControl?.Grid.Invalidate(); }
+    }
+
+    public abstract class ColumnView : BaseView { }
+
+    public class FocusedRowChangedEventArgs : EventArgs
+    {
+        public FocusedRowChangedEventArgs(int p_prevFocusedRowHandle, int p_focusedRowHandle) { PrevFocusedRowHandle = p_prevFocusedRowHandle; FocusedRowHandle = p_focusedRowHandle; }
+        public int PrevFocusedRowHandle { get; }
+        public int FocusedRowHandle { get; }
+    }
+    public delegate void FocusedRowChangedEventHandler(object sender, FocusedRowChangedEventArgs e);
+
+    public class FocusedColumnChangedEventArgs : EventArgs
+    {
+        public FocusedColumnChangedEventArgs(GridColumn p_prevFocusedColumn, GridColumn p_focusedColumn) { PrevFocusedColumn = p_prevFocusedColumn; FocusedColumn = p_focusedColumn; }
+        public GridColumn PrevFocusedColumn { get; }
+        public GridColumn FocusedColumn { get; }
+    }
+    public delegate void FocusedColumnChangedEventHandler(object sender, FocusedColumnChangedEventArgs e);
+
+    public class CellValueChangedEventArgs : EventArgs
+    {
+        public CellValueChangedEventArgs(int p_rowHandle, GridColumn p_column, object p_value) { RowHandle = p_rowHandle; Column = p_column; Value = p_value; }
+        public int RowHandle { get; }
+        public GridColumn Column { get; }
+        public object Value { get; }
+    }
+    public delegate void CellValueChangedEventHandler(object sender, CellValueChangedEventArgs e);
+
+    public class RowObjectEventArgs : EventArgs
+    {
+        public RowObjectEventArgs(int p_rowHandle, object p_row) { RowHandle = p_rowHandle; Row = p_row; }
+        public int RowHandle { get; }
+        public object Row { get; }
+    }
+    public delegate void RowObjectEventHandler(object sender, RowObjectEventArgs e);
+
+    public class ValidateRowEventArgs : RowObjectEventArgs
+    {
+        public ValidateRowEventArgs(int p_rowHandle, object p_row) : base(p_rowHandle, p_row) { }
+        public bool Valid { get; set; } = true;
+        public string ErrorText { get; set; } = "";
+    }
+    public delegate void ValidateRowEventHandler(object sender, ValidateRowEventArgs e);
+
+    public class CustomColumnDisplayTextEventArgs : EventArgs
+    {
+        public CustomColumnDisplayTextEventArgs(GridColumn p_column, object p_value, string p_displayText, int p_listSourceRowIndex) { Column = p_column; Value = p_value; DisplayText = p_displayText; ListSourceRowIndex = p_listSourceRowIndex; }
+        public GridColumn Column { get; }
+        public object Value { get; }
+        public string DisplayText { get; set; }
+        public int ListSourceRowIndex { get; }
+        public bool IsForGroupRow { get { return false; } }
+    }
+    public delegate void CustomColumnDisplayTextEventHandler(object sender, CustomColumnDisplayTextEventArgs e);
+
+    public class CustomDrawEventArgs : EventArgs
+    {
+        public CustomDrawEventArgs(Graphics p_graphics, Rectangle p_bounds, AppearanceObject p_appearance) { Graphics = p_graphics; Bounds = p_bounds; Appearance = p_appearance; }
+        public Graphics Graphics { get; }
+        public Rectangle Bounds { get; }
+        public AppearanceObject Appearance { get; }
+        public bool Handled { get; set; }
+        public GraphicsCache Cache { get { return new GraphicsCache(Graphics); } }
+    }
+
+    public class RowCellCustomDrawEventArgs : CustomDrawEventArgs
+    {
+        public RowCellCustomDrawEventArgs(int p_rowHandle, GridColumn p_column, object p_cellValue, string p_displayText, AppearanceObject p_appearance)
+            : base(null, Rectangle.Empty, p_appearance) { RowHandle = p_rowHandle; Column = p_column; CellValue = p_cellValue; DisplayText = p_displayText; }
+        public int RowHandle { get; }
+        public GridColumn Column { get; }
+        public object CellValue { get; }
+        public string DisplayText { get; set; }
+    }
+    public delegate void RowCellCustomDrawEventHandler(object sender, RowCellCustomDrawEventArgs e);
+
+    public class RowObjectCustomDrawEventArgs : CustomDrawEventArgs
+    {
+        public RowObjectCustomDrawEventArgs(int p_rowHandle, AppearanceObject p_appearance) : base(null, Rectangle.Empty, p_appearance) { RowHandle = p_rowHandle; }
+        public int RowHandle { get; }
+    }
+    public delegate void RowObjectCustomDrawEventHandler(object sender, RowObjectCustomDrawEventArgs e);
+
+    public class GraphicsCache { public GraphicsCache(Graphics p_graphics) { Graphics = p_graphics; } public Graphics Graphics { get; } }
+}
+
+namespace DevExpress.XtraGrid.Views.Grid
+{
+    public enum GridMultiSelectMode { RowSelect, CellSelect, CheckBoxRowSelect }
+    public enum NewItemRowPosition { None, Top, Bottom }
+    public enum ShowFilterPanelMode { Default, ShowAlways, Never }
+
+    public class GridOptionsView
+    {
+        internal GridView Owner;
+        private bool m_showIndicator = true, m_showColumnHeaders = true, m_enableAppearanceEvenRow, m_showAutoFilterRow, m_columnAutoWidth = true;
+        private NewItemRowPosition m_newItemRowPosition;
+        public bool ShowGroupPanel { get; set; } = true;
+        public bool ShowIndicator { get { return m_showIndicator; } set { m_showIndicator = value; Owner?.ApplyOptions(); } }
+        public bool ShowAutoFilterRow { get { return m_showAutoFilterRow; } set { m_showAutoFilterRow = value; } }
+        public NewItemRowPosition NewItemRowPosition { get { return m_newItemRowPosition; } set { m_newItemRowPosition = value; Owner?.ApplyOptions(); } }
+        public bool ShowColumnHeaders { get { return m_showColumnHeaders; } set { m_showColumnHeaders = value; Owner?.ApplyOptions(); } }
+        public bool EnableAppearanceEvenRow { get { return m_enableAppearanceEvenRow; } set { m_enableAppearanceEvenRow = value; Owner?.ApplyOptions(); } }
+        public bool EnableAppearanceOddRow { get; set; }
+        public bool ColumnAutoWidth { get { return m_columnAutoWidth; } set { m_columnAutoWidth = value; Owner?.ApplyOptions(); } }
+        public bool ShowFooter { get; set; }
+        public bool ShowDetailButtons { get; set; } = true;
+        public bool RowAutoHeight { get; set; }
+        public DefaultBoolean ShowHorizontalLines { get; set; }
+        public DefaultBoolean ShowVerticalLines { get; set; }
+        public ShowFilterPanelMode ShowFilterPanelMode { get; set; }
+        public bool ShowViewCaption { get; set; }
+    }
+
+    public class GridOptionsBehavior
+    {
+        internal GridView Owner;
+        private bool m_editable = true, m_readOnly;
+        public bool Editable { get { return m_editable; } set { m_editable = value; Owner?.ApplyOptions(); } }
+        public bool ReadOnly { get { return m_readOnly; } set { m_readOnly = value; Owner?.ApplyOptions(); } }
+        public bool AutoExpandAllGroups { get; set; }
+        public bool AllowIncrementalSearch { get; set; }
+        public bool AutoPopulateColumns { get; set; } = true;
+        public DefaultBoolean AllowDeleteRows { get; set; }
+        public DefaultBoolean AllowAddRows { get; set; }
+        public bool FocusLeaveOnTab { get; set; }
+    }
+
+    public class GridOptionsSelection
+    {
+        internal GridView Owner;
+        private bool m_multiSelect;
+        private GridMultiSelectMode m_multiSelectMode;
+        public bool MultiSelect { get { return m_multiSelect; } set { m_multiSelect = value; Owner?.ApplyOptions(); } }
+        public GridMultiSelectMode MultiSelectMode { get { return m_multiSelectMode; } set { m_multiSelectMode = value; Owner?.ApplyOptions(); } }
+        public bool EnableAppearanceFocusedCell { get; set; } = true;
+        public bool EnableAppearanceFocusedRow { get; set; } = true;
+        public bool EnableAppearanceHideSelection { get; set; } = true;
+        public DefaultBoolean ShowCheckBoxSelectorInColumnHeader { get; set; }
+        public DefaultBoolean ShowCheckBoxSelectorInGroupRow { get; set; }
+        public int CheckBoxSelectorColumnWidth { get; set; }
+    }
+
+    public class GridOptionsFilter { public bool UseNewCustomFilterDialog { get; set; } public bool AllowFilterEditor { get; set; } = true; public bool AllowColumnMRUFilterList { get; set; } = true; }
+    public class GridOptionsCustomization { public bool AllowColumnMoving { get; set; } = true; public bool AllowFilter { get; set; } = true; public bool AllowGroup { get; set; } = true; public bool AllowSort { get; set; } = true; public bool AllowColumnResizing { get; set; } = true; public bool AllowQuickHideColumns { get; set; } = true; }
+    public class GridOptionsMenu { public bool EnableColumnMenu { get; set; } = true; public bool EnableFooterMenu { get; set; } = true; public bool EnableGroupPanelMenu { get; set; } = true; public bool ShowAutoFilterRowItem { get; set; } = true; }
+    public class GridOptionsPrint { public bool PrintHeader { get; set; } = true; public bool PrintFooter { get; set; } = true; public bool AutoWidth { get; set; } = true; public bool PrintGroupFooter { get; set; } = true; }
+    public class OptionsLayoutGrid : OptionsLayoutBase { public bool StoreAllOptions { get; set; } public bool StoreAppearance { get; set; } public bool StoreDataSettings { get; set; } = true; public bool StoreVisualOptions { get; set; } = true; }
+
+    public class GridViewAppearances
+    {
+        public AppearanceObject Row { get; } = new AppearanceObject();
+        public AppearanceObject EvenRow { get; } = new AppearanceObject();
+        public AppearanceObject OddRow { get; } = new AppearanceObject();
+        public AppearanceObject FocusedRow { get; } = new AppearanceObject();
+        public AppearanceObject FocusedCell { get; } = new AppearanceObject();
+        public AppearanceObject SelectedRow { get; } = new AppearanceObject();
+        public AppearanceObject HeaderPanel { get; } = new AppearanceObject();
+        public AppearanceObject FooterPanel { get; } = new AppearanceObject();
+        public AppearanceObject GroupRow { get; } = new AppearanceObject();
+        public AppearanceObject Empty { get; } = new AppearanceObject();
+        public AppearanceObject HideSelectionRow { get; } = new AppearanceObject();
+    }
+
+    public class RowClickEventArgs : MouseEventArgs
+    {
+        public RowClickEventArgs(MouseEventArgs p_args, int p_rowHandle) : base(p_args.Button, p_args.Clicks, p_args.X, p_args.Y, p_args.Delta) { RowHandle = p_rowHandle; }
+        public int RowHandle { get; }
+        public bool Handled { get; set; }
+    }
+    public delegate void RowClickEventHandler(object sender, RowClickEventArgs e);
+
+    public enum GridMenuType { Column, Group, Row, Summary, User, AutoFilter }
+    public class PopupMenuShowingEventArgs : EventArgs
+    {
+        public PopupMenuShowingEventArgs(GridMenuType p_type, DevExpress.Utils.Menu.DXPopupMenu p_menu, int p_rowHandle, Point p_point) { MenuType = p_type; Menu = p_menu; HitInfo = new GridHitInfo { RowHandle = p_rowHandle }; Point = p_point; }
+        public GridMenuType MenuType { get; }
+        public DevExpress.Utils.Menu.DXPopupMenu Menu { get; set; }
+        public GridHitInfo HitInfo { get; }
+        public Point Point { get; }
+        public bool Allow { get; set; } = true;
+    }
+    public delegate void PopupMenuShowingEventHandler(object sender, PopupMenuShowingEventArgs e);
+
+    public class GridHitInfo
+    {
+        public int RowHandle { get; set; } = GridControl.InvalidRowHandle;
+        public GridColumn Column { get; set; }
+        public bool InRow { get { return RowHandle >= 0; } }
+        public bool InRowCell { get { return RowHandle >= 0 && Column != null; } }
+        public bool InColumn { get; set; }
+        public bool InColumnPanel { get { return InColumn; } }
+    }
+
+    /// <summary>Grid view: the columns and row behaviour of a GridControl's DataGridView.</summary>
+    public class GridView : ColumnView
+    {
+        private object m_dataSource;
+        private string m_dataMember = "";
+        private int m_prevRowHandle = GridControl.InvalidRowHandle;
+        private GridColumn m_prevColumn;
+        private bool m_rebuilding;
+        private bool m_rowDirty;
+        private int m_updateCount;
+
+        public GridView()
+        {
+            Columns.Owner = this;
+            Columns.Changed += (s, e) => ColumnsChanged();
+            OptionsView.Owner = this; OptionsBehavior.Owner = this; OptionsSelection.Owner = this;
+            SortInfo.Changed += (s, e) => ApplySort();
+            Appearance.Row.Changed += (s, e) => ApplyOptions();
+        }
+
+        public GridView(GridControl p_grid) : this() { GridControl = p_grid; }
+
+        #region Events
+        public event FocusedRowChangedEventHandler FocusedRowChanged;
+        public event FocusedColumnChangedEventHandler FocusedColumnChanged;
+        public event CellValueChangedEventHandler CellValueChanged;
+        public event CellValueChangedEventHandler CellValueChanging;
+        public event RowObjectEventHandler RowUpdated;
+        public event ValidateRowEventHandler ValidateRow;
+        public event RowCellCustomDrawEventHandler CustomDrawCell;
+        public event RowObjectCustomDrawEventHandler CustomDrawRowIndicator;
+        public event CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
+        public event SelectionChangedEventHandler SelectionChanged;
+        public event RowClickEventHandler RowClick;
+        public event RowCellClickEventHandler RowCellClick;
+        public event PopupMenuShowingEventHandler PopupMenuShowing;
+        public event EventHandler DoubleClick;
+        public event EventHandler Click;
+        public event KeyEventHandler KeyDown;
+        public event EventHandler ShownEditor;
+        public event EventHandler HiddenEditor;
+        public event CancelEventHandler ShowingEditor;
+        public event InitNewRowEventHandler InitNewRow;
+        public event RowDeletedEventHandler RowDeleted;
+        public event RowStyleEventHandler RowStyle;
+        public event EventHandler ColumnWidthChanged;
+        public event EventHandler EndSorting;
+        #endregion
+
+        #region Settings
+        public GridColumnCollection Columns { get; } = new GridColumnCollection();
+        public GridColumnSortInfoCollection SortInfo { get; } = new GridColumnSortInfoCollection();
+        public GridOptionsView OptionsView { get; } = new GridOptionsView();
+        public GridOptionsBehavior OptionsBehavior { get; } = new GridOptionsBehavior();
+        public GridOptionsSelection OptionsSelection { get; } = new GridOptionsSelection();
+        public GridOptionsFilter OptionsFilter { get; } = new GridOptionsFilter();
+        public GridOptionsCustomization OptionsCustomization { get; } = new GridOptionsCustomization();
+        public GridOptionsMenu OptionsMenu { get; } = new GridOptionsMenu();
+        public GridOptionsPrint OptionsPrint { get; } = new GridOptionsPrint();
+        public OptionsLayoutGrid OptionsLayout { get; } = new OptionsLayoutGrid();
+        public GridViewAppearances Appearance { get; } = new GridViewAppearances();
+        public GridViewAppearances AppearancePrint { get; } = new GridViewAppearances();
+        public int GroupCount { get; set; }
+        public string GroupPanelText { get; set; } = "";
+        public int RowHeight { get; set; } = -1;
+        public int IndicatorWidth { get; set; } = -1;
+        public bool IsEditing { get { return Grid != null && Grid.IsCurrentCellInEditMode; } }
+        public object ActiveEditor { get { return Grid?.EditingControl; } }
+        public string ActiveFilterString { get; set; } = "";
+        #endregion
+
+        private DataGridView Grid { get { return GridControl?.Grid; } }
+
+        #region Binding and columns
+        internal void Bind(object p_dataSource, string p_dataMember)
+        {
+            m_dataSource = p_dataSource;
+            m_dataMember = p_dataMember ?? "";
+            if (Grid == null) return;
+            if (Columns.Count == 0 && p_dataSource != null && OptionsBehavior.AutoPopulateColumns) PopulateColumns();
+            Grid.DataSource = null;
+            RebuildColumns();
+            Grid.DataMember = m_dataMember;
+            Grid.DataSource = p_dataSource;
+            Hook();
+            ApplyOptions();
+            ApplySort();
+            RaiseFocusedRowChanged();
+        }
+
+        private bool m_hooked;
+        private void Hook()
+        {
+            if (m_hooked || Grid == null) return;
+            m_hooked = true;
+            var v_grid = Grid;
+            v_grid.CurrentCellChanged += (s, e) => { RaiseFocusedRowChanged(); RaiseFocusedColumnChanged(); };
+            v_grid.CellFormatting += Grid_CellFormatting;
+            v_grid.RowPrePaint += Grid_RowPrePaint;
+            v_grid.CellValueChanged += (s, e) => { if (e.RowIndex < 0 || e.ColumnIndex < 0) return; m_rowDirty = true; CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(e.RowIndex, ColumnOf(e.ColumnIndex), v_grid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value)); };
+            v_grid.CurrentCellDirtyStateChanged += (s, e) => { if (v_grid.IsCurrentCellDirty && v_grid.CurrentCell is DataGridViewCheckBoxCell) v_grid.CommitEdit(DataGridViewDataErrorContexts.Commit); };
+            v_grid.RowValidating += (s, e) =>
+            {
+                if (!m_rowDirty || ValidateRow == null || e.RowIndex < 0) return;
+                var v_args = new ValidateRowEventArgs(e.RowIndex, GetRow(e.RowIndex));
+                ValidateRow(this, v_args);
+                if (!v_args.Valid) { e.Cancel = true; v_grid.Rows[e.RowIndex].ErrorText = v_args.ErrorText; }
+                else v_grid.Rows[e.RowIndex].ErrorText = "";
+            };
+            v_grid.RowValidated += (s, e) => { if (!m_rowDirty || e.RowIndex < 0) return; m_rowDirty = false; RowUpdated?.Invoke(this, new RowObjectEventArgs(e.RowIndex, GetRow(e.RowIndex))); };
+            v_grid.SelectionChanged += (s, e) => SelectionChanged?.Invoke(this, new SelectionChangedEventArgs(CollectionChangeAction.Refresh, FocusedRowHandle));
+            v_grid.CellMouseClick += (s, e) =>
+            {
+                if (e.RowIndex < 0) return;
+                var v_args = new RowClickEventArgs(e, e.RowIndex);
+                RowClick?.Invoke(this, v_args);
+                RowCellClick?.Invoke(this, new RowCellClickEventArgs(e, e.RowIndex, ColumnOf(e.ColumnIndex)));
+                if (e.Button == MouseButtons.Right && PopupMenuShowing != null)
+                {
+                    var v_menu = new PopupMenuShowingEventArgs(GridMenuType.Row, new DevExpress.Utils.Menu.DXPopupMenu(), e.RowIndex, v_grid.PointToClient(Cursor.Position));
+                    PopupMenuShowing(this, v_menu);
+                    if (v_menu.Allow && v_menu.Menu != null) v_menu.Menu.ShowPopup(v_grid, v_menu.Point);
+                }
+            };
+            v_grid.DoubleClick += (s, e) => DoubleClick?.Invoke(this, e);
+            v_grid.Click += (s, e) => Click?.Invoke(this, e);
+            v_grid.KeyDown += (s, e) => KeyDown?.Invoke(this, e);
+            v_grid.CellBeginEdit += (s, e) => { var v_args = new CancelEventArgs(); ShowingEditor?.Invoke(this, v_args); e.Cancel = v_args.Cancel; };
+            v_grid.EditingControlShowing += (s, e) => ShownEditor?.Invoke(this, EventArgs.Empty);
+            v_grid.CellEndEdit += (s, e) => HiddenEditor?.Invoke(this, EventArgs.Empty);
+            v_grid.DefaultValuesNeeded += (s, e) => InitNewRow?.Invoke(this, new InitNewRowEventArgs(e.Row.Index));
+            v_grid.UserDeletedRow += (s, e) => RowDeleted?.Invoke(this, new RowDeletedEventArgs(e.Row.Index, e.Row.DataBoundItem));
+            v_grid.ColumnWidthChanged += (s, e) => { var v_column = ColumnOf(e.Column.Index); if (v_column != null && !m_rebuilding) { v_column.Width = e.Column.Width; ColumnWidthChanged?.Invoke(this, EventArgs.Empty); } };
+            v_grid.ColumnDisplayIndexChanged += (s, e) => { if (m_rebuilding) return; foreach (DataGridViewColumn v_c in v_grid.Columns) { var v_column = ColumnOf(v_c.Index); if (v_column != null && v_column.Visible) { m_rebuilding = true; v_column.VisibleIndex = v_c.DisplayIndex; m_rebuilding = false; } } };
+            v_grid.Sorted += (s, e) => EndSorting?.Invoke(this, EventArgs.Empty);
+        }
+
+        internal GridColumn ColumnOf(int p_gridColumnIndex)
+        {
+            if (Grid == null || p_gridColumnIndex < 0 || p_gridColumnIndex >= Grid.Columns.Count) return null;
+            return Grid.Columns[p_gridColumnIndex].Tag as GridColumn;
+        }
+
+        private DataGridViewColumn GridColumnOf(GridColumn p_column)
+        {
+            if (Grid == null || p_column == null) return null;
+            foreach (DataGridViewColumn v_c in Grid.Columns) if (v_c.Tag == p_column) return v_c;
+            return null;
+        }
+
+        internal void ColumnsChanged() { if (!m_rebuilding && m_updateCount == 0) RebuildColumns(); }
+
+        /// <summary>Makes one grid column per visible GridColumn, in VisibleIndex order.</summary>
+        private void RebuildColumns()
+        {
+            var v_grid = Grid;
+            if (v_grid == null) return;
+            m_rebuilding = true;
+            try
+            {
+                v_grid.Columns.Clear();
+                PropertyDescriptorCollection v_properties = ItemProperties();
+                foreach (GridColumn v_column in Columns.Where(c => c.Visible).OrderBy(c => c.Fixed == FixedStyle.Left ? 0 : c.Fixed == FixedStyle.Right ? 2 : 1).ThenBy(c => c.VisibleIndex))
+                {
+                    PropertyDescriptor v_property = v_properties?.Find(v_column.FieldName, true);
+                    DataGridViewColumn v_gridColumn;
+                    if ((v_property != null && (v_property.PropertyType == typeof(bool) || v_property.PropertyType == typeof(bool?)) && !(v_column.ColumnEdit is RepositoryItemTextEdit)) || v_column.ColumnEdit is RepositoryItemCheckEdit)
+                        v_gridColumn = new DataGridViewCheckBoxColumn();
+                    else if (v_column.ColumnEdit is RepositoryItemComboBox && !(v_column.ColumnEdit is RepositoryItemFontEdit))
+                    {
+                        var v_combo = new DataGridViewComboBoxColumn { DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing, FlatStyle = FlatStyle.Flat };
+                        foreach (object v_item in ((RepositoryItemComboBox)v_column.ColumnEdit).Items) v_combo.Items.Add(v_item);
+                        v_gridColumn = v_combo;
+                    }
+                    else v_gridColumn = new DataGridViewTextBoxColumn();
+                    v_gridColumn.Name = string.IsNullOrEmpty(v_column.Name) ? v_column.FieldName : v_column.Name;
+                    v_gridColumn.DataPropertyName = v_column.FieldName;
+                    v_gridColumn.HeaderText = v_column.GetCaption();
+                    v_gridColumn.Width = Math.Max(5, v_column.Width);
+                    v_gridColumn.Frozen = v_column.Fixed == FixedStyle.Left;
+                    v_gridColumn.ReadOnly = !v_column.OptionsColumn.AllowEdit || v_column.OptionsColumn.ReadOnly || (v_column.ColumnEdit != null && v_column.ColumnEdit.ReadOnly) || (v_property != null && v_property.IsReadOnly);
+                    v_gridColumn.SortMode = v_column.OptionsColumn.AllowSort ? DataGridViewColumnSortMode.Automatic : DataGridViewColumnSortMode.NotSortable;
+                    v_gridColumn.ToolTipText = v_column.ToolTip;
+                    v_gridColumn.Tag = v_column;
+                    if (v_column.AppearanceCell.Font != null) v_gridColumn.DefaultCellStyle.Font = v_column.AppearanceCell.Font;
+                    v_grid.Columns.Add(v_gridColumn);
+                }
+            }
+            finally { m_rebuilding = false; }
+        }
+
+        private PropertyDescriptorCollection ItemProperties()
+        {
+            if (m_dataSource == null) return null;
+            try { return ListBindingHelper.GetListItemProperties(m_dataSource, m_dataMember, null); } catch (Exception) { return null; }
+        }
+
+        /// <summary>Makes a visible column for each field of the data source.</summary>
+        public void PopulateColumns()
+        {
+            PropertyDescriptorCollection v_properties = ItemProperties();
+            m_updateCount++;
+            Columns.BeginUpdate();
+            Columns.Clear();
+            if (v_properties != null)
+            {
+                int v_index = 0;
+                foreach (PropertyDescriptor v_property in v_properties)
+                {
+                    if (!v_property.IsBrowsable || typeof(IList).IsAssignableFrom(v_property.PropertyType) && v_property.PropertyType != typeof(byte[])) continue;
+                    Columns.Add(new GridColumn { FieldName = v_property.Name, Caption = v_property.DisplayName, Name = "col" + v_property.Name, VisibleIndex = v_index++ });
+                }
+            }
+            m_updateCount--;
+            Columns.EndUpdate();
+        }
+
+        public void PopulateColumns(object p_dataSource) { m_dataSource = p_dataSource; PopulateColumns(); }
+
+        internal void ApplyOptions()
+        {
+            var v_grid = Grid;
+            if (v_grid == null) return;
+            v_grid.RowHeadersVisible = OptionsView.ShowIndicator;
+            v_grid.ColumnHeadersVisible = OptionsView.ShowColumnHeaders;
+            v_grid.ReadOnly = !OptionsBehavior.Editable || OptionsBehavior.ReadOnly;
+            v_grid.EditMode = OptionsBehavior.Editable ? DataGridViewEditMode.EditOnKeystrokeOrF2 : DataGridViewEditMode.EditProgrammatically;
+            v_grid.AllowUserToAddRows = OptionsView.NewItemRowPosition != NewItemRowPosition.None && OptionsBehavior.Editable;
+            v_grid.MultiSelect = OptionsSelection.MultiSelect;
+            v_grid.SelectionMode = OptionsSelection.MultiSelectMode == GridMultiSelectMode.CellSelect ? DataGridViewSelectionMode.CellSelect : DataGridViewSelectionMode.FullRowSelect;
+            v_grid.AutoSizeColumnsMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
+            v_grid.AlternatingRowsDefaultCellStyle.BackColor = OptionsView.EnableAppearanceEvenRow ? (Appearance.EvenRow.BackColor.IsEmpty ? Color.FromArgb(240, 244, 250) : Appearance.EvenRow.BackColor) : Color.Empty;
+            if (Appearance.Row.Font != null) v_grid.DefaultCellStyle.Font = Appearance.Row.Font;
+            if (!Appearance.Row.BackColor.IsEmpty) v_grid.DefaultCellStyle.BackColor = Appearance.Row.BackColor;
+            if (!Appearance.Row.ForeColor.IsEmpty) v_grid.DefaultCellStyle.ForeColor = Appearance.Row.ForeColor;
+        }
+
+        private void ApplySort()
+        {
+            var v_info = SortInfo.FirstOrDefault();
+            if (v_info == null || Grid == null || Grid.DataSource == null) return;
+            DataGridViewColumn v_column = GridColumnOf(v_info.Column);
+            if (v_column == null || v_info.SortOrder == ColumnSortOrder.None) return;
+            try { Grid.Sort(v_column, v_info.SortOrder == ColumnSortOrder.Descending ? ListSortDirection.Descending : ListSortDirection.Ascending); } catch (InvalidOperationException) { }
+        }
+        #endregion
+
+        #region Painting
+        private void Grid_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            GridColumn v_column = ColumnOf(e.ColumnIndex);
+            if (v_column == null || e.RowIndex < 0) return;
+            object v_value = e.Value;
+            if (!(Grid.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn))
+            {
+                string v_text = v_column.ColumnEdit != null && v_column.DisplayFormat.FormatType == FormatType.None ? v_column.ColumnEdit.GetDisplayText(v_value) : v_column.DisplayFormat.GetDisplayText(v_value);
+                if (CustomColumnDisplayText != null)
+                {
+                    var v_args = new CustomColumnDisplayTextEventArgs(v_column, v_value, v_text, e.RowIndex);
+                    CustomColumnDisplayText(this, v_args);
+                    v_text = v_args.DisplayText;
+                }
+                if (!(Grid.Columns[e.ColumnIndex] is DataGridViewComboBoxColumn)) { e.Value = v_text; e.FormattingApplied = true; }
+            }
+            if (CustomDrawCell != null)
+            {
+                var v_appearance = new AppearanceObject();
+                var v_args = new RowCellCustomDrawEventArgs(e.RowIndex, v_column, v_value, Convert.ToString(e.Value), v_appearance);
+                CustomDrawCell(this, v_args);
+                if (!v_appearance.BackColor.IsEmpty) e.CellStyle.BackColor = v_appearance.BackColor;
+                if (!v_appearance.ForeColor.IsEmpty) e.CellStyle.ForeColor = v_appearance.ForeColor;
+                if (v_appearance.Font != null) e.CellStyle.Font = v_appearance.Font;
+            }
+        }
+
+        private void Grid_RowPrePaint(object sender, DataGridViewRowPrePaintEventArgs e)
+        {
+            if (CustomDrawRowIndicator != null)
+            {
+                var v_appearance = new AppearanceObject();
+                CustomDrawRowIndicator(this, new RowObjectCustomDrawEventArgs(e.RowIndex, v_appearance));
+                if (!v_appearance.BackColor.IsEmpty) Grid.Rows[e.RowIndex].HeaderCell.Style.BackColor = v_appearance.BackColor;
+            }
+            if (RowStyle != null)
+            {
+                var v_args = new RowStyleEventArgs(e.RowIndex, new AppearanceObject());
+                RowStyle(this, v_args);
+                if (!v_args.Appearance.BackColor.IsEmpty) Grid.Rows[e.RowIndex].DefaultCellStyle.BackColor = v_args.Appearance.BackColor;
+                if (!v_args.Appearance.ForeColor.IsEmpty) Grid.Rows[e.RowIndex].DefaultCellStyle.ForeColor = v_args.Appearance.ForeColor;
+            }
+        }
+        #endregion
+
+        #region Rows
+        public int RowCount { get { return Grid == null ? 0 : Grid.Rows.Count - (Grid.AllowUserToAddRows ? 1 : 0); } }
+        public int DataRowCount { get { return RowCount; } }
+
+        /// <summary>Handle of the focused row: its index in the grid, or InvalidRowHandle.</summary>
+        public int FocusedRowHandle
+        {
+            get
+            {
+                if (Grid == null || Grid.CurrentCell == null) return GridControl.InvalidRowHandle;
+                int v_index = Grid.CurrentCell.RowIndex;
+                return Grid.Rows[v_index].IsNewRow ? GridControl.NewItemRowHandle : v_index;
+            }
+            set
+            {
+                if (Grid == null) return;
+                int v_index = value == GridControl.NewItemRowHandle && Grid.AllowUserToAddRows ? Grid.Rows.Count - 1 : value;
+                if (v_index < 0 || v_index >= Grid.Rows.Count) return;
+                int v_column = Grid.CurrentCell != null ? Grid.CurrentCell.ColumnIndex : FirstVisibleGridColumn();
+                if (v_column < 0) return;
+                try { Grid.CurrentCell = Grid.Rows[v_index].Cells[v_column]; } catch (InvalidOperationException) { }
+                if (!OptionsSelection.MultiSelect) { Grid.ClearSelection(); Grid.Rows[v_index].Selected = true; }
+                RaiseFocusedRowChanged();
+            }
+        }
+
+        private int FirstVisibleGridColumn()
+        {
+            foreach (DataGridViewColumn v_c in Grid.Columns) if (v_c.Visible) return v_c.Index;
+            return -1;
+        }
+
+        public GridColumn FocusedColumn
+        {
+            get { return Grid?.CurrentCell == null ? null : ColumnOf(Grid.CurrentCell.ColumnIndex); }
+            set
+            {
+                DataGridViewColumn v_column = GridColumnOf(value);
+                if (v_column == null || Grid.CurrentCell == null) return;
+                Grid.CurrentCell = Grid.Rows[Grid.CurrentCell.RowIndex].Cells[v_column.Index];
+            }
+        }
+
+        private void RaiseFocusedRowChanged()
+        {
+            int v_handle = FocusedRowHandle;
+            if (v_handle == m_prevRowHandle) return;
+            int v_prev = m_prevRowHandle;
+            m_prevRowHandle = v_handle;
+            FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(v_prev, v_handle));
+        }
+
+        private void RaiseFocusedColumnChanged()
+        {
+            GridColumn v_column = FocusedColumn;
+            if (v_column == m_prevColumn) return;
+            GridColumn v_prev = m_prevColumn;
+            m_prevColumn = v_column;
+            FocusedColumnChanged?.Invoke(this, new FocusedColumnChangedEventArgs(v_prev, v_column));
+        }
+
+        public bool IsDataRow(int p_rowHandle) { return p_rowHandle >= 0 && p_rowHandle < RowCount; }
+        public bool IsValidRowHandle(int p_rowHandle) { return IsDataRow(p_rowHandle) || p_rowHandle == GridControl.NewItemRowHandle; }
+        public bool IsNewItemRow(int p_rowHandle) { return p_rowHandle == GridControl.NewItemRowHandle; }
+        public bool IsGroupRow(int p_rowHandle) { return false; }
+        public bool IsRowSelected(int p_rowHandle) { return IsDataRow(p_rowHandle) && (Grid.Rows[p_rowHandle].Selected || Grid.Rows[p_rowHandle].Cells.Cast<DataGridViewCell>().Any(c => c.Selected)); }
+
+        /// <summary>The data item shown in a row.</summary>
+        public object GetRow(int p_rowHandle)
+        {
+            if (!IsDataRow(p_rowHandle)) return null;
+            object v_item = Grid.Rows[p_rowHandle].DataBoundItem;
+            return v_item;
+        }
+
+        public object GetFocusedRow() { return GetRow(FocusedRowHandle); }
+        public System.Data.DataRow GetDataRow(int p_rowHandle) { return (GetRow(p_rowHandle) as System.Data.DataRowView)?.Row; }
+        public System.Data.DataRow GetFocusedDataRow() { return GetDataRow(FocusedRowHandle); }
+        public int GetDataSourceRowIndex(int p_rowHandle) { return p_rowHandle; }
+        public int GetRowHandle(int p_dataSourceIndex) { return p_dataSourceIndex; }
+        public int GetVisibleIndex(int p_rowHandle) { return p_rowHandle; }
+        public int GetVisibleRowHandle(int p_visibleIndex) { return p_visibleIndex; }
+
+        public object GetRowCellValue(int p_rowHandle, GridColumn p_column) { return p_column == null ? null : GetRowCellValue(p_rowHandle, p_column.FieldName); }
+        public object GetRowCellValue(int p_rowHandle, string p_fieldName)
+        {
+            object v_row = GetRow(p_rowHandle);
+            if (v_row == null) return null;
+            PropertyDescriptor v_property = TypeDescriptor.GetProperties(v_row).Find(p_fieldName, true);
+            return v_property?.GetValue(v_row);
+        }
+        public object GetFocusedRowCellValue(string p_fieldName) { return GetRowCellValue(FocusedRowHandle, p_fieldName); }
+        public object GetFocusedRowCellValue(GridColumn p_column) { return GetRowCellValue(FocusedRowHandle, p_column); }
+        public string GetRowCellDisplayText(int p_rowHandle, GridColumn p_column) { return p_column == null ? "" : p_column.DisplayFormat.GetDisplayText(GetRowCellValue(p_rowHandle, p_column)); }
+        public string GetRowCellDisplayText(int p_rowHandle, string p_fieldName) { return GetRowCellDisplayText(p_rowHandle, Columns[p_fieldName]); }
+
+        public void SetRowCellValue(int p_rowHandle, GridColumn p_column, object p_value) { if (p_column != null) SetRowCellValue(p_rowHandle, p_column.FieldName, p_value); }
+        public void SetRowCellValue(int p_rowHandle, string p_fieldName, object p_value)
+        {
+            object v_row = GetRow(p_rowHandle);
+            if (v_row == null) return;
+            PropertyDescriptor v_property = TypeDescriptor.GetProperties(v_row).Find(p_fieldName, true);
+            if (v_property == null || v_property.IsReadOnly) return;
+            v_property.SetValue(v_row, p_value);
+            Grid.InvalidateRow(p_rowHandle);
+            CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(p_rowHandle, Columns[p_fieldName], p_value));
+        }
+        public void SetFocusedRowCellValue(string p_fieldName, object p_value) { SetRowCellValue(FocusedRowHandle, p_fieldName, p_value); }
+        public void SetFocusedRowCellValue(GridColumn p_column, object p_value) { SetRowCellValue(FocusedRowHandle, p_column, p_value); }
+
+        public int[] GetSelectedRows()
+        {
+            if (Grid == null) return new int[0];
+            var v_rows = new SortedSet<int>();
+            foreach (DataGridViewRow v_row in Grid.SelectedRows) if (!v_row.IsNewRow) v_rows.Add(v_row.Index);
+            foreach (DataGridViewCell v_cell in Grid.SelectedCells) if (!Grid.Rows[v_cell.RowIndex].IsNewRow) v_rows.Add(v_cell.RowIndex);
+            if (v_rows.Count == 0 && IsDataRow(FocusedRowHandle)) v_rows.Add(FocusedRowHandle);
+            return v_rows.ToArray();
+        }
+        public int SelectedRowsCount { get { return GetSelectedRows().Length; } }
+        public void SelectRow(int p_rowHandle) { if (IsDataRow(p_rowHandle)) Grid.Rows[p_rowHandle].Selected = true; }
+        public void UnselectRow(int p_rowHandle) { if (IsDataRow(p_rowHandle)) Grid.Rows[p_rowHandle].Selected = false; }
+        public void SelectAll() { Grid?.SelectAll(); }
+        public void ClearSelection() { Grid?.ClearSelection(); }
+        public void SelectRange(int p_start, int p_end) { for (int i = Math.Min(p_start, p_end); i <= Math.Max(p_start, p_end); i++) SelectRow(i); }
+
+        public bool PostEditor() { if (Grid == null) return true; return !Grid.IsCurrentCellInEditMode || Grid.EndEdit(); }
+        public void CloseEditor() { Grid?.EndEdit(); }
+        public void HideEditor() { Grid?.CancelEdit(); }
+        public void ShowEditor() { Grid?.BeginEdit(true); }
+        public bool UpdateCurrentRow() { if (Grid == null) return true; bool v_ok = Grid.EndEdit(); (Grid.DataSource as BindingSource)?.EndEdit(); return v_ok; }
+        public void CancelUpdateCurrentRow() { Grid?.CancelEdit(); }
+
+        public void DeleteRow(int p_rowHandle)
+        {
+            if (!IsDataRow(p_rowHandle)) return;
+            object v_row = GetRow(p_rowHandle);
+            Grid.Rows.RemoveAt(p_rowHandle);
+            RowDeleted?.Invoke(this, new RowDeletedEventArgs(p_rowHandle, v_row));
+        }
+        public void DeleteSelectedRows() { foreach (int v_handle in GetSelectedRows().Reverse()) DeleteRow(v_handle); }
+        public void AddNewRow() { (Grid?.DataSource as BindingSource)?.AddNew(); }
+
+        public override void RefreshData() { if (Grid == null) return; (Grid.DataSource as BindingSource)?.ResetBindings(false); Grid.Refresh(); }
+        public void RefreshRow(int p_rowHandle) { if (IsDataRow(p_rowHandle)) Grid.InvalidateRow(p_rowHandle); }
+        public void BeginUpdate() { m_updateCount++; }
+        public void EndUpdate() { m_updateCount = Math.Max(0, m_updateCount - 1); if (m_updateCount == 0) RebuildColumns(); }
+        public void BeginDataUpdate() { BeginUpdate(); }
+        public void EndDataUpdate() { EndUpdate(); }
+        public void BeginSort() { }
+        public void EndSort() { ApplySort(); }
+        public void ClearSorting() { SortInfo.Clear(); }
+        public void ExpandAllGroups() { }
+        public void CollapseAllGroups() { }
+        public void BestFitColumns() { Grid?.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells); }
+        internal void BestFitColumn(GridColumn p_column) { var v_c = GridColumnOf(p_column); if (v_c != null) Grid.AutoResizeColumn(v_c.Index); }
+        public void MoveFirst() { FocusedRowHandle = 0; }
+        public void MoveLast() { FocusedRowHandle = RowCount - 1; }
+        public void MoveNext() { FocusedRowHandle = FocusedRowHandle + 1; }
+        public void MovePrev() { FocusedRowHandle = FocusedRowHandle - 1; }
+        public void MakeRowVisible(int p_rowHandle) { if (IsDataRow(p_rowHandle)) Grid.FirstDisplayedScrollingRowIndex = p_rowHandle; }
+        public void Focus() { Grid?.Focus(); }
+        public int LocateByValue(string p_fieldName, object p_value) { for (int i = 0; i < RowCount; i++) if (Equals(GetRowCellValue(i, p_fieldName), p_value)) return i; return GridControl.InvalidRowHandle; }
+
+        public GridHitInfo CalcHitInfo(Point p_point)
+        {
+            var v_info = new GridHitInfo();
+            if (Grid == null) return v_info;
+            DataGridView.HitTestInfo v_hit = Grid.HitTest(p_point.X, p_point.Y);
+            if (v_hit.RowIndex >= 0) v_info.RowHandle = v_hit.RowIndex;
+            v_info.Column = ColumnOf(v_hit.ColumnIndex);
+            v_info.InColumn = v_hit.Type == DataGridViewHitTestType.ColumnHeader;
+            return v_info;
+        }
+        #endregion
+
+        #region Layout and export
+        public void SaveLayoutToStream(Stream p_stream) { SaveLayoutToStream(p_stream, OptionsLayoutBase.FullLayout); }
+
+        /// <summary>Writes the columns' visibility, order, width and caption and the sorting as XML.</summary>
+        public void SaveLayoutToStream(Stream p_stream, OptionsLayoutBase p_options)
+        {
+            using (XmlWriter v_writer = XmlWriter.Create(p_stream, new XmlWriterSettings { Indent = true, CloseOutput = false }))
+            {
+                v_writer.WriteStartElement("GridViewLayout");
+                v_writer.WriteAttributeString("GroupCount", GroupCount.ToString());
+                foreach (GridColumn v_column in Columns)
+                {
+                    v_writer.WriteStartElement("Column");
+                    v_writer.WriteAttributeString("Name", v_column.Name ?? "");
+                    v_writer.WriteAttributeString("FieldName", v_column.FieldName);
+                    v_writer.WriteAttributeString("Caption", v_column.Caption);
+                    v_writer.WriteAttributeString("VisibleIndex", v_column.VisibleIndex.ToString());
+                    v_writer.WriteAttributeString("Width", v_column.Width.ToString());
+                    v_writer.WriteAttributeString("Fixed", v_column.Fixed.ToString());
+                    v_writer.WriteAttributeString("FormatType", v_column.DisplayFormat.FormatType.ToString());
+                    v_writer.WriteAttributeString("FormatString", v_column.DisplayFormat.FormatString);
+                    v_writer.WriteEndElement();
+                }
+                foreach (GridColumnSortInfo v_sort in SortInfo)
+                {
+                    v_writer.WriteStartElement("Sort");
+                    v_writer.WriteAttributeString("FieldName", v_sort.Column.FieldName);
+                    v_writer.WriteAttributeString("Order", v_sort.SortOrder.ToString());
+                    v_writer.WriteEndElement();
+                }
+                v_writer.WriteEndElement();
+            }
+        }
+
+        public void RestoreLayoutFromStream(Stream p_stream) { RestoreLayoutFromStream(p_stream, OptionsLayoutBase.FullLayout); }
+
+        /// <summary>Reads a layout written by SaveLayoutToStream; columns it names that are missing are added.</summary>
+        public void RestoreLayoutFromStream(Stream p_stream, OptionsLayoutBase p_options)
+        {
+            var v_document = new XmlDocument();
+            v_document.Load(p_stream);
+            m_updateCount++;
+            try
+            {
+                var v_sorts = new List<GridColumnSortInfo>();
+                foreach (XmlElement v_element in v_document.DocumentElement.ChildNodes.OfType<XmlElement>())
+                {
+                    string v_fieldName = v_element.GetAttribute("FieldName");
+                    GridColumn v_column = Columns[v_fieldName];
+                    if (v_element.Name == "Sort") { if (v_column != null) v_sorts.Add(new GridColumnSortInfo(v_column, (ColumnSortOrder)Enum.Parse(typeof(ColumnSortOrder), v_element.GetAttribute("Order")))); continue; }
+                    if (v_column == null) { v_column = new GridColumn { FieldName = v_fieldName, Name = v_element.GetAttribute("Name") }; Columns.Add(v_column); }
+                    v_column.Caption = v_element.GetAttribute("Caption");
+                    v_column.Width = int.Parse(v_element.GetAttribute("Width"));
+                    v_column.VisibleIndex = int.Parse(v_element.GetAttribute("VisibleIndex"));
+                    if (v_element.HasAttribute("Fixed")) v_column.Fixed = (FixedStyle)Enum.Parse(typeof(FixedStyle), v_element.GetAttribute("Fixed"));
+                    if (v_element.HasAttribute("FormatType")) { v_column.DisplayFormat.FormatType = (FormatType)Enum.Parse(typeof(FormatType), v_element.GetAttribute("FormatType")); v_column.DisplayFormat.FormatString = v_element.GetAttribute("FormatString"); }
+                }
+                SortInfo.ClearAndAddRange(v_sorts.ToArray());
+            }
+            finally { m_updateCount--; }
+            RebuildColumns();
+            ApplySort();
+        }
+
+        public void SaveLayoutToXml(string p_path) { using (var v_file = File.Create(p_path)) SaveLayoutToStream(v_file); }
+        public void RestoreLayoutFromXml(string p_path) { using (var v_file = File.OpenRead(p_path)) RestoreLayoutFromStream(v_file); }
+
+        private List<string[]> ExportRows(out List<GridColumn> p_columns)
+        {
+            p_columns = Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ToList();
+            var v_rows = new List<string[]> { p_columns.Select(c => c.GetCaption()).ToArray() };
+            for (int i = 0; i < RowCount; i++)
+            {
+                int v_handle = i;
+                v_rows.Add(p_columns.Select(c => GetRowCellDisplayText(v_handle, c)).ToArray());
+            }
+            return v_rows;
+        }
+
+        public void ExportToCsv(string p_path)
+        {
+            List<GridColumn> v_columns;
+            File.WriteAllLines(p_path, ExportRows(out v_columns).Select(r => string.Join(",", r.Select(t => "\"" + (t ?? "").Replace("\"", "\"\"") + "\""))));
+        }
+
+        /// <summary>Writes the visible columns and rows as an Excel workbook (one sheet, inline strings).</summary>
+        public void ExportToXlsx(string p_path)
+        {
+            List<GridColumn> v_columns;
+            List<string[]> v_rows = ExportRows(out v_columns);
+            var v_sheet = new StringBuilder("<?xml version=\"1.0\" encoding=\"UTF-8\"?><worksheet xmlns=\"http://schemas.openxmlformats.org/spreadsheetml/2006/main\"><sheetData>");
+            for (int r = 0; r < v_rows.Count; r++)
+            {
+                v_sheet.Append("<row r=\"").Append(r + 1).Append("\">");
+                foreach (string v_text in v_rows[r]) v_sheet.Append("<c t=\"inlineStr\"><is><t>").Append(SecurityElement.Escape(v_text ?? "")).Append("</t></is></c>");
+                v_sheet.Append("</row>");
+            }
+            v_sheet.Append("</sheetData></worksheet>");
+            if (File.Exists(p_path)) File.Delete(p_path);
+            using (ZipArchive v_zip = ZipFile.Open(p_path, ZipArchiveMode.Create))
+            {
+                Action<string, string> v_add = (name, text) => { using (var v_writer = new StreamWriter(v_zip.CreateEntry(name).Open(), new UTF8Encoding(false))) v_writer.Write(text); };
+                v_add("[Content_Types].xml", "<?xml version=\"1.0\" encoding=\"UTF-8\"?><Types xmlns=\"http://schemas.openxmlformats.org/package/2006/content-types\"><Default Extension=\"rels\" ContentType=\"application/vnd.openxmlformats-package.relationships+xml\"/><Default Extension=\"xml\" ContentType=\"application/xml\"/><Override PartName=\"/xl/workbook.xml\" ContentType=\"application/vnd.openxmlformats-officedocument.spreadsheetml.sheet.main+xml\"/><Override PartName=\"/xl/worksheets/sheet1.xml\" ContentType=\"application/vnd.openxmlformats-officedocument.spreadsheetml.worksheet+xml\"/></Types>");
+                v_add("_rels/.rels", "<?xml version=\"1.0\" encoding=\"UTF-8\"?><Relationships xmlns=\"http://schemas.openxmlformats.org/package/2006/relationships\"><Relationship Id=\"rId1\" Type=\"http://schemas.openxmlformats.org/officeDocument/2006/relationships/officeDocument\" Target=\"xl/workbook.xml\"/></Relationships>");
+                v_add("xl/workbook.xml", "<?xml version=\"1.0\" encoding=\"UTF-8\"?><workbook xmlns=\"http://schemas.openxmlformats.org/spreadsheetml/2006/main\" xmlns:r=\"http://schemas.openxmlformats.org/officeDocument/2006/relationships\"><sheets><sheet name=\"Sheet1\" sheetId=\"1\" r:id=\"rId1\"/></sheets></workbook>");
+                v_add("xl/_rels/workbook.xml.rels", "<?xml version=\"1.0\" encoding=\"UTF-8\"?><Relationships xmlns=\"http://schemas.openxmlformats.org/package/2006/relationships\"><Relationship Id=\"rId1\" Type=\"http://schemas.openxmlformats.org/officeDocument/2006/relationships/worksheet\" Target=\"worksheets/sheet1.xml\"/></Relationships>");
+                v_add("xl/worksheets/sheet1.xml", v_sheet.ToString());
+            }
+        }
+
+        public void ShowPrintPreview() { }
+        public void Print() { }
+        public void ShowCustomization() { }
+        public void HideCustomization() { }
+        #endregion
+
+        public override void EndInit() { base.EndInit(); RebuildColumns(); ApplyOptions(); }
+        public override void LayoutChanged() { RebuildColumns(); ApplyOptions(); }
+    }
+
+    public class RowCellClickEventArgs : MouseEventArgs
+    {
+        public RowCellClickEventArgs(MouseEventArgs p_args, int p_rowHandle, GridColumn p_column) : base(p_args.Button, p_args.Clicks, p_args.X, p_args.Y, p_args.Delta) { RowHandle = p_rowHandle; Column = p_column; }
+        public int RowHandle { get; }
+        public GridColumn Column { get; }
+    }
+    public delegate void RowCellClickEventHandler(object sender, RowCellClickEventArgs e);
+
+    public class InitNewRowEventArgs : EventArgs { public InitNewRowEventArgs(int p_rowHandle) { RowHandle = p_rowHandle; } public int RowHandle { get; } }
+    public delegate void InitNewRowEventHandler(object sender, InitNewRowEventArgs e);
+
+    public class RowStyleEventArgs : EventArgs
+    {
+        public RowStyleEventArgs(int p_rowHandle, AppearanceObject p_appearance) { RowHandle = p_rowHandle; Appearance = p_appearance; }
+        public int RowHandle { get; }
+        public AppearanceObject Appearance { get; }
+        public bool HighPriority { get; set; }
+    }
+    public delegate void RowStyleEventHandler(object sender, RowStyleEventArgs e);
+}
