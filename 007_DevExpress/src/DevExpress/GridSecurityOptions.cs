@@ -1,5 +1,4 @@
 using Weldetra.Framework.BaseObjects;
-using Weldetra.Framework.BaseObjects.Interfaces;
 
 
 namespace Weldetra.DeveloperExpress

@@ -1,5 +1,4 @@
 using Weldetra.Framework.BaseObjects;
-using Weldetra.Framework.BaseObjects.Interfaces;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraPrinting;
 using System.Drawing.Imaging;

@@ -101,8 +101,7 @@ namespace Weldetra.DeveloperExpress.Dialogs
             }
             switch (p_actionType)
             {
-                case Weldetra.DeveloperExpress.Dialogs.MessageBoxDialog.ActionCheckBoxTypes.AskEachTime:
-                case Weldetra.DeveloperExpress.Dialogs.MessageBoxDialog.ActionCheckBoxTypes.NeverDoThisAction:
+                case Weldetra.DeveloperExpress.Dialogs.MessageBoxDialog.ActionCheckBoxTypes.IgnoreThisMessage:
                     if ((!m_dialogActions.ContainsKey(p_messageID)) && (oMessageBox.ActionCheckEdit.Checked))
                     {
                         m_dialogActions.Add(p_messageID, DialogResult.None);
@@ -156,8 +155,7 @@ namespace Weldetra.DeveloperExpress.Dialogs
             }
             switch (p_actionType)
             {
-                case Weldetra.DeveloperExpress.Dialogs.MessageBoxDialog.ActionCheckBoxTypes.AskEachTime:
-                case Weldetra.DeveloperExpress.Dialogs.MessageBoxDialog.ActionCheckBoxTypes.NeverDoThisAction:
+                case Weldetra.DeveloperExpress.Dialogs.MessageBoxDialog.ActionCheckBoxTypes.IgnoreThisMessage:
                     if ((!m_dialogActions.ContainsKey(p_messageID)) && (oMessageBox.ActionCheckEdit.Checked))
                     {
                         m_dialogActions.Add(p_messageID, DialogResult.None);
@@ -204,8 +202,7 @@ namespace Weldetra.DeveloperExpress.Dialogs
             }
             switch (p_actionType)
             {
-                case Weldetra.DeveloperExpress.Dialogs.MessageBoxDialog.ActionCheckBoxTypes.AskEachTime:
-                case Weldetra.DeveloperExpress.Dialogs.MessageBoxDialog.ActionCheckBoxTypes.NeverDoThisAction:
+                case Weldetra.DeveloperExpress.Dialogs.MessageBoxDialog.ActionCheckBoxTypes.IgnoreThisMessage:
                     if  ((!m_dialogActions.ContainsKey(p_messageID)) && (oMessageBox.ActionCheckEdit.Checked))
                     {
                         m_dialogActions.Add(p_messageID, DialogResult.None);
@@ -242,8 +239,7 @@ namespace Weldetra.DeveloperExpress.Dialogs
             }
             switch (p_actionType)
             {
-                case Weldetra.DeveloperExpress.Dialogs.MessageBoxDialog.ActionCheckBoxTypes.AskEachTime:
-                case Weldetra.DeveloperExpress.Dialogs.MessageBoxDialog.ActionCheckBoxTypes.NeverDoThisAction:
+                case Weldetra.DeveloperExpress.Dialogs.MessageBoxDialog.ActionCheckBoxTypes.IgnoreThisMessage:
                     if ((!m_dialogActions.ContainsKey(p_messageID)) && (oMessageBox.ActionCheckEdit.Checked))
                     {
                         m_dialogActions.Add(p_messageID, DialogResult.None);
@@ -281,8 +277,7 @@ namespace Weldetra.DeveloperExpress.Dialogs
             }
             switch (p_actionType)
             {
-                case Weldetra.DeveloperExpress.Dialogs.MessageBoxDialog.ActionCheckBoxTypes.AskEachTime:
-                case Weldetra.DeveloperExpress.Dialogs.MessageBoxDialog.ActionCheckBoxTypes.NeverDoThisAction:
+                case Weldetra.DeveloperExpress.Dialogs.MessageBoxDialog.ActionCheckBoxTypes.IgnoreThisMessage:
                     if ((!m_dialogActions.ContainsKey(p_messageID)) && (oMessageBox.ActionCheckEdit.Checked))
                     {
                         m_dialogActions.Add(p_messageID, DialogResult.None);
@@ -320,8 +315,7 @@ namespace Weldetra.DeveloperExpress.Dialogs
             }
             switch (p_actionType)
             {
-                case Weldetra.DeveloperExpress.Dialogs.MessageBoxDialog.ActionCheckBoxTypes.AskEachTime:
-                case Weldetra.DeveloperExpress.Dialogs.MessageBoxDialog.ActionCheckBoxTypes.NeverDoThisAction:
+                case Weldetra.DeveloperExpress.Dialogs.MessageBoxDialog.ActionCheckBoxTypes.IgnoreThisMessage:
                     if ((!m_dialogActions.ContainsKey(p_messageID)) && (oMessageBox.ActionCheckEdit.Checked))
                     {
                         m_dialogActions.Add(p_messageID, DialogResult.None);
@@ -360,8 +354,7 @@ namespace Weldetra.DeveloperExpress.Dialogs
             }
             switch (p_actionType)
             {
-                case Weldetra.DeveloperExpress.Dialogs.MessageBoxDialog.ActionCheckBoxTypes.AskEachTime:
-                case Weldetra.DeveloperExpress.Dialogs.MessageBoxDialog.ActionCheckBoxTypes.NeverDoThisAction:
+                case Weldetra.DeveloperExpress.Dialogs.MessageBoxDialog.ActionCheckBoxTypes.IgnoreThisMessage:
                     if ((!m_dialogActions.ContainsKey(p_messageID)) && (oMessageBox.ActionCheckEdit.Checked))
                     {
                         m_dialogActions.Add(p_messageID, DialogResult.None);
@@ -402,8 +395,7 @@ namespace Weldetra.DeveloperExpress.Dialogs
             }
             switch (p_actionType)
             {
-                case Weldetra.DeveloperExpress.Dialogs.MessageBoxDialog.ActionCheckBoxTypes.AskEachTime:
-                case Weldetra.DeveloperExpress.Dialogs.MessageBoxDialog.ActionCheckBoxTypes.NeverDoThisAction:
+                case Weldetra.DeveloperExpress.Dialogs.MessageBoxDialog.ActionCheckBoxTypes.IgnoreThisMessage:
                     if ((!m_dialogActions.ContainsKey(p_messageID)) && (oMessageBox.ActionCheckEdit.Checked))
                     {
                         m_dialogActions.Add(p_messageID, DialogResult.None);
@@ -444,8 +436,7 @@ namespace Weldetra.DeveloperExpress.Dialogs
             }
             switch (p_actionType)
             {
-                case Weldetra.DeveloperExpress.Dialogs.MessageBoxDialog.ActionCheckBoxTypes.AskEachTime:
-                case Weldetra.DeveloperExpress.Dialogs.MessageBoxDialog.ActionCheckBoxTypes.NeverDoThisAction:
+                case Weldetra.DeveloperExpress.Dialogs.MessageBoxDialog.ActionCheckBoxTypes.IgnoreThisMessage:
                     if ((!m_dialogActions.ContainsKey(p_messageID)) && (oMessageBox.ActionCheckEdit.Checked))
                     {
                         m_dialogActions.Add(p_messageID, DialogResult.None);
@@ -485,8 +476,7 @@ namespace Weldetra.DeveloperExpress.Dialogs
             }
             switch (p_actionType)
             {
-                case Weldetra.DeveloperExpress.Dialogs.MessageBoxDialog.ActionCheckBoxTypes.AskEachTime:
-                case Weldetra.DeveloperExpress.Dialogs.MessageBoxDialog.ActionCheckBoxTypes.NeverDoThisAction:
+                case Weldetra.DeveloperExpress.Dialogs.MessageBoxDialog.ActionCheckBoxTypes.IgnoreThisMessage:
                     if ((!m_dialogActions.ContainsKey(p_messageID)) && (oMessageBox.ActionCheckEdit.Checked))
                     {
                         m_dialogActions.Add(p_messageID, DialogResult.None);

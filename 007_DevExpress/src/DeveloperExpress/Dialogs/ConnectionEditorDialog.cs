@@ -35,10 +35,10 @@ namespace Weldetra.DeveloperExpress.Dialogs
             ConnectionBS.DataSource = m_editObject;
             switch (m_editObject.ConnectionType)
             {
-                case Weldetra.Framework.BaseObjects.DataAccess.BaseDataAccessOptions.ConnectionTypes.Database:
+                case Weldetra.Framework.BaseObjects.DataAccess.BaseDataAccessOptions.ConnectionTypes.DirectToDatabase:
                     UseDatabaseEdit.Checked = true;
                     break;
-                case Weldetra.Framework.BaseObjects.DataAccess.BaseDataAccessOptions.ConnectionTypes.WebService:
+                case Weldetra.Framework.BaseObjects.DataAccess.BaseDataAccessOptions.ConnectionTypes.WebServices:
                     UseWebServiceEdit.Checked = true;
                     break;
             }
@@ -60,11 +60,11 @@ namespace Weldetra.DeveloperExpress.Dialogs
             cmdOKButton.Enabled = m_editObject.IsValid();
             switch (m_editObject.ConnectionType)
             {
-                case Weldetra.Framework.BaseObjects.DataAccess.BaseDataAccessOptions.ConnectionTypes.Database:
+                case Weldetra.Framework.BaseObjects.DataAccess.BaseDataAccessOptions.ConnectionTypes.DirectToDatabase:
                     WebServiceOptionsGroup.Enabled = false;
                     DatabaseOptionsGroup.Enabled = true;
                     break;
-                case Weldetra.Framework.BaseObjects.DataAccess.BaseDataAccessOptions.ConnectionTypes.WebService:
+                case Weldetra.Framework.BaseObjects.DataAccess.BaseDataAccessOptions.ConnectionTypes.WebServices:
                     WebServiceOptionsGroup.Enabled = true;
                     DatabaseOptionsGroup.Enabled = false;
                     break;
@@ -92,11 +92,11 @@ namespace Weldetra.DeveloperExpress.Dialogs
             {
                 if (UseWebServiceEdit.Checked)
                 {
-                    m_editObject.ConnectionType = Weldetra.Framework.BaseObjects.DataAccess.BaseDataAccessOptions.ConnectionTypes.WebService;
+                    m_editObject.ConnectionType = Weldetra.Framework.BaseObjects.DataAccess.BaseDataAccessOptions.ConnectionTypes.WebServices;
                 }
                 else
                 {
-                    m_editObject.ConnectionType = Weldetra.Framework.BaseObjects.DataAccess.BaseDataAccessOptions.ConnectionTypes.Database;
+                    m_editObject.ConnectionType = Weldetra.Framework.BaseObjects.DataAccess.BaseDataAccessOptions.ConnectionTypes.DirectToDatabase;
                 }
 
                 SetControlStates();

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Weldetra.Controls.Attributes;
 using System.ComponentModel;
 using System.IO;
 using Weldetra.Framework;
@@ -12,7 +11,6 @@ using Weldetra.Framework.BaseObjects.DataAccess;
 using Weldetra.DeveloperExpress.BusinessObjects;
 using Weldetra.DeveloperExpress.Dialogs;
 using Weldetra.DeveloperExpress.DataAccess;
-using Weldetra.DeveloperExpress.ServerAccess;
 using Weldetra.Framework.BaseObjects;
 using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.Filtering;
@@ -23,6 +21,8 @@ using MessageBox = Weldetra.DeveloperExpress.Dialogs.MessageBox;
 
 namespace Weldetra.DeveloperExpress.Controls.XtraLayout
 {
+    using EventArgs = System.EventArgs;
+
     public class LayoutControl : DevExpress.XtraLayout.LayoutControl
     {
         private string m_customLayoutKey = "";
@@ -325,7 +325,7 @@ namespace Weldetra.DeveloperExpress.Controls.XtraLayout
 
             try
             {
-                if (m_layout.LoadedState != Layout.LoadedStates.Loaded)
+                if (m_layout.LoadedState != BusinessObjects.Layout.LoadedStates.Loaded)
                 {
                     m_newLayout = LoadCustomization(m_layout);
                     if (m_newLayout == null)
@@ -455,7 +455,7 @@ namespace Weldetra.DeveloperExpress.Controls.XtraLayout
             {
                 if (m_layout.DefaultLayout == true)
                 {
-                    if (m_layout.LoadedState != Layout.LoadedStates.Loaded)
+                    if (m_layout.LoadedState != BusinessObjects.Layout.LoadedStates.Loaded)
                     {
                         m_newLayout = LoadCustomization(m_layout);
                         if (m_newLayout != null)
@@ -642,7 +642,7 @@ namespace Weldetra.DeveloperExpress.Controls.XtraLayout
             Layout m_newLayout = null;
             foreach (Layout m_layout in m_layouts)
             {
-                if (m_layout.LoadedState != Layout.LoadedStates.Loaded)
+                if (m_layout.LoadedState != BusinessObjects.Layout.LoadedStates.Loaded)
                 {
                     m_newLayout = this.LoadCustomization(m_layout);
                     if (m_newLayout != null)

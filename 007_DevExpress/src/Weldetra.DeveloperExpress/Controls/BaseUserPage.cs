@@ -658,7 +658,7 @@ namespace Weldetra.DeveloperExpress.Controls
                 {
                     temp = string.Format("{0}, Bytes Received : {1:#,#0}", temp, p_dataAccessObject.BytesReceived);
                 }
-                if (p_dataAccessObject.Options.ConnectionType == BaseDataAccessOptions.ConnectionTypes.StoredProc)
+                if (p_dataAccessObject.Options.ConnectionType == BaseDataAccessOptions.ConnectionTypes.DirectToDatabase)
                 {
                     temp = string.Format("{0}, Db Time: {1}, Processing Time: {2}", temp, p_dataAccessObject.DbTimer.Elapsed, (p_dataAccessObject.ExecutionTimer.Elapsed - p_dataAccessObject.DbTimer.Elapsed));
                 }

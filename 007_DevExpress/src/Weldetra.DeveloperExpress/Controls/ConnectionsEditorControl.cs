@@ -19,7 +19,7 @@ namespace Weldetra.DeveloperExpress.Controls
 
         public event ConnectionChangedDelegate ConnectionChanged;
 
-        public delegate void ConnectionChangedDelegate(object sender, EventArgs e);
+        public delegate void ConnectionChangedDelegate(object sender, global::System.EventArgs e);
 
         public ConnectionsEditorControl()
         {
@@ -51,7 +51,7 @@ namespace Weldetra.DeveloperExpress.Controls
             }
         }
 
-        protected override void OnLoad(EventArgs e)
+        protected override void OnLoad(global::System.EventArgs e)
         {
             base.OnLoad(e);
             SetControlStates();
@@ -66,7 +66,7 @@ namespace Weldetra.DeveloperExpress.Controls
             }
         }
 
-        private void cmdNewButton_Click(object sender, EventArgs e)
+        private void cmdNewButton_Click(object sender, global::System.EventArgs e)
         {
             var dlg = new ConnectionEditorDialog();
             var tmpConnection = new BaseDataAccessOptions();
@@ -89,12 +89,12 @@ namespace Weldetra.DeveloperExpress.Controls
             }
         }
 
-        private void cmdEditButton_Click(object sender, EventArgs e)
+        private void cmdEditButton_Click(object sender, global::System.EventArgs e)
         {
             EditSelectedConnection();
         }
 
-        private void cmdDeleteButton_Click(object sender, EventArgs e)
+        private void cmdDeleteButton_Click(object sender, global::System.EventArgs e)
         {
             BaseDataAccessOptions tmpConnection = new BaseDataAccessOptions();
 
@@ -115,12 +115,12 @@ namespace Weldetra.DeveloperExpress.Controls
             OnConnectionChanged();
         }
 
-        private void ConnectionsGridView_DoubleClick(object sender, EventArgs e)
+        private void ConnectionsGridView_DoubleClick(object sender, global::System.EventArgs e)
         {
             EditSelectedConnection();
         }
 
-        private void cmdCopyButton_Click(object sender, EventArgs e)
+        private void cmdCopyButton_Click(object sender, global::System.EventArgs e)
         {
             var dlg = new ConnectionEditorDialog();
             BaseDataAccessOptions conn1 = null;
@@ -165,7 +165,7 @@ namespace Weldetra.DeveloperExpress.Controls
 
         protected virtual void OnConnectionChanged()
         {
-            ConnectionChanged?.Invoke(this, new EventArgs());
+            ConnectionChanged?.Invoke(this, new global::System.EventArgs());
         }
     }
 }

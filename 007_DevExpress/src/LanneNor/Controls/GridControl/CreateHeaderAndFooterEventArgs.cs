@@ -3,6 +3,8 @@ using DevExpress.XtraPrinting;
 
 namespace Weldetra.DeveloperExpress.Controls.GridControl
 {
+    using EventArgs = System.EventArgs;
+
     /// <summary>
     /// Customized EventArgs, much like PrintEventArgs, but used to publish an event which allows the consuming solution to create custom headers and footers for the grid being printed.
     /// </summary>

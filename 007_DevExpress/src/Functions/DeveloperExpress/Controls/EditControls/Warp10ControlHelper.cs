@@ -17,11 +17,11 @@ using DevExpress.Snap;
 using DevExpress.Snap.Core.API;
 using Weldetra.Framework.BaseObjects;
 using Weldetra.Framework.BaseObjects.Attributes;
-using Weldetra.Framework.UI.Generic;
-using Weldetra.Framework.UI.Data;
 
 namespace Weldetra.DeveloperExpress.Controls.EditControls
 {
+    using EventArgs = System.EventArgs;
+
     public class Warp10ControlHelper {
         public static void CheckBinding(BaseControl p_control, Warp10ControlOptions p_options)
         {

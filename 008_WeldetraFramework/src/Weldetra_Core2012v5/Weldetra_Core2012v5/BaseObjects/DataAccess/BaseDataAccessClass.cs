@@ -33,6 +33,7 @@ namespace Weldetra.Framework.BaseObjects.DataAccess
         private int m_recordCount = 0;
         private BaseResult m_lastResult = null;
         private Stopwatch m_executionTimer = new Stopwatch();
+        private Stopwatch m_dbTimer = new Stopwatch();
         private long m_bytesSent = 0;
         private long m_bytesReceived = 0;
 
@@ -100,6 +101,14 @@ namespace Weldetra.Framework.BaseObjects.DataAccess
         public Stopwatch ExecutionTimer
         {
             get { return m_executionTimer; }
+        }
+
+        /// <summary>
+        /// Times the part of the calls spent in the database.
+        /// </summary>
+        public Stopwatch DbTimer
+        {
+            get { return m_dbTimer; }
         }
 
         /// <summary>
