@@ -139,6 +139,8 @@ namespace DevExpress.Utils
         private ToolTip m_tip = new ToolTip();
         private Control m_shownOn;
 
+        public ToolTipController() { }
+        public ToolTipController(IContainer p_container) { p_container?.Add(this); }
         public static ToolTipController DefaultController { get { return s_default ?? (s_default = new ToolTipController()); } }
         public int AutoPopDelay { get; set; } = 5000;
         public int InitialDelay { get; set; } = 500;
@@ -348,7 +350,7 @@ namespace DevExpress.Data.Utils
 {
     public static class AnnotationAttributes
     {
-        public static bool AllowValidation { get; set; } = true;
+        public static DevExpress.Utils.DefaultBoolean AllowValidation { get; set; } = DevExpress.Utils.DefaultBoolean.Default;
     }
 }
 

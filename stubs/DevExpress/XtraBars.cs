@@ -368,6 +368,7 @@ namespace DevExpress.XtraBars
         public PopupMenu(IContainer p_container) { p_container?.Add(this); }
         public PopupMenu(BarManager p_manager) { Manager = p_manager; }
         public BarManager Manager { get; set; }
+        public string Name { get; set; } = "";
         public LinksInfo LinksPersistInfo { get; } = new LinksInfo();
         public event CancelEventHandler BeforePopup;
         public void AddItem(BarItem p_item) { LinksPersistInfo.Add(new LinkPersistInfo(p_item)); }

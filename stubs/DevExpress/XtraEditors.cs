@@ -1483,9 +1483,9 @@ namespace DevExpress.XtraEditors.Repository
         public double ZoomPercent { get { return m_zoomPercent; } set { m_zoomPercent = (int)value; OnChanged(); } }
         public bool ShowMenu { get; set; } = true;
         public CameraMenuItemVisibility ShowCameraMenuItem { get; set; }
-        public bool AllowScrollOnMouseWheel { get; set; }
-        public DefaultBoolean AllowScrollViaMouseDrag { get; set; }
-        public bool AllowZoomOnMouseWheel { get; set; }
+        public DefaultBoolean AllowScrollOnMouseWheel { get; set; }
+        public bool AllowScrollViaMouseDrag { get; set; }
+        public DefaultBoolean AllowZoomOnMouseWheel { get; set; }
         public DefaultBoolean AllowZoom { get; set; }
         public bool ShowScrollBars { get; set; }
         public DevExpress.XtraEditors.Controls.PictureAlignment PictureAlignment { get; set; }

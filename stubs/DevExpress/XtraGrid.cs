@@ -814,6 +814,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool IsValidRowHandle(int p_rowHandle) { return IsDataRow(p_rowHandle) || p_rowHandle == GridControl.NewItemRowHandle; }
         public bool IsNewItemRow(int p_rowHandle) { return p_rowHandle == GridControl.NewItemRowHandle; }
         public bool IsGroupRow(int p_rowHandle) { return false; }
+        public int GetRowLevel(int p_rowHandle) { return 0; }
         public bool IsRowSelected(int p_rowHandle) { return IsDataRow(p_rowHandle) && (Grid.Rows[p_rowHandle].Selected || Grid.Rows[p_rowHandle].Cells.Cast<DataGridViewCell>().Any(c => c.Selected)); }
 
         /// <summary>The data item shown in a row.</summary>

@@ -296,7 +296,7 @@ namespace DevExpress.XtraLayout
     public class LayoutGroupCollection : NotifyList<LayoutControlGroup>
     {
         internal TabbedControlGroup Owner;
-        public void AddRange(LayoutControlGroup[] p_pages) { base.AddRange(p_pages); }
+        public void AddRange(BaseLayoutItem[] p_pages) { base.AddRange(p_pages.OfType<LayoutControlGroup>()); }
         protected override void OnItemAdded(LayoutControlGroup p_item) { p_item.ParentGroup = Owner?.ParentGroup; p_item.TabOwner = Owner; }
     }
 
