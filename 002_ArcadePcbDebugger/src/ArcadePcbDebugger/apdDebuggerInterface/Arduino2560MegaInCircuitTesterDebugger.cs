@@ -33,7 +33,8 @@ namespace LorraTro.ArcadePcbDebugger.DebuggerInterfaces
         Thread.Sleep(100);
 
         SendCommand("Arduino2560MegaInCircuitTesterDebugger.ReadMemory()", "", true);
-        serialPort.ReadExisting();
+        if (serialPort.BytesToRead > 0)
+          serialPort.ReadExisting();
       }
       catch (Exception e)
       {
@@ -88,7 +89,8 @@ namespace LorraTro.ArcadePcbDebugger.DebuggerInterfaces
 
         stpWatch.Stop();
 
-        strReturnVal += serialPort.ReadExisting();
+        if (serialPort.BytesToRead > 0)
+          strReturnVal += serialPort.ReadExisting();
       }
       catch (Exception ex)
       {

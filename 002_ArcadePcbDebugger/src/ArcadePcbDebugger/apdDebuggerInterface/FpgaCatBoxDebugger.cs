@@ -179,7 +179,8 @@ namespace LorraTro.ArcadePcbDebugger.DebuggerInterfaces
 
         stpWatch.Stop();
 
-        strReturnVal += serialPort.ReadExisting();
+        if (serialPort.BytesToRead > 0)
+          strReturnVal += serialPort.ReadExisting();
       }
       catch (Exception ex)
       {
