@@ -3,14 +3,10 @@ using System.ComponentModel;
 using System.Diagnostics;
 
 using Weldetra.Framework.BaseObjects;
-using Weldetra.Framework.BaseObjects.Data;
-using Weldetra.Framework.BaseObjects.Data.Provider;
 using Weldetra.Framework;
 using Weldetra.Framework.Enums;
 using Weldetra.Framework.BaseObjects.ExpressionParser;
 
-using Weldetra.Framework.BusinessObjects;
-using Weldetra.Framework.BusinessObjects.Data;
 
 using System.Runtime.Serialization;
 
@@ -439,7 +435,7 @@ namespace Weldetra.Reporting.BusinessObjects
             int matchCount = 0;
             foreach (string theProperty in p_propertiesToCompare)
             {
-                if (GetPropertyValue(theProperty)==p_item.GetPropertyValue(theProperty))
+                if (object.Equals(GetPropertyValue(theProperty), p_item.GetPropertyValue(theProperty)))
                 {
                     matchCount++;
                 }
