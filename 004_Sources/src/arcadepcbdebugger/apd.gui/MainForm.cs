@@ -2341,6 +2341,7 @@ namespace LorraTro.ArcadePcbDebugger {
 
         //Check if compile errors should be Cleared
         fCompileErrors.Clear();
+        fAbort = false;
         if (p_clearErrors)
         { //don't clear when executing another class, with previous messages still relevant to display
           fExecutionLog.Clear();
@@ -2455,7 +2456,7 @@ namespace LorraTro.ArcadePcbDebugger {
       fAbort = true;
       Application.DoEvents();
     }
-    private bool Command_AskUserQuestionEvent(string p_message, string p_caption) {
+    private bool Command_AskUserQuestionEvent(string p_caption, string p_message) {
       return GlobalInfo.AskUser(Name, p_message, p_caption);
     }
     private void Command_DumpMemoryEvent(int p_startAddress, int p_count, byte[] p_data, bool p_showDump) {
