@@ -25,8 +25,6 @@ namespace DevExpress.XtraTab
     public class PageAppearance
     {
         public AppearanceObject PageClient { get; } = new AppearanceObject();
-        public AppearanceObject Header { get; } = new AppearanceObject();
-        public AppearanceObject HeaderActive { get; } = new AppearanceObject();
     }
 
     /// <summary>A page of an XtraTabControl.</summary>
@@ -35,9 +33,6 @@ namespace DevExpress.XtraTab
         public XtraTabPage() { Appearance.PageClient.Changed += (s, e) => { if (!Appearance.PageClient.BackColor.IsEmpty) BackColor = Appearance.PageClient.BackColor; }; }
         public XtraTabPage(string p_text) : this() { Text = p_text; }
         public new PageAppearance Appearance { get; } = new PageAppearance();
-        public bool PageVisible { get; set; } = true;
-        public bool PageEnabled { get { return Enabled; } set { Enabled = value; } }
-        public string Tooltip { get; set; }
         public ImageOptions ImageOptions { get; } = new ImageOptions();
     }
 
@@ -60,8 +55,7 @@ namespace DevExpress.XtraTab
 
     public class TabPageChangedEventArgs : EventArgs
     {
-        public TabPageChangedEventArgs(XtraTabPage p_prevPage, XtraTabPage p_page) { PrevPage = p_prevPage; Page = p_page; }
-        public XtraTabPage PrevPage { get; }
+        public TabPageChangedEventArgs(XtraTabPage p_prevPage, XtraTabPage p_page) { Page = p_page; }
         public XtraTabPage Page { get; }
     }
     public delegate void TabPageChangedEventHandler(object sender, TabPageChangedEventArgs e);
@@ -85,9 +79,7 @@ namespace DevExpress.XtraTab
         public PageAppearance AppearancePage { get; } = new PageAppearance();
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
-        public DevExpress.XtraEditors.Controls.BorderStyles BorderStylePage { get; set; }
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
-        public object ClosePageButtonShowMode { get; set; }
 
         public XtraTabPage SelectedTabPage { get { return (XtraTabPage)SelectedTab; } set { SelectedTab = value; } }
         public int SelectedTabPageIndex { get { return SelectedIndex; } set { SelectedIndex = value; } }
@@ -132,10 +124,8 @@ namespace DevExpress.XtraVerticalGrid
     {
         public PropertyGridControl() { HelpVisible = false; ToolbarVisible = false; }
         public TreeButtonStyle TreeButtonStyle { get; set; }
-        public bool OptionsViewShowRootCategories { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
-        public void RetrieveFields() { Refresh(); }
     }
 
     /// <summary>Shows the description of the property chosen in its PropertyGrid.</summary>
@@ -182,15 +172,13 @@ namespace DevExpress.XtraRichEdit
 
     public class RichEditViews
     {
-        internal RichEditViews(RichEditControl p_owner) { SimpleView = new SimpleView(p_owner); DraftView = SimpleView; }
+        internal RichEditViews(RichEditControl p_owner) { SimpleView = new SimpleView(p_owner); }
         public SimpleView SimpleView { get; }
-        public SimpleView DraftView { get; }
     }
 
     public class RichEditAppearance
     {
         public AppearanceObject Text { get; } = new AppearanceObject();
-        public AppearanceObject Border { get; } = new AppearanceObject();
     }
 
     /// <summary>Rich text editor of the suite, on a RichTextBox; HtmlText shows the html's text.</summary>
@@ -217,7 +205,6 @@ namespace DevExpress.XtraRichEdit
             set { m_htmlText = value ?? ""; Text = ToPlainText(m_htmlText, DocumentFormat.Html); }
         }
 
-        public string RtfText { get { return Rtf; } set { Rtf = value; } }
 
         public void LoadDocument(Stream p_stream, DocumentFormat p_format)
         {
@@ -344,7 +331,6 @@ namespace DevExpress.XtraPrinting
         public PrintableComponentLink(PrintingSystem p_system) { PrintingSystem = p_system; }
         public object Component { get; set; }
         public PrintingSystem PrintingSystem { get; set; }
-        public bool Landscape { get; set; }
         public System.Drawing.Printing.Margins Margins { get; set; }
         public void CreateDocument() { }
         public void ShowPreview() { }
@@ -374,7 +360,6 @@ namespace DevExpress.XtraReports.UI
         }
 
         public void LoadLayout(string p_path) { using (var v_file = File.OpenRead(p_path)) LoadLayout(v_file); }
-        public void SaveLayout(Stream p_stream) { p_stream.Write(Layout, 0, Layout.Length); }
 
         private IEnumerable<DataTable> Tables()
         {
@@ -465,7 +450,6 @@ namespace DevExpress.XtraReports.UI
         public void ExportToImage(Stream p_stream) { ExportToImage(p_stream, null); }
         public void CreateDocument() { }
         public void ShowPreview() { }
-        public void ShowPreviewDialog() { }
         public void Print() { }
     }
 }
@@ -487,8 +471,6 @@ namespace DevExpress.XtraPdfViewer
 
         public string DocumentFilePath { get; private set; } = "";
         public PdfZoomMode ZoomMode { get; set; }
-        public float ZoomFactor { get; set; } = 100f;
-        public bool IsDocumentOpened { get { return DocumentFilePath.Length > 0; } }
         public object MenuManager { get; set; }
 
         public void LoadDocument(string p_path)
@@ -504,7 +486,6 @@ namespace DevExpress.XtraPdfViewer
             LoadDocument(v_path);
         }
 
-        public void CloseDocument() { DocumentFilePath = ""; m_label.Text = ""; }
         public void BeginInit() { }
         public void EndInit() { }
     }

@@ -46,8 +46,6 @@ namespace DevExpress.Utils
         public bool UseForeColor { get; set; }
         public bool UseFont { get; set; }
         public bool UseTextOptions { get; set; }
-        public bool UseBorderColor { get; set; }
-        public bool UseImage { get; set; }
     }
 
     public class TextOptions
@@ -66,7 +64,6 @@ namespace DevExpress.Utils
         public Color BackColor { get { return m_backColor; } set { m_backColor = value; Options.UseBackColor = true; Changed?.Invoke(this, EventArgs.Empty); } }
         public Color BackColor2 { get; set; }
         public Color ForeColor { get { return m_foreColor; } set { m_foreColor = value; Options.UseForeColor = true; Changed?.Invoke(this, EventArgs.Empty); } }
-        public Color BorderColor { get; set; }
         public Font Font { get { return m_font; } set { m_font = value; Options.UseFont = true; Changed?.Invoke(this, EventArgs.Empty); } }
         public Image Image { get; set; }
         public AppearanceOptions Options { get; } = new AppearanceOptions();
@@ -86,7 +83,6 @@ namespace DevExpress.Utils
     {
         public Image Image { get; set; }
         public Image DisabledImage { get; set; }
-        public Image LargeImage { get; set; }
         public bool AllowGlyphSkinning { get; set; }
         public ImageList ImageList { get; set; }
         public int ImageIndex { get; set; } = -1;
@@ -143,7 +139,6 @@ namespace DevExpress.Utils
         public ToolTipController(IContainer p_container) { p_container?.Add(this); }
         public static ToolTipController DefaultController { get { return s_default ?? (s_default = new ToolTipController()); } }
         public int AutoPopDelay { get; set; } = 5000;
-        public int InitialDelay { get; set; } = 500;
 
         public void ShowHint(ToolTipControllerShowEventArgs p_args, Control p_control)
         {
@@ -244,12 +239,10 @@ namespace DevExpress.Utils.Menu
     {
         public DXPopupMenu() { }
         public DXPopupMenu(IContainer p_container) { }
-        public event EventHandler BeforePopup;
 
         /// <summary>Shows the menu at a point of a control.</summary>
         public void ShowPopup(Control p_control, Point p_location)
         {
-            BeforePopup?.Invoke(this, EventArgs.Empty);
             var v_strip = new ContextMenuStrip();
             DXMenuItemCollection.Fill(v_strip.Items, Items);
             v_strip.Closed += (s, e) => p_control.BeginInvoke(new Action(v_strip.Dispose));
@@ -269,10 +262,7 @@ namespace DevExpress.LookAndFeel
     {
         public static UserLookAndFeel Default { get; } = new UserLookAndFeel();
         public string SkinName { get; set; } = "DevExpress Style";
-        public string ActiveSkinName { get { return SkinName; } }
         public LookAndFeelStyle Style { get; set; } = LookAndFeelStyle.Skin;
-        public bool UseDefaultLookAndFeel { get; set; } = true;
-        public bool UseWindowsXPTheme { get; set; }
         public void SetSkinStyle(string p_skinName) { SkinName = p_skinName; if (this != Default) return; }
     }
 
@@ -298,7 +288,6 @@ namespace DevExpress.Skins
     public class SkinManager
     {
         public static SkinManager Default { get; } = new SkinManager();
-        public static bool FormSkinsEnabled { get; private set; }
         public SkinContainerCollection Skins { get; } = new SkinContainerCollection();
 
         private SkinManager()
@@ -307,7 +296,7 @@ namespace DevExpress.Skins
                 Skins.Add(new SkinContainer(v_name));
         }
 
-        public static void EnableFormSkins() { FormSkinsEnabled = true; }
+        public static void EnableFormSkins() { }
         internal void Register(string p_name) { if (!Skins.Exists(s => s.SkinName == p_name)) Skins.Add(new SkinContainer(p_name)); }
     }
 }
@@ -331,9 +320,8 @@ namespace DevExpress.Data
     public class SelectionChangedEventArgs : EventArgs
     {
         public SelectionChangedEventArgs() { }
-        public SelectionChangedEventArgs(CollectionChangeAction p_action, int p_controllerRow) { Action = p_action; ControllerRow = p_controllerRow; }
+        public SelectionChangedEventArgs(CollectionChangeAction p_action, int p_controllerRow) { Action = p_action; }
         public CollectionChangeAction Action { get; }
-        public int ControllerRow { get; }
     }
     public delegate void SelectionChangedEventHandler(object sender, SelectionChangedEventArgs e);
 

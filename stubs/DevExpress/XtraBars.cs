@@ -25,9 +25,8 @@ namespace DevExpress.XtraBars
 
     public class ItemClickEventArgs : EventArgs
     {
-        public ItemClickEventArgs(BarItem p_item, object p_link) { Item = p_item; Link = p_link; }
+        public ItemClickEventArgs(BarItem p_item, object p_link) { Item = p_item; }
         public BarItem Item { get; }
-        public object Link { get; }
     }
     public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
 
@@ -37,9 +36,6 @@ namespace DevExpress.XtraBars
     public class BarItemAppearances
     {
         public AppearanceObject Normal { get; } = new AppearanceObject();
-        public AppearanceObject Hovered { get; } = new AppearanceObject();
-        public AppearanceObject Pressed { get; } = new AppearanceObject();
-        public AppearanceObject Disabled { get; } = new AppearanceObject();
     }
 
     public class BarItemImageOptions : ImageOptions
@@ -73,7 +69,6 @@ namespace DevExpress.XtraBars
         public BarItemPaintStyle PaintStyle { get; set; }
         public BarItemAppearances ItemAppearance { get; } = new BarItemAppearances();
         public BarManager Manager { get; internal set; }
-        public Keys ItemShortcut { get; set; }
         public BarItemVisibility Visibility { get { return m_visibility; } set { m_visibility = value; Refresh(); } }
         public bool Enabled { get { return m_enabled; } set { m_enabled = value; Refresh(); } }
 
@@ -118,9 +113,7 @@ namespace DevExpress.XtraBars
     public class BarButtonItem : BarItem
     {
         public BarButtonItem() { }
-        public BarButtonItem(BarManager p_manager, string p_caption) { Caption = p_caption; p_manager?.Items.Add(this); }
         public BarButtonStyle ButtonStyle { get; set; }
-        public bool Down { get; set; }
         public object DropDownControl { get; set; }
     }
     public enum BarButtonStyle { Default, Check, DropDown, CheckDropDown }
@@ -130,8 +123,6 @@ namespace DevExpress.XtraBars
         public BarStaticItemSize AutoSize { get; set; } = BarStaticItemSize.Content;
         public int Width { get; set; }
         public Size Size { get; set; }
-        public StringAlignment TextAlignment { get; set; }
-        public bool ShowImageInToolbar { get; set; } = true;
         protected override ToolStripItem CreateItem() { var v_item = new ToolStripStatusLabel(); v_item.Click += (s, e) => OnClick(); return v_item; }
         protected override void Apply(ToolStripItem p_item)
         {
@@ -149,7 +140,6 @@ namespace DevExpress.XtraBars
         private object m_editValue;
         public RepositoryItem Edit { get; set; }
         public int EditWidth { get; set; } = 100;
-        public int EditHeight { get; set; }
         public event EventHandler EditValueChanged;
         public object EditValue { get { return m_editValue; } set { m_editValue = value; Refresh(); EditValueChanged?.Invoke(this, EventArgs.Empty); } }
 
@@ -192,8 +182,6 @@ namespace DevExpress.XtraBars
         public event ListItemClickEventHandler ListItemClick;
         public NotifyList<string> Strings { get; } = new StringsCollection();
         public int ItemIndex { get; set; } = -1;
-        public bool ShowChecks { get; set; }
-        public int DataIndex { get { return ItemIndex; } }
 
         public class StringsCollection : NotifyList<string> { public void AddRange(string[] p_items) { base.AddRange(p_items); } }
 
@@ -208,7 +196,7 @@ namespace DevExpress.XtraBars
             for (int i = 0; i < Strings.Count; i++)
             {
                 int v_index = i;
-                var v_entry = new ToolStripMenuItem(Strings[i]) { Checked = ShowChecks && i == ItemIndex };
+                var v_entry = new ToolStripMenuItem(Strings[i]) { Checked = i == ItemIndex };
                 v_entry.Click += (s, e) => { ItemIndex = v_index; ListItemClick?.Invoke(this, new ListItemClickEventArgs(v_index)); };
                 v_button.DropDownItems.Add(v_entry);
             }
@@ -253,15 +241,12 @@ namespace DevExpress.XtraBars
         public bool AllowQuickCustomization { get; set; } = true;
         public bool DrawDragBorder { get; set; } = true;
         public bool UseWholeRow { get; set; }
-        public bool MultiLine { get; set; }
-        public bool DrawBorder { get; set; } = true;
     }
 
     /// <summary>A bar: a StatusStrip when it is the status bar or docked at the bottom, else a ToolStrip.</summary>
     public class Bar
     {
         public Bar() { }
-        public Bar(BarManager p_manager, string p_name) { BarName = p_name; p_manager?.Bars.Add(this); }
         public string BarName { get; set; } = "";
         public string Text { get; set; } = "";
         public BarDockStyle DockStyle { get; set; } = BarDockStyle.Top;
@@ -319,11 +304,9 @@ namespace DevExpress.XtraBars
         public DockManager DockManager { get; set; }
         public Control Form { get; set; }
         public Bar StatusBar { get; set; }
-        public Bar MainMenu { get; set; }
         public int MaxItemId { get; set; }
         public bool AllowCustomization { get; set; }
         public bool AllowQuickCustomization { get; set; }
-        public bool AllowShowToolbarsPopup { get; set; }
         public ImageList Images { get; set; }
         public object Controller { get; set; }
 
@@ -372,7 +355,6 @@ namespace DevExpress.XtraBars
         public LinksInfo LinksPersistInfo { get; } = new LinksInfo();
         public event CancelEventHandler BeforePopup;
         public void AddItem(BarItem p_item) { LinksPersistInfo.Add(new LinkPersistInfo(p_item)); }
-        public void AddItems(BarItem[] p_items) { foreach (var v_item in p_items) AddItem(v_item); }
 
         public void ShowPopup(Point p_screenPoint)
         {
@@ -409,11 +391,6 @@ namespace DevExpress.XtraBars.Docking
     public class DockPanelOptions
     {
         public bool ShowCloseButton { get; set; } = true;
-        public bool ShowMaximizeButton { get; set; } = true;
-        public bool ShowAutoHideButton { get; set; } = true;
-        public bool AllowFloating { get; set; } = true;
-        public bool AllowDockFill { get; set; } = true;
-        public bool FloatOnDblClick { get; set; } = true;
     }
 
     /// <summary>Dockable panel; what is added to it goes into its ControlContainer (Controls[0]).</summary>
@@ -432,13 +409,10 @@ namespace DevExpress.XtraBars.Docking
         public Size FloatSize { get; set; }
         public Size OriginalSize { get; set; }
         public int SavedIndex { get; set; }
-        public DockingStyle SavedDock { get; set; }
         public Guid ID { get; set; } = Guid.NewGuid();
-        public string TabText { get; set; }
         public string Hint { get; set; }
         public ImageOptions ImageOptions { get; } = new ImageOptions();
         public DockVisibility Visibility { get; set; }
-        public bool IsActive { get { return DockManager != null && DockManager.ActivePanel == this; } }
 
         /// <summary>True shows the panel as a page of the form's document tabs.</summary>
         public bool DockedAsTabbedDocument
@@ -478,12 +452,6 @@ namespace DevExpress.XtraBars.Docking
     }
     public delegate void DockPanelCancelEventHandler(object sender, DockPanelCancelEventArgs e);
 
-    public class ActivePanelChangedEventArgs : DockPanelEventArgs
-    {
-        public ActivePanelChangedEventArgs(DockPanel p_panel, DockPanel p_oldPanel) : base(p_panel) { OldPanel = p_oldPanel; }
-        public DockPanel OldPanel { get; }
-    }
-    public delegate void ActivePanelChangedEventHandler(object sender, ActivePanelChangedEventArgs e);
 
     public class DockPanelCollection : IEnumerable<DockPanel>
     {
@@ -511,13 +479,10 @@ namespace DevExpress.XtraBars.Docking
 
         public event DockPanelCancelEventHandler ClosingPanel;
         public event DockPanelEventHandler ClosedPanel;
-        public event ActivePanelChangedEventHandler ActivePanelChanged;
-        public event DockPanelEventHandler RegisterDockPanel;
 
         public ContainerControl Form { get { return m_form; } set { m_form = value; } }
         public DockPanelCollection Panels { get; } = new DockPanelCollection();
         public DockPanelCollection HiddenPanels { get; } = new DockPanelCollection();
-        public DockPanelCollection RootPanels { get { return Panels; } }
         public StringsList TopZIndexControls { get; } = new StringsList();
         public object MenuManager { get; set; }
         public object Controller { get; set; }
@@ -532,9 +497,8 @@ namespace DevExpress.XtraBars.Docking
         /// <summary>Creates a panel (with its ControlContainer) managed here.</summary>
         public DockPanel AddPanel(DockingStyle p_style)
         {
-            var v_panel = new DockPanel(this) { Text = "Panel" + (Panels.Count + 1), SavedDock = p_style };
+            var v_panel = new DockPanel(this) { Text = "Panel" + (Panels.Count + 1) };
             Panels.List.Add(v_panel);
-            RegisterDockPanel?.Invoke(this, new DockPanelEventArgs(v_panel));
             return v_panel;
         }
 
@@ -556,9 +520,8 @@ namespace DevExpress.XtraBars.Docking
 
         public void BeginUpdate() { m_updateCount++; }
         public void EndUpdate() { m_updateCount = Math.Max(0, m_updateCount - 1); }
-        public bool IsInitializing { get; private set; }
-        public void BeginInit() { IsInitializing = true; }
-        public void EndInit() { IsInitializing = false; foreach (DockPanel v_panel in HiddenPanels) { v_panel.DockManager = this; v_panel.Visible = false; } }
+        public void BeginInit() { }
+        public void EndInit() { foreach (DockPanel v_panel in HiddenPanels) { v_panel.DockManager = this; v_panel.Visible = false; } }
 
         /// <summary>The panel whose page is selected; setting it selects its page.</summary>
         public DockPanel ActivePanel
@@ -574,9 +537,7 @@ namespace DevExpress.XtraBars.Docking
         internal void SetActive(DockPanel p_panel)
         {
             if (m_activePanel == p_panel) return;
-            DockPanel v_old = m_activePanel;
             m_activePanel = p_panel;
-            ActivePanelChanged?.Invoke(this, new ActivePanelChangedEventArgs(p_panel, v_old));
         }
 
         internal void ShowAsDocument(DockPanel p_panel)
@@ -616,7 +577,6 @@ namespace DevExpress.XtraBars.Docking2010.Views
         public Point? FloatLocation { get; set; }
         public DocumentProperties Properties { get; } = new DocumentProperties();
         public object Tag { get; set; }
-        public bool IsActive { get; internal set; }
         public Form Form { get { return Control?.FindForm(); } }
     }
 
@@ -639,17 +599,8 @@ namespace DevExpress.XtraBars.Docking2010.Views
     {
         internal readonly List<BaseDocument> DocumentList = new List<BaseDocument>();
         public BaseDocument ActiveDocument { get; internal set; }
-        public IEnumerable<BaseDocument> Documents { get { return DocumentList.ToList(); } }
-        public event DocumentEventHandler DocumentActivated;
-        public event DocumentEventHandler DocumentClosed;
-        public event DocumentCancelEventHandler DocumentClosing;
         public event DocumentCancelEventHandler BeginFloating;
         public event DocumentCancelEventHandler BeginDocking;
-        public event DocumentEventHandler DocumentAdded;
-        public DefaultBoolean UseDocumentSelector { get; set; }
-        internal void RaiseActivated(BaseDocument p_document) { DocumentActivated?.Invoke(this, new DocumentEventArgs(p_document)); }
-        internal void RaiseAdded(BaseDocument p_document) { DocumentAdded?.Invoke(this, new DocumentEventArgs(p_document)); }
-        internal void RaiseClosed(BaseDocument p_document) { DocumentClosed?.Invoke(this, new DocumentEventArgs(p_document)); }
         public void BeginInit() { }
         public void EndInit() { }
         public void ActivateDocument(Control p_control) { (Manager)?.ActivateDocument(p_control); }
@@ -692,7 +643,6 @@ namespace DevExpress.XtraBars.Docking2010
 
         public event DocumentEventHandler DocumentActivate;
         public ContainerControl ContainerControl { get { return m_container; } set { m_container = value; } }
-        public Control ClientControl { get; set; }
         public ViewCollection ViewCollection { get; } = new ViewCollection();
         public object MenuManager { get; set; }
         public BaseView View
@@ -754,7 +704,6 @@ namespace DevExpress.XtraBars.Docking2010
             View.DocumentList.Add(v_document);
             m_activating = true;
             try { v_tabs.TabPages.Add(v_page); } finally { m_activating = false; }
-            View.RaiseAdded(v_document);
             if (v_tabs.TabPages.Count == 1) OnTabSelected();
         }
 
@@ -770,7 +719,6 @@ namespace DevExpress.XtraBars.Docking2010
                 m_tabs.TabPages.Remove(v_page);
                 v_page.Dispose();
             }
-            if (v_document != null) View.RaiseClosed(v_document);
         }
 
         internal void UpdateCaption(Control p_control) { TabPage v_page = PageOf(p_control); if (v_page != null) v_page.Text = p_control.Text; }
@@ -789,12 +737,10 @@ namespace DevExpress.XtraBars.Docking2010
             if (m_activating || m_tabs == null) return;
             var v_panel = m_tabs.SelectedTab?.Tag as DockPanel;
             BaseDocument v_document = v_panel == null ? null : View.DocumentList.FirstOrDefault(d => d.Control == v_panel);
-            foreach (var v_other in View.DocumentList) v_other.IsActive = v_other == v_document;
             if (View.ActiveDocument == v_document && v_document != null) return;
             View.ActiveDocument = v_document;
             v_panel?.DockManager?.SetActive(v_panel);
             if (v_document == null) return;
-            View.RaiseActivated(v_document);
             DocumentActivate?.Invoke(this, new DocumentEventArgs(v_document));
         }
     }
@@ -813,7 +759,6 @@ namespace DevExpress.XtraBars.Alerter
         public Image Image { get; set; }
         public object Tag { get; set; }
         public bool AutoCloseFormOnClick { get; set; }
-        public string HotTrackedText { get; set; }
     }
 
     /// <summary>The small window an AlertControl shows.</summary>
@@ -831,8 +776,6 @@ namespace DevExpress.XtraBars.Alerter
     }
     public delegate void AlertClickEventHandler(object sender, AlertClickEventArgs e);
 
-    public class AlertFormEventArgs : EventArgs { public AlertFormEventArgs(AlertForm p_form) { AlertForm = p_form; } public AlertForm AlertForm { get; } }
-    public delegate void AlertFormClosingEventHandler(object sender, AlertFormEventArgs e);
 
     /// <summary>Shows alert windows at the corner of the owner's screen; clicking one raises AlertClick.</summary>
     public class AlertControl : Component
@@ -843,16 +786,10 @@ namespace DevExpress.XtraBars.Alerter
         public AlertControl(IContainer p_container) { p_container?.Add(this); }
 
         public event AlertClickEventHandler AlertClick;
-        public event AlertFormClosingEventHandler FormClosing;
         public bool AllowHotTrack { get; set; } = true;
         public bool AllowHtmlText { get; set; }
-        public int AutoFormDelay { get; set; } = 7000;
         public AlertFormLocation FormLocation { get; set; }
-        public bool ShowPinButton { get; set; } = true;
         public bool ShowCloseButton { get; set; } = true;
-        public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceText { get; } = new AppearanceObject();
-        public IEnumerable<AlertForm> AlertFormList { get { return m_open.ToList(); } }
 
         public AlertForm Show(Form p_owner, string p_caption, string p_text) { return Show(p_owner, new AlertInfo(p_caption, p_text)); }
         public AlertForm Show(Form p_owner, string p_caption, string p_text, Image p_image) { return Show(p_owner, new AlertInfo(p_caption, p_text, p_image)); }
@@ -876,9 +813,8 @@ namespace DevExpress.XtraBars.Alerter
             int v_offset = m_open.Count * (v_form.Height + 4);
             v_form.Location = FormLocation == AlertFormLocation.TopLeft || FormLocation == AlertFormLocation.BottomLeft ? new Point(v_area.Left + 8, 0) : new Point(v_area.Right - v_form.Width - 8, 0);
             v_form.Top = FormLocation == AlertFormLocation.TopLeft || FormLocation == AlertFormLocation.TopRight ? v_area.Top + 8 + v_offset : v_area.Bottom - v_form.Height - 8 - v_offset;
-            var v_timer = new Timer { Interval = Math.Max(1000, AutoFormDelay) };
+            var v_timer = new Timer { Interval = 7000 };
             v_timer.Tick += (s, e) => { v_timer.Stop(); if (!v_form.IsDisposed) v_form.Close(); };
-            v_form.FormClosed += (s, e) => { v_timer.Dispose(); m_open.Remove(v_form); FormClosing?.Invoke(this, new AlertFormEventArgs(v_form)); };
             m_open.Add(v_form);
             v_form.Show(p_owner);
             v_timer.Start();

@@ -63,7 +63,6 @@ namespace DevExpress.XtraEditors.Controls
         public bool Visible { get; set; } = true;
         public bool Enabled { get; set; } = true;
         public int Width { get; set; } = -1;
-        public bool IsDefaultButton { get; set; }
         public string ToolTip { get; set; } = "";
         public SuperToolTip SuperTip { get; set; }
         public ImageOptions ImageOptions { get; } = new ImageOptions();
@@ -96,7 +95,6 @@ namespace DevExpress.XtraEditors.Controls
     public class EditorButtonCollection : NotifyList<EditorButton>
     {
         protected override void OnItemAdded(EditorButton p_item) { p_item.Index = IndexOf(p_item); }
-        public int VisibleCount { get { return this.Count(b => b.Visible); } }
     }
 
     public class ButtonPressedEventArgs : EventArgs
@@ -179,7 +177,6 @@ namespace DevExpress.XtraEditors.Controls
     {
         public BeforeShowMenuEventArgs(DXPopupMenu p_menu) { Menu = p_menu; }
         public DXPopupMenu Menu { get; }
-        public bool RestoreMenu { get; set; }
         public Point Location { get; set; }
     }
     public delegate void BeforeShowMenuEventHandler(object sender, BeforeShowMenuEventArgs e);
@@ -200,13 +197,6 @@ namespace DevExpress.XtraEditors.Controls
     }
     public delegate void ItemCheckEventHandler(object sender, ItemCheckEventArgs e);
 
-    public class ChangingEventArgs : CancelEventArgs
-    {
-        public ChangingEventArgs(object p_oldValue, object p_newValue) { OldValue = p_oldValue; NewValue = p_newValue; }
-        public object OldValue { get; }
-        public object NewValue { get; set; }
-    }
-    public delegate void ChangingEventHandler(object sender, ChangingEventArgs e);
 }
 
 namespace DevExpress.XtraEditors
@@ -235,7 +225,6 @@ namespace DevExpress.XtraEditors
         public FormIconOptions IconOptions { get; }
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public bool AllowFormSkin { get; set; } = true;
     }
 
     /// <summary>User control of the suite: a WinForms UserControl.</summary>
@@ -267,7 +256,6 @@ namespace DevExpress.XtraEditors
         public PanelControl() { base.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle; Appearance.Changed += (s, e) => Appearance.ApplyTo(this); }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
-        public bool AutoSizeInLayoutControl { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -276,7 +264,6 @@ namespace DevExpress.XtraEditors
     public class GroupControl : GroupBox, ISupportInitialize
     {
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
         public bool ShowCaption { get; set; } = true;
         public Locations CaptionLocation { get; set; }
         public BorderStyles BorderStyle { get; set; }
@@ -309,10 +296,9 @@ namespace DevExpress.XtraEditors
             m_split.Panel1.Controls.Add(Panel1);
             m_split.Panel2.Controls.Add(Panel2);
             Controls.Add(m_split);
-            m_split.SplitterMoved += (s, e) => { m_splitterPosition = m_fixedPanel == SplitFixedPanel.Panel2 ? SplitLength - m_split.SplitterDistance : m_split.SplitterDistance; SplitterPositionChanged?.Invoke(this, EventArgs.Empty); };
+            m_split.SplitterMoved += (s, e) => { m_splitterPosition = m_fixedPanel == SplitFixedPanel.Panel2 ? SplitLength - m_split.SplitterDistance : m_split.SplitterDistance; };
         }
 
-        public event EventHandler SplitterPositionChanged;
         public SplitGroupPanel Panel1 { get; }
         public SplitGroupPanel Panel2 { get; }
         public bool ShowCaption { get; set; }
@@ -376,17 +362,13 @@ namespace DevExpress.XtraEditors
         }
 
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceHovered { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
         public object StyleController { get; set; }
         public ImageOptions ImageOptions { get; } = new ImageOptions();
         public LineLocation LineLocation { get; set; }
         public bool LineVisible { get; set; }
-        public LineOrientation LineOrientation { get; set; }
         public SuperToolTip SuperTip { get; set; }
         public string ToolTip { get; set; }
         public BorderStyles BorderStyle { get; set; }
-        public bool ShowLineShadow { get; set; }
 
         /// <summary>With html allowed, the tags are taken out of the shown text.</summary>
         public bool AllowHtmlString { get { return m_allowHtml; } set { m_allowHtml = value; base.Text = ShownText(m_text); } }
@@ -444,13 +426,10 @@ namespace DevExpress.XtraEditors
         }
 
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceHovered { get; } = new AppearanceObject();
-        public AppearanceObject AppearancePressed { get; } = new AppearanceObject();
         public SimpleButtonImageOptions ImageOptions { get; }
         public BorderStyles ButtonStyle { get { return FlatStyle == FlatStyle.Flat ? BorderStyles.NoBorder : BorderStyles.Default; } set { FlatStyle = value == BorderStyles.NoBorder ? FlatStyle.Flat : FlatStyle.Standard; FlatAppearance.BorderSize = value == BorderStyles.NoBorder ? 0 : 1; } }
         public object StyleController { get; set; }
         public SuperToolTip SuperTip { get; set; }
-        public bool AllowFocus { get { return GetStyle(ControlStyles.Selectable); } set { SetStyle(ControlStyles.Selectable, value); } }
         public BaseButtonPaintStyle PaintStyle { get; set; }
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
         public bool AllowGlyphSkinning { get; set; }
@@ -499,23 +478,19 @@ namespace DevExpress.XtraEditors
 
         public DropDownButton() { Padding = new Padding(0, 0, c_arrowWidth, 0); }
 
-        public event EventHandler ArrowButtonClick;
         public object DropDownControl { get; set; }
         public object MenuManager { get; set; }
-        public bool ActAsDropDown { get; set; }
-        public bool DropDownArrowStyleShow { get; set; } = true;
 
         /// <summary>Opens the drop-down menu under the button.</summary>
         public void ShowDropDown()
         {
-            ArrowButtonClick?.Invoke(this, EventArgs.Empty);
             if (DropDownControl is DXPopupMenu) ((DXPopupMenu)DropDownControl).ShowPopup(this, new Point(0, Height));
             else if (DropDownControl is ContextMenuStrip) ((ContextMenuStrip)DropDownControl).Show(this, new Point(0, Height));
         }
 
         protected override void OnMouseUp(MouseEventArgs e)
         {
-            if (e.Button == MouseButtons.Left && (ActAsDropDown || e.X >= Width - c_arrowWidth) && ClientRectangle.Contains(e.Location))
+            if (e.Button == MouseButtons.Left && e.X >= Width - c_arrowWidth && ClientRectangle.Contains(e.Location))
             {
                 Capture = false;
                 ShowDropDown();
@@ -527,7 +502,7 @@ namespace DevExpress.XtraEditors
         protected override void OnClick(EventArgs e)
         {
             Point v_point = PointToClient(Cursor.Position);
-            if (ActAsDropDown || (ClientRectangle.Contains(v_point) && v_point.X >= Width - c_arrowWidth && MouseButtons == MouseButtons.None && Capture)) return;
+            if ((ClientRectangle.Contains(v_point) && v_point.X >= Width - c_arrowWidth && MouseButtons == MouseButtons.None && Capture)) return;
             base.OnClick(e);
         }
 
@@ -552,8 +527,6 @@ namespace DevExpress.XtraEditors
         public object StyleController { get; set; }
         public ToolTipController ToolTipController { get; set; }
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
-        public string ToolTipTitle { get; set; }
-        public ToolTipIconType ToolTipIconType { get; set; }
 
         public string ToolTip
         {
@@ -611,7 +584,6 @@ namespace DevExpress.XtraEditors
         public object MenuManager { get; set; }
         public bool IsModified { get; set; }
         public event EventHandler EditValueChanged;
-        public event ChangingEventHandler EditValueChanging;
         public event CustomDisplayTextEventHandler CustomDisplayText;
         public bool ReadOnly { get { return Properties.ReadOnly; } set { Properties.ReadOnly = value; } }
 
@@ -623,10 +595,7 @@ namespace DevExpress.XtraEditors
             set
             {
                 if (Equals(m_editValue, value)) return;
-                var v_args = new ChangingEventArgs(m_editValue, value);
-                EditValueChanging?.Invoke(this, v_args);
-                if (v_args.Cancel) { ShowValue(m_editValue); return; }
-                m_editValue = v_args.NewValue;
+                m_editValue = value;
                 if (!m_settingValue)
                 {
                     m_settingValue = true;
@@ -663,8 +632,6 @@ namespace DevExpress.XtraEditors
         }
 
         public virtual void Reset() { EditValue = null; }
-        public virtual bool DoValidate() { var v_args = new CancelEventArgs(); OnValidating(v_args); Properties.RaiseValidating(this, v_args); return !v_args.Cancel; }
-        public void SendMouse(Point p_point, MouseButtons p_buttons) { }
 
         protected override void OnGotFocus(EventArgs e)
         {
@@ -729,7 +696,6 @@ namespace DevExpress.XtraEditors
             var v_p = Properties;
             v_box.MaxLength = v_p.MaxLength > 0 ? v_p.MaxLength : 32767;
             v_box.PasswordChar = v_p.PasswordChar;
-            v_box.UseSystemPasswordChar = v_p.UseSystemPasswordChar;
             v_box.ReadOnly = v_p.ReadOnly || v_p.TextEditStyle != TextEditStyles.Standard;
             v_box.CharacterCasing = v_p.CharacterCasing;
             v_box.Visible = v_p.TextEditStyle != TextEditStyles.HideTextEditor;
@@ -757,7 +723,6 @@ namespace DevExpress.XtraEditors
 
         public void SelectAll() { TextBox?.SelectAll(); }
         public void Select(int p_start, int p_length) { TextBox?.Select(p_start, p_length); }
-        public void DeselectAll() { TextBox?.DeselectAll(); }
         public void ScrollToCaret() { TextBox?.ScrollToCaret(); }
         public void Copy() { TextBox?.Copy(); }
         public void Paste() { TextBox?.Paste(); }
@@ -766,7 +731,6 @@ namespace DevExpress.XtraEditors
         public int SelectionLength { get { return TextBox?.SelectionLength ?? 0; } set { if (TextBox != null) TextBox.SelectionLength = value; } }
         public string SelectedText { get { return TextBox?.SelectedText ?? ""; } set { if (TextBox != null) TextBox.SelectedText = value; } }
         public int MaxLength { get { return Properties.MaxLength; } set { Properties.MaxLength = value; } }
-        public bool IsEditorActive { get { return m_inner != null && m_inner.Focused; } }
     }
 
     /// <summary>Text editor with buttons at its right; a click raises ButtonClick.</summary>
@@ -840,6 +804,7 @@ namespace DevExpress.XtraEditors
     /// <summary>Drop-down list on a ComboBox; EditValue is the chosen item (or the typed text) and SelectedIndex follows it.</summary>
     public class ComboBoxEdit : ButtonEdit
     {
+        public event EventHandler SelectedIndexChanged;
         public ComboBoxEdit()
         {
             var v_combo = (ComboBox)m_inner;
@@ -848,8 +813,6 @@ namespace DevExpress.XtraEditors
             FillItems();
         }
 
-        public event EventHandler SelectedIndexChanged;
-        public event EventHandler SelectedValueChanged;
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemComboBox(); }
         protected override Control CreateInnerControl() { return new ComboBox { DropDownStyle = ComboBoxStyle.DropDown, FormattingEnabled = true }; }
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
@@ -867,7 +830,6 @@ namespace DevExpress.XtraEditors
         protected virtual void OnSelectedIndexChanged(EventArgs e)
         {
             SelectedIndexChanged?.Invoke(this, e);
-            SelectedValueChanged?.Invoke(this, e);
         }
 
         protected override void BuildButtons() { }
@@ -913,8 +875,6 @@ namespace DevExpress.XtraEditors
         }
 
         public void ShowPopup() { Combo.DroppedDown = true; }
-        public void ClosePopup() { Combo.DroppedDown = false; }
-        public bool IsPopupOpen { get { return Combo.DroppedDown; } }
     }
 
     /// <summary>Font name picker: a ComboBoxEdit listing the installed families.</summary>
@@ -1035,7 +995,6 @@ namespace DevExpress.XtraEditors
             v_spin.Increment = v_p.Increment;
             v_spin.DecimalPlaces = v_p.IsFloatValue ? DecimalsOf(v_p.Mask.EditMask, v_p.Increment) : 0;
             v_spin.ReadOnly = v_p.ReadOnly;
-            v_spin.Hexadecimal = v_p.Hexadecimal;
         }
 
         private static int DecimalsOf(string p_mask, decimal p_increment)
@@ -1060,8 +1019,11 @@ namespace DevExpress.XtraEditors
         {
             Size = new Size(75, 19);
             var v_box = (CheckBox)m_inner;
-            v_box.CheckStateChanged += (s, e) =>
+            CheckState v_last = CheckState.Unchecked;
+            EventHandler v_changed = (s, e) =>
             {
+                if (v_box.CheckState == v_last) return;
+                v_last = v_box.CheckState;
                 if (v_box.Checked && Properties.RadioGroupIndex >= 0 && Parent != null)
                 {
                     foreach (Control v_other in Parent.Controls)
@@ -1069,15 +1031,15 @@ namespace DevExpress.XtraEditors
                 }
                 if (!SettingValue) SetValueFromInner(ValueOfState(v_box.CheckState));
                 CheckedChanged?.Invoke(this, EventArgs.Empty);
-                CheckStateChanged?.Invoke(this, EventArgs.Empty);
             };
+            v_box.CheckedChanged += v_changed;
+            v_box.CheckStateChanged += v_changed;
             v_box.Click += (s, e) => { if (Properties.CheckStyle == CheckStyles.Radio && Properties.RadioGroupIndex >= 0 && !v_box.Checked) v_box.Checked = true; };
             m_editValue = false;
             OnPropertiesChanged();
         }
 
         public event EventHandler CheckedChanged;
-        public event EventHandler CheckStateChanged;
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemCheckEdit(); }
         protected override Control CreateInnerControl() { return new CheckBox { AutoCheck = true }; }
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
@@ -1119,11 +1081,10 @@ namespace DevExpress.XtraEditors
         {
             Size = new Size(100, 96);
             var v_box = (PictureBox)m_inner;
-            v_box.LoadCompleted += (s, e) => { m_editValue = v_box.Image; OnEditValueChanged(); ImageChanged?.Invoke(this, EventArgs.Empty); };
+            v_box.LoadCompleted += (s, e) => { m_editValue = v_box.Image; OnEditValueChanged(); };
             OnPropertiesChanged();
         }
 
-        public event EventHandler ImageChanged;
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemPictureEdit(); }
         protected override Control CreateInnerControl() { return new PictureBox { SizeMode = PictureBoxSizeMode.Normal }; }
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
@@ -1132,14 +1093,12 @@ namespace DevExpress.XtraEditors
 
         public Image Image { get { return Box.Image; } set { EditValue = value; } }
         public void LoadAsync(string p_url) { Box.LoadAsync(p_url); }
-        public void LoadImage() { using (var v_dialog = new OpenFileDialog()) if (v_dialog.ShowDialog() == DialogResult.OK) Image = Image.FromFile(v_dialog.FileName); }
 
         protected override void ShowValue(object p_value)
         {
             Image v_image = p_value as Image;
             if (v_image == null && p_value is byte[] && ((byte[])p_value).Length > 0) { try { v_image = Image.FromStream(new MemoryStream((byte[])p_value)); } catch (ArgumentException) { } }
             Box.Image = v_image;
-            ImageChanged?.Invoke(this, EventArgs.Empty);
         }
 
         protected override void OnPropertiesChanged()
@@ -1161,6 +1120,7 @@ namespace DevExpress.XtraEditors
     /// <summary>Group of radio buttons made from Properties.Items; EditValue is the chosen item's Value.</summary>
     public class RadioGroup : BaseEdit
     {
+        public event EventHandler SelectedIndexChanged;
         private bool m_building;
 
         public RadioGroup()
@@ -1169,7 +1129,6 @@ namespace DevExpress.XtraEditors
             Properties.Items.Changed += (s, e) => BuildItems();
         }
 
-        public event EventHandler SelectedIndexChanged;
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemRadioGroup(); }
         protected override Control CreateInnerControl() { return new FlowLayoutPanel { FlowDirection = FlowDirection.LeftToRight, WrapContents = true, AutoScroll = true }; }
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
@@ -1214,6 +1173,7 @@ namespace DevExpress.XtraEditors
     /// <summary>List of check boxes on a CheckedListBox; ItemCheck reports the index and new state.</summary>
     public class CheckedListBoxControl : BaseControl
     {
+        public event EventHandler SelectedIndexChanged;
         private readonly CheckedListBox m_list = new CheckedListBox { Dock = DockStyle.Fill, CheckOnClick = true, IntegralHeight = false };
         private bool m_filling;
 
@@ -1232,20 +1192,13 @@ namespace DevExpress.XtraEditors
         }
 
         public event DevExpress.XtraEditors.Controls.ItemCheckEventHandler ItemCheck;
-        public event EventHandler SelectedIndexChanged;
         public CheckedListBoxItemCollection Items { get; } = new CheckedListBoxItemCollection();
         public bool CheckOnClick { get { return m_list.CheckOnClick; } set { m_list.CheckOnClick = value; } }
         public int SelectedIndex { get { return m_list.SelectedIndex; } set { m_list.SelectedIndex = value; } }
         public object SelectedItem { get { return m_list.SelectedIndex < 0 ? null : Items[m_list.SelectedIndex]; } }
         public object SelectedValue { get { return m_list.SelectedIndex < 0 ? null : Items[m_list.SelectedIndex].Value; } }
-        public int ItemCount { get { return Items.Count; } }
-        public CheckState GetItemCheckState(int p_index) { return Items[p_index].CheckState; }
-        public bool GetItemChecked(int p_index) { return Items[p_index].CheckState == CheckState.Checked; }
         public void SetItemChecked(int p_index, bool p_value) { m_list.SetItemChecked(p_index, p_value); }
         public void SetItemCheckState(int p_index, CheckState p_state) { m_list.SetItemCheckState(p_index, p_state); }
-        public void CheckAll() { for (int i = 0; i < Items.Count; i++) m_list.SetItemChecked(i, true); }
-        public void UnCheckAll() { for (int i = 0; i < Items.Count; i++) m_list.SetItemChecked(i, false); }
-        public IEnumerable<object> CheckedItems { get { return Items.Where(i => i.CheckState == CheckState.Checked).Select(i => (object)i); } }
 
         private void FillItems()
         {
@@ -1301,9 +1254,6 @@ namespace DevExpress.XtraEditors.Repository
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public FormatInfo EditFormat { get; } = new FormatInfo();
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceFocused { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceReadOnly { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
         public virtual string EditorTypeName { get { return GetType().Name.Replace("RepositoryItem", ""); } }
 
@@ -1329,12 +1279,6 @@ namespace DevExpress.XtraEditors.Repository
     {
         public string EditMask { get; set; } = "";
         public DevExpress.XtraEditors.Mask.MaskType MaskType { get; set; }
-        public bool UseMaskAsDisplayFormat { get; set; }
-        public bool IgnoreMaskBlank { get; set; } = true;
-        public bool SaveLiteral { get; set; } = true;
-        public bool ShowPlaceHolders { get; set; } = true;
-        public char PlaceHolder { get; set; } = '_';
-        public bool BeepOnError { get; set; }
     }
 
     public class RepositoryItemTextEdit : RepositoryItem
@@ -1345,13 +1289,9 @@ namespace DevExpress.XtraEditors.Repository
         private CharacterCasing m_casing;
         public int MaxLength { get { return m_maxLength; } set { m_maxLength = value; OnChanged(); } }
         public char PasswordChar { get { return m_passwordChar; } set { m_passwordChar = value; OnChanged(); } }
-        public bool UseSystemPasswordChar { get { return m_useSystemPasswordChar; } set { m_useSystemPasswordChar = value; OnChanged(); } }
         public CharacterCasing CharacterCasing { get { return m_casing; } set { m_casing = value; OnChanged(); } }
         public MaskProperties Mask { get; } = new MaskProperties();
-        public HorzAlignment HorizontalAlignment { get; set; }
-        public bool AllowNullInput { get; set; }
         public virtual TextEditStyles TextEditStyle { get { return TextEditStyles.Standard; } set { } }
-        public bool ValidateOnEnterKey { get; set; }
     }
 
     public class RepositoryItemButtonEdit : RepositoryItemTextEdit
@@ -1363,8 +1303,6 @@ namespace DevExpress.XtraEditors.Repository
         internal event ButtonPressedEventHandler ButtonClickInternal;
         public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
         public override TextEditStyles TextEditStyle { get { return m_textEditStyle; } set { m_textEditStyle = value; OnChanged(); } }
-        public bool ShowDropDown { get; set; } = true;
-        public bool ShowButtons { get; set; } = true;
         internal void RaiseButtonClick(object p_sender, ButtonPressedEventArgs p_args) { ButtonPressed?.Invoke(p_sender, p_args); ButtonClick?.Invoke(p_sender, p_args); }
         /// <summary>Clicks a button of the editor these settings belong to.</summary>
         public void PerformClick(EditorButton p_button) { ButtonClickInternal?.Invoke(this, new ButtonPressedEventArgs(p_button)); }
@@ -1376,20 +1314,13 @@ namespace DevExpress.XtraEditors.Repository
         private ScrollBars m_scrollBars = ScrollBars.Vertical;
         public bool WordWrap { get { return m_wordWrap; } set { m_wordWrap = value; OnChanged(); } }
         public bool AcceptsTab { get { return m_acceptsTab; } set { m_acceptsTab = value; OnChanged(); } }
-        public bool AcceptsReturn { get; set; } = true;
         public ScrollBars ScrollBars { get { return m_scrollBars; } set { m_scrollBars = value; OnChanged(); } }
-        public int LinesCount { get; set; }
     }
 
     public class RepositoryItemPopupBase : RepositoryItemButtonEdit
     {
         public RepositoryItemPopupBase() { Buttons.Clear(); Buttons.Add(new EditorButton(ButtonPredefines.Combo)); }
         public bool PopupSizeable { get; set; } = true;
-        public Size PopupFormMinSize { get; set; }
-        public Size PopupFormSize { get; set; }
-        public bool CloseUpKey { get; set; }
-        public event EventHandler Popup;
-        public event EventHandler CloseUp;
     }
 
     public class RepositoryItemComboBox : RepositoryItemPopupBase
@@ -1400,15 +1331,11 @@ namespace DevExpress.XtraEditors.Repository
         public bool Sorted { get { return m_sorted; } set { m_sorted = value; OnChanged(); Items.BeginUpdate(); Items.EndUpdate(); } }
         public bool AutoComplete { get { return m_autoComplete; } set { m_autoComplete = value; OnChanged(); } }
         public int DropDownRows { get { return m_dropDownRows; } set { m_dropDownRows = value; OnChanged(); } }
-        public bool CaseSensitiveSearch { get; set; }
-        public bool ImmediatePopup { get; set; }
-        public event EventHandler SelectedIndexChanged;
     }
 
     public class RepositoryItemFontEdit : RepositoryItemComboBox
     {
         public bool ShowPreview { get; set; }
-        public int RecentlyUsedItemCount { get; set; }
     }
 
     public class RepositoryItemLookUpEdit : RepositoryItemPopupBase
@@ -1422,7 +1349,6 @@ namespace DevExpress.XtraEditors.Repository
         public LookUpColumnInfoCollection Columns { get; } = new LookUpColumnInfoCollection();
         public bool ShowHeader { get; set; } = true;
         public bool ShowFooter { get; set; } = true;
-        public bool ShowLines { get; set; } = true;
         public int DropDownRows { get; set; } = 7;
         public object GetDataSourceRowByKeyValue(object p_key)
         {
@@ -1445,17 +1371,12 @@ namespace DevExpress.XtraEditors.Repository
         public decimal MaxValue { get { return m_maxValue; } set { m_maxValue = value; OnChanged(); } }
         public decimal Increment { get { return m_increment; } set { m_increment = value; OnChanged(); } }
         public bool IsFloatValue { get { return m_isFloatValue; } set { m_isFloatValue = value; OnChanged(); } }
-        public bool Hexadecimal { get { return m_hexadecimal; } set { m_hexadecimal = value; OnChanged(); } }
-        public bool AllowMouseWheel { get; set; } = true;
     }
 
     public class CheckBoxOptions
     {
         public CheckBoxStyle Style { get; set; }
         public Color SvgColorChecked { get; set; }
-        public Color SvgColorUnchecked { get; set; }
-        public Color SvgColorGrayed { get; set; }
-        public Size SvgImageSize { get; set; }
     }
 
     public class RepositoryItemCheckEdit : RepositoryItem
@@ -1470,8 +1391,6 @@ namespace DevExpress.XtraEditors.Repository
         public object ValueUnchecked { get; set; } = false;
         public object ValueGrayed { get; set; }
         public CheckBoxOptions CheckBoxOptions { get; } = new CheckBoxOptions();
-        public HorzAlignment GlyphAlignment { get; set; }
-        public bool FullFocusRect { get; set; }
         public override string GetDisplayText(object p_value) { return Equals(p_value, ValueChecked) ? "Checked" : "Unchecked"; }
     }
 
@@ -1486,11 +1405,7 @@ namespace DevExpress.XtraEditors.Repository
         public DefaultBoolean AllowScrollOnMouseWheel { get; set; }
         public bool AllowScrollViaMouseDrag { get; set; }
         public DefaultBoolean AllowZoomOnMouseWheel { get; set; }
-        public DefaultBoolean AllowZoom { get; set; }
-        public bool ShowScrollBars { get; set; }
         public DevExpress.XtraEditors.Controls.PictureAlignment PictureAlignment { get; set; }
-        public Image InitialImage { get; set; }
-        public Image ErrorImage { get; set; }
         public bool Stretch { get; set; }
         public new bool AllowFocused { get { return base.AllowFocused; } set { base.AllowFocused = value; OnChanged(); } }
     }
@@ -1506,11 +1421,6 @@ namespace DevExpress.XtraEditors.Repository
     {
         public int Minimum { get; set; }
         public int Maximum { get; set; } = 100;
-        public int Step { get; set; } = 10;
-        public bool ShowTitle { get; set; }
-        public bool PercentView { get; set; } = true;
-        public Color StartColor { get; set; }
-        public Color EndColor { get; set; }
         public DevExpress.Utils.Drawing.ProgressViewStyle ProgressViewStyle { get; set; }
     }
 

@@ -36,7 +36,6 @@ namespace DevExpress.XtraGrid
         public NavigatorButton First { get; } = new NavigatorButton();
         public NavigatorButton Last { get; } = new NavigatorButton();
         public NavigatorButton Next { get; } = new NavigatorButton();
-        public NavigatorButton Prev { get; } = new NavigatorButton();
     }
     public class ControlNavigator { public NavigatorButtons Buttons { get; } = new NavigatorButtons(); public bool Visible { get; set; } }
 
@@ -50,7 +49,6 @@ namespace DevExpress.XtraGrid
     {
         public const int InvalidRowHandle = -2147483648;
         public const int NewItemRowHandle = -2147483647;
-        public const int AutoFilterRowHandle = -2147483646;
 
         private object m_dataSource;
         private string m_dataMember = "";
@@ -78,9 +76,8 @@ namespace DevExpress.XtraGrid
         }
 
         [AttributeProvider(typeof(IListSource))]
-        public object DataSource { get { return m_dataSource; } set { m_dataSource = value; BindData(); DataSourceChanged?.Invoke(this, EventArgs.Empty); } }
+        public object DataSource { get { return m_dataSource; } set { m_dataSource = value; BindData(); } }
         public string DataMember { get { return m_dataMember; } set { m_dataMember = value ?? ""; BindData(); } }
-        public event EventHandler DataSourceChanged;
 
         public BaseView MainView
         {
@@ -93,8 +90,6 @@ namespace DevExpress.XtraGrid
             }
         }
 
-        public BaseView FocusedView { get { return m_mainView; } set { MainView = value; } }
-        public BaseView DefaultView { get { return m_mainView; } }
         public ViewRepositoryCollection ViewCollection { get; } = new ViewRepositoryCollection();
         public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
         public bool UseEmbeddedNavigator { get; set; }
@@ -103,7 +98,6 @@ namespace DevExpress.XtraGrid
         public object MenuManager { get; set; }
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
         public ToolTipController ToolTipController { get; set; }
-        public bool UseDisabledStatePainter { get; set; } = true;
 
         private void BindData()
         {
@@ -116,9 +110,6 @@ namespace DevExpress.XtraGrid
         public void EndUpdate() { Grid.ResumeLayout(); Grid.Invalidate(); }
 
         public void ExportToXlsx(string p_path) { (m_mainView as GridView)?.ExportToXlsx(p_path); }
-        public void ExportToCsv(string p_path) { (m_mainView as GridView)?.ExportToCsv(p_path); }
-        public void ShowPrintPreview() { }
-        public void Print() { }
 
         public void BeginInit() { }
         public void EndInit() { BindData(); }
@@ -135,15 +126,8 @@ namespace DevExpress.XtraGrid.Columns
         private bool m_allowEdit = true, m_readOnly;
         public bool AllowEdit { get { return m_allowEdit; } set { m_allowEdit = value; Owner?.Changed(); } }
         public bool ReadOnly { get { return m_readOnly; } set { m_readOnly = value; Owner?.Changed(); } }
-        public bool AllowFocus { get; set; } = true;
         public bool AllowSort { get; set; } = true;
-        public bool AllowMove { get; set; } = true;
-        public bool AllowSize { get; set; } = true;
-        public bool AllowGroup { get; set; } = true;
-        public bool FixedWidth { get; set; }
-        public bool ShowInCustomizationForm { get; set; } = true;
         public bool ShowCaption { get; set; } = true;
-        public bool AllowShowHide { get; set; } = true;
     }
 
     public class OptionsColumnFilter { public bool AllowFilter { get; set; } = true; public bool AllowAutoFilter { get; set; } = true; }
@@ -167,27 +151,18 @@ namespace DevExpress.XtraGrid.Columns
         public string ToolTip { get; set; }
         public int Width { get { return m_width; } set { m_width = value; Changed(); } }
         public int MinWidth { get; set; } = 20;
-        public int MaxWidth { get; set; }
         public FixedStyle Fixed { get { return m_fixed; } set { m_fixed = value; Changed(); } }
         public RepositoryItem ColumnEdit { get { return m_columnEdit; } set { m_columnEdit = value; Changed(); } }
-        public RepositoryItem RealColumnEdit { get { return m_columnEdit; } }
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
         public OptionsColumnFilter OptionsFilter { get; } = new OptionsColumnFilter();
         public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
         public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
         public ColumnSortOrder SortOrder { get; set; }
-        public int SortIndex { get; set; } = -1;
         public ColumnSortMode SortMode { get; set; }
-        public int GroupIndex { get; set; } = -1;
-        public DevExpress.Data.UnboundColumnType UnboundType { get; set; }
-        public string UnboundExpression { get; set; }
         public GridView View { get { return ViewInternal; } }
         public int AbsoluteIndex { get { return ViewInternal == null ? -1 : ViewInternal.Columns.IndexOf(this); } }
-        public int ColumnHandle { get { return AbsoluteIndex; } }
         public string GetCaption() { return string.IsNullOrEmpty(m_caption) ? m_fieldName : m_caption; }
-        public string CustomizationCaption { get; set; }
-        public void BestFit() { ViewInternal?.BestFitColumn(this); }
 
         /// <summary>Shown columns have a VisibleIndex from 0; hidden ones have -1.</summary>
         public bool Visible
@@ -219,10 +194,6 @@ namespace DevExpress.XtraGrid.Columns
         public void AddRange(GridColumn[] p_columns) { base.AddRange(p_columns); }
         public GridColumn this[string p_fieldName] { get { return ColumnByFieldName(p_fieldName); } }
         public GridColumn ColumnByFieldName(string p_fieldName) { return this.FirstOrDefault(c => string.Equals(c.FieldName, p_fieldName, StringComparison.Ordinal)) ?? this.FirstOrDefault(c => string.Equals(c.FieldName, p_fieldName, StringComparison.OrdinalIgnoreCase)); }
-        public GridColumn ColumnByName(string p_name) { return this.FirstOrDefault(c => c.Name == p_name); }
-        public GridColumn AddField(string p_fieldName) { var v_column = new GridColumn { FieldName = p_fieldName }; Add(v_column); return v_column; }
-        public GridColumn AddVisible(string p_fieldName) { var v_column = AddField(p_fieldName); v_column.Visible = true; return v_column; }
-        public GridColumn AddVisible(string p_fieldName, string p_caption) { var v_column = AddVisible(p_fieldName); v_column.Caption = p_caption; return v_column; }
         protected override void OnItemAdded(GridColumn p_item) { p_item.ViewInternal = Owner; }
     }
 
@@ -252,12 +223,9 @@ namespace DevExpress.XtraGrid.Views.Base
     {
         public GridControl GridControl { get; set; }
         public string Name { get; set; } = "";
-        public string ViewCaption { get; set; } = "";
-        public string LevelName { get; set; }
         public object Tag { get; set; }
-        public bool IsLoading { get; protected set; }
-        public virtual void BeginInit() { IsLoading = true; }
-        public virtual void EndInit() { IsLoading = false; }
+        public virtual void BeginInit() { }
+        public virtual void EndInit() { }
         public virtual void LayoutChanged() { }
         public virtual void RefreshData() { }
         public void Invalidate() { GridControl?.Grid.Invalidate(); }
@@ -275,8 +243,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
     public class FocusedColumnChangedEventArgs : EventArgs
     {
-        public FocusedColumnChangedEventArgs(GridColumn p_prevFocusedColumn, GridColumn p_focusedColumn) { PrevFocusedColumn = p_prevFocusedColumn; FocusedColumn = p_focusedColumn; }
-        public GridColumn PrevFocusedColumn { get; }
+        public FocusedColumnChangedEventArgs(GridColumn p_prevFocusedColumn, GridColumn p_focusedColumn) { FocusedColumn = p_focusedColumn; }
         public GridColumn FocusedColumn { get; }
     }
     public delegate void FocusedColumnChangedEventHandler(object sender, FocusedColumnChangedEventArgs e);
@@ -313,7 +280,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public object Value { get; }
         public string DisplayText { get; set; }
         public int ListSourceRowIndex { get; }
-        public bool IsForGroupRow { get { return false; } }
     }
     public delegate void CustomColumnDisplayTextEventHandler(object sender, CustomColumnDisplayTextEventArgs e);
 
@@ -324,7 +290,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public Rectangle Bounds { get; }
         public AppearanceObject Appearance { get; }
         public bool Handled { get; set; }
-        public GraphicsCache Cache { get { return new GraphicsCache(Graphics); } }
     }
 
     public class RowCellCustomDrawEventArgs : CustomDrawEventArgs
@@ -365,15 +330,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public NewItemRowPosition NewItemRowPosition { get { return m_newItemRowPosition; } set { m_newItemRowPosition = value; Owner?.ApplyOptions(); } }
         public bool ShowColumnHeaders { get { return m_showColumnHeaders; } set { m_showColumnHeaders = value; Owner?.ApplyOptions(); } }
         public bool EnableAppearanceEvenRow { get { return m_enableAppearanceEvenRow; } set { m_enableAppearanceEvenRow = value; Owner?.ApplyOptions(); } }
-        public bool EnableAppearanceOddRow { get; set; }
         public bool ColumnAutoWidth { get { return m_columnAutoWidth; } set { m_columnAutoWidth = value; Owner?.ApplyOptions(); } }
         public bool ShowFooter { get; set; }
-        public bool ShowDetailButtons { get; set; } = true;
-        public bool RowAutoHeight { get; set; }
-        public DefaultBoolean ShowHorizontalLines { get; set; }
-        public DefaultBoolean ShowVerticalLines { get; set; }
-        public ShowFilterPanelMode ShowFilterPanelMode { get; set; }
-        public bool ShowViewCaption { get; set; }
     }
 
     public class GridOptionsBehavior
@@ -383,11 +341,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool Editable { get { return m_editable; } set { m_editable = value; Owner?.ApplyOptions(); } }
         public bool ReadOnly { get { return m_readOnly; } set { m_readOnly = value; Owner?.ApplyOptions(); } }
         public bool AutoExpandAllGroups { get; set; }
-        public bool AllowIncrementalSearch { get; set; }
         public bool AutoPopulateColumns { get; set; } = true;
-        public DefaultBoolean AllowDeleteRows { get; set; }
-        public DefaultBoolean AllowAddRows { get; set; }
-        public bool FocusLeaveOnTab { get; set; }
     }
 
     public class GridOptionsSelection
@@ -398,11 +352,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool MultiSelect { get { return m_multiSelect; } set { m_multiSelect = value; Owner?.ApplyOptions(); } }
         public GridMultiSelectMode MultiSelectMode { get { return m_multiSelectMode; } set { m_multiSelectMode = value; Owner?.ApplyOptions(); } }
         public bool EnableAppearanceFocusedCell { get; set; } = true;
-        public bool EnableAppearanceFocusedRow { get; set; } = true;
-        public bool EnableAppearanceHideSelection { get; set; } = true;
         public DefaultBoolean ShowCheckBoxSelectorInColumnHeader { get; set; }
         public DefaultBoolean ShowCheckBoxSelectorInGroupRow { get; set; }
-        public int CheckBoxSelectorColumnWidth { get; set; }
     }
 
     public class GridOptionsFilter { public bool UseNewCustomFilterDialog { get; set; } public bool AllowFilterEditor { get; set; } = true; public bool AllowColumnMRUFilterList { get; set; } = true; }
@@ -415,46 +366,21 @@ namespace DevExpress.XtraGrid.Views.Grid
     {
         public AppearanceObject Row { get; } = new AppearanceObject();
         public AppearanceObject EvenRow { get; } = new AppearanceObject();
-        public AppearanceObject OddRow { get; } = new AppearanceObject();
-        public AppearanceObject FocusedRow { get; } = new AppearanceObject();
-        public AppearanceObject FocusedCell { get; } = new AppearanceObject();
-        public AppearanceObject SelectedRow { get; } = new AppearanceObject();
-        public AppearanceObject HeaderPanel { get; } = new AppearanceObject();
-        public AppearanceObject FooterPanel { get; } = new AppearanceObject();
-        public AppearanceObject GroupRow { get; } = new AppearanceObject();
         public AppearanceObject Empty { get; } = new AppearanceObject();
-        public AppearanceObject HideSelectionRow { get; } = new AppearanceObject();
     }
 
-    public class RowClickEventArgs : MouseEventArgs
+    /// <summary>Click on a row; also a RowObjectEventArgs, so row handlers of that kind take it.</summary>
+    public class RowClickEventArgs : RowObjectEventArgs
     {
-        public RowClickEventArgs(MouseEventArgs p_args, int p_rowHandle) : base(p_args.Button, p_args.Clicks, p_args.X, p_args.Y, p_args.Delta) { RowHandle = p_rowHandle; }
-        public int RowHandle { get; }
+        public RowClickEventArgs(MouseEventArgs p_args, int p_rowHandle, object p_row) : base(p_rowHandle, p_row) { Button = p_args.Button; Clicks = p_args.Clicks; Location = p_args.Location; }
+        public MouseButtons Button { get; }
+        public int Clicks { get; }
+        public Point Location { get; }
         public bool Handled { get; set; }
     }
     public delegate void RowClickEventHandler(object sender, RowClickEventArgs e);
 
-    public enum GridMenuType { Column, Group, Row, Summary, User, AutoFilter }
-    public class PopupMenuShowingEventArgs : EventArgs
-    {
-        public PopupMenuShowingEventArgs(GridMenuType p_type, DevExpress.Utils.Menu.DXPopupMenu p_menu, int p_rowHandle, Point p_point) { MenuType = p_type; Menu = p_menu; HitInfo = new GridHitInfo { RowHandle = p_rowHandle }; Point = p_point; }
-        public GridMenuType MenuType { get; }
-        public DevExpress.Utils.Menu.DXPopupMenu Menu { get; set; }
-        public GridHitInfo HitInfo { get; }
-        public Point Point { get; }
-        public bool Allow { get; set; } = true;
-    }
-    public delegate void PopupMenuShowingEventHandler(object sender, PopupMenuShowingEventArgs e);
 
-    public class GridHitInfo
-    {
-        public int RowHandle { get; set; } = GridControl.InvalidRowHandle;
-        public GridColumn Column { get; set; }
-        public bool InRow { get { return RowHandle >= 0; } }
-        public bool InRowCell { get { return RowHandle >= 0 && Column != null; } }
-        public bool InColumn { get; set; }
-        public bool InColumnPanel { get { return InColumn; } }
-    }
 
     /// <summary>Grid view: the columns and row behaviour of a GridControl's DataGridView.</summary>
     public class GridView : ColumnView
@@ -482,7 +408,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event FocusedRowChangedEventHandler FocusedRowChanged;
         public event FocusedColumnChangedEventHandler FocusedColumnChanged;
         public event CellValueChangedEventHandler CellValueChanged;
-        public event CellValueChangedEventHandler CellValueChanging;
         public event RowObjectEventHandler RowUpdated;
         public event ValidateRowEventHandler ValidateRow;
         public event RowCellCustomDrawEventHandler CustomDrawCell;
@@ -490,19 +415,10 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
         public event SelectionChangedEventHandler SelectionChanged;
         public event RowClickEventHandler RowClick;
-        public event RowCellClickEventHandler RowCellClick;
-        public event PopupMenuShowingEventHandler PopupMenuShowing;
         public event EventHandler DoubleClick;
         public event EventHandler Click;
         public event KeyEventHandler KeyDown;
-        public event EventHandler ShownEditor;
-        public event EventHandler HiddenEditor;
-        public event CancelEventHandler ShowingEditor;
-        public event InitNewRowEventHandler InitNewRow;
         public event RowDeletedEventHandler RowDeleted;
-        public event RowStyleEventHandler RowStyle;
-        public event EventHandler ColumnWidthChanged;
-        public event EventHandler EndSorting;
         #endregion
 
         #region Settings
@@ -512,19 +428,11 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridOptionsBehavior OptionsBehavior { get; } = new GridOptionsBehavior();
         public GridOptionsSelection OptionsSelection { get; } = new GridOptionsSelection();
         public GridOptionsFilter OptionsFilter { get; } = new GridOptionsFilter();
-        public GridOptionsCustomization OptionsCustomization { get; } = new GridOptionsCustomization();
         public GridOptionsMenu OptionsMenu { get; } = new GridOptionsMenu();
         public GridOptionsPrint OptionsPrint { get; } = new GridOptionsPrint();
-        public OptionsLayoutGrid OptionsLayout { get; } = new OptionsLayoutGrid();
         public GridViewAppearances Appearance { get; } = new GridViewAppearances();
-        public GridViewAppearances AppearancePrint { get; } = new GridViewAppearances();
         public int GroupCount { get; set; }
-        public string GroupPanelText { get; set; } = "";
-        public int RowHeight { get; set; } = -1;
-        public int IndicatorWidth { get; set; } = -1;
         public bool IsEditing { get { return Grid != null && Grid.IsCurrentCellInEditMode; } }
-        public object ActiveEditor { get { return Grid?.EditingControl; } }
-        public string ActiveFilterString { get; set; } = "";
         #endregion
 
         private DataGridView Grid { get { return GridControl?.Grid; } }
@@ -570,27 +478,15 @@ namespace DevExpress.XtraGrid.Views.Grid
             v_grid.CellMouseClick += (s, e) =>
             {
                 if (e.RowIndex < 0) return;
-                var v_args = new RowClickEventArgs(e, e.RowIndex);
+                var v_args = new RowClickEventArgs(e, e.RowIndex, GetRow(e.RowIndex));
                 RowClick?.Invoke(this, v_args);
-                RowCellClick?.Invoke(this, new RowCellClickEventArgs(e, e.RowIndex, ColumnOf(e.ColumnIndex)));
-                if (e.Button == MouseButtons.Right && PopupMenuShowing != null)
-                {
-                    var v_menu = new PopupMenuShowingEventArgs(GridMenuType.Row, new DevExpress.Utils.Menu.DXPopupMenu(), e.RowIndex, v_grid.PointToClient(Cursor.Position));
-                    PopupMenuShowing(this, v_menu);
-                    if (v_menu.Allow && v_menu.Menu != null) v_menu.Menu.ShowPopup(v_grid, v_menu.Point);
-                }
             };
             v_grid.DoubleClick += (s, e) => DoubleClick?.Invoke(this, e);
             v_grid.Click += (s, e) => Click?.Invoke(this, e);
             v_grid.KeyDown += (s, e) => KeyDown?.Invoke(this, e);
-            v_grid.CellBeginEdit += (s, e) => { var v_args = new CancelEventArgs(); ShowingEditor?.Invoke(this, v_args); e.Cancel = v_args.Cancel; };
-            v_grid.EditingControlShowing += (s, e) => ShownEditor?.Invoke(this, EventArgs.Empty);
-            v_grid.CellEndEdit += (s, e) => HiddenEditor?.Invoke(this, EventArgs.Empty);
-            v_grid.DefaultValuesNeeded += (s, e) => InitNewRow?.Invoke(this, new InitNewRowEventArgs(e.Row.Index));
             v_grid.UserDeletedRow += (s, e) => RowDeleted?.Invoke(this, new RowDeletedEventArgs(e.Row.Index, e.Row.DataBoundItem));
-            v_grid.ColumnWidthChanged += (s, e) => { var v_column = ColumnOf(e.Column.Index); if (v_column != null && !m_rebuilding) { v_column.Width = e.Column.Width; ColumnWidthChanged?.Invoke(this, EventArgs.Empty); } };
+            v_grid.ColumnWidthChanged += (s, e) => { var v_column = ColumnOf(e.Column.Index); if (v_column != null && !m_rebuilding) { m_rebuilding = true; v_column.Width = e.Column.Width; m_rebuilding = false; } };
             v_grid.ColumnDisplayIndexChanged += (s, e) => { if (m_rebuilding) return; foreach (DataGridViewColumn v_c in v_grid.Columns) { var v_column = ColumnOf(v_c.Index); if (v_column != null && v_column.Visible) { m_rebuilding = true; v_column.VisibleIndex = v_c.DisplayIndex; m_rebuilding = false; } } };
-            v_grid.Sorted += (s, e) => EndSorting?.Invoke(this, EventArgs.Empty);
         }
 
         internal GridColumn ColumnOf(int p_gridColumnIndex)
@@ -650,7 +546,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         private PropertyDescriptorCollection ItemProperties()
         {
             if (m_dataSource == null) return null;
-            try { return ListBindingHelper.GetListItemProperties(m_dataSource, m_dataMember, null); } catch (Exception) { return null; }
+            try { return string.IsNullOrEmpty(m_dataMember) ? ListBindingHelper.GetListItemProperties(m_dataSource) : ListBindingHelper.GetListItemProperties(m_dataSource, m_dataMember, null); } catch (Exception) { return null; }
         }
 
         /// <summary>Makes a visible column for each field of the data source.</summary>
@@ -739,19 +635,11 @@ namespace DevExpress.XtraGrid.Views.Grid
                 CustomDrawRowIndicator(this, new RowObjectCustomDrawEventArgs(e.RowIndex, v_appearance));
                 if (!v_appearance.BackColor.IsEmpty) Grid.Rows[e.RowIndex].HeaderCell.Style.BackColor = v_appearance.BackColor;
             }
-            if (RowStyle != null)
-            {
-                var v_args = new RowStyleEventArgs(e.RowIndex, new AppearanceObject());
-                RowStyle(this, v_args);
-                if (!v_args.Appearance.BackColor.IsEmpty) Grid.Rows[e.RowIndex].DefaultCellStyle.BackColor = v_args.Appearance.BackColor;
-                if (!v_args.Appearance.ForeColor.IsEmpty) Grid.Rows[e.RowIndex].DefaultCellStyle.ForeColor = v_args.Appearance.ForeColor;
-            }
         }
         #endregion
 
         #region Rows
         public int RowCount { get { return Grid == null ? 0 : Grid.Rows.Count - (Grid.AllowUserToAddRows ? 1 : 0); } }
-        public int DataRowCount { get { return RowCount; } }
 
         /// <summary>Handle of the focused row: its index in the grid, or InvalidRowHandle.</summary>
         public int FocusedRowHandle
@@ -811,11 +699,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         public bool IsDataRow(int p_rowHandle) { return p_rowHandle >= 0 && p_rowHandle < RowCount; }
-        public bool IsValidRowHandle(int p_rowHandle) { return IsDataRow(p_rowHandle) || p_rowHandle == GridControl.NewItemRowHandle; }
-        public bool IsNewItemRow(int p_rowHandle) { return p_rowHandle == GridControl.NewItemRowHandle; }
-        public bool IsGroupRow(int p_rowHandle) { return false; }
         public int GetRowLevel(int p_rowHandle) { return 0; }
-        public bool IsRowSelected(int p_rowHandle) { return IsDataRow(p_rowHandle) && (Grid.Rows[p_rowHandle].Selected || Grid.Rows[p_rowHandle].Cells.Cast<DataGridViewCell>().Any(c => c.Selected)); }
 
         /// <summary>The data item shown in a row.</summary>
         public object GetRow(int p_rowHandle)
@@ -825,13 +709,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             return v_item;
         }
 
-        public object GetFocusedRow() { return GetRow(FocusedRowHandle); }
-        public System.Data.DataRow GetDataRow(int p_rowHandle) { return (GetRow(p_rowHandle) as System.Data.DataRowView)?.Row; }
-        public System.Data.DataRow GetFocusedDataRow() { return GetDataRow(FocusedRowHandle); }
-        public int GetDataSourceRowIndex(int p_rowHandle) { return p_rowHandle; }
         public int GetRowHandle(int p_dataSourceIndex) { return p_dataSourceIndex; }
-        public int GetVisibleIndex(int p_rowHandle) { return p_rowHandle; }
-        public int GetVisibleRowHandle(int p_visibleIndex) { return p_visibleIndex; }
 
         public object GetRowCellValue(int p_rowHandle, GridColumn p_column) { return p_column == null ? null : GetRowCellValue(p_rowHandle, p_column.FieldName); }
         public object GetRowCellValue(int p_rowHandle, string p_fieldName)
@@ -841,8 +719,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             PropertyDescriptor v_property = TypeDescriptor.GetProperties(v_row).Find(p_fieldName, true);
             return v_property?.GetValue(v_row);
         }
-        public object GetFocusedRowCellValue(string p_fieldName) { return GetRowCellValue(FocusedRowHandle, p_fieldName); }
-        public object GetFocusedRowCellValue(GridColumn p_column) { return GetRowCellValue(FocusedRowHandle, p_column); }
         public string GetRowCellDisplayText(int p_rowHandle, GridColumn p_column) { return p_column == null ? "" : p_column.DisplayFormat.GetDisplayText(GetRowCellValue(p_rowHandle, p_column)); }
         public string GetRowCellDisplayText(int p_rowHandle, string p_fieldName) { return GetRowCellDisplayText(p_rowHandle, Columns[p_fieldName]); }
 
@@ -857,8 +733,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             Grid.InvalidateRow(p_rowHandle);
             CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(p_rowHandle, Columns[p_fieldName], p_value));
         }
-        public void SetFocusedRowCellValue(string p_fieldName, object p_value) { SetRowCellValue(FocusedRowHandle, p_fieldName, p_value); }
-        public void SetFocusedRowCellValue(GridColumn p_column, object p_value) { SetRowCellValue(FocusedRowHandle, p_column, p_value); }
 
         public int[] GetSelectedRows()
         {
@@ -870,18 +744,11 @@ namespace DevExpress.XtraGrid.Views.Grid
             return v_rows.ToArray();
         }
         public int SelectedRowsCount { get { return GetSelectedRows().Length; } }
-        public void SelectRow(int p_rowHandle) { if (IsDataRow(p_rowHandle)) Grid.Rows[p_rowHandle].Selected = true; }
-        public void UnselectRow(int p_rowHandle) { if (IsDataRow(p_rowHandle)) Grid.Rows[p_rowHandle].Selected = false; }
         public void SelectAll() { Grid?.SelectAll(); }
         public void ClearSelection() { Grid?.ClearSelection(); }
-        public void SelectRange(int p_start, int p_end) { for (int i = Math.Min(p_start, p_end); i <= Math.Max(p_start, p_end); i++) SelectRow(i); }
 
         public bool PostEditor() { if (Grid == null) return true; return !Grid.IsCurrentCellInEditMode || Grid.EndEdit(); }
         public void CloseEditor() { Grid?.EndEdit(); }
-        public void HideEditor() { Grid?.CancelEdit(); }
-        public void ShowEditor() { Grid?.BeginEdit(true); }
-        public bool UpdateCurrentRow() { if (Grid == null) return true; bool v_ok = Grid.EndEdit(); (Grid.DataSource as BindingSource)?.EndEdit(); return v_ok; }
-        public void CancelUpdateCurrentRow() { Grid?.CancelEdit(); }
 
         public void DeleteRow(int p_rowHandle)
         {
@@ -890,40 +757,14 @@ namespace DevExpress.XtraGrid.Views.Grid
             Grid.Rows.RemoveAt(p_rowHandle);
             RowDeleted?.Invoke(this, new RowDeletedEventArgs(p_rowHandle, v_row));
         }
-        public void DeleteSelectedRows() { foreach (int v_handle in GetSelectedRows().Reverse()) DeleteRow(v_handle); }
-        public void AddNewRow() { (Grid?.DataSource as BindingSource)?.AddNew(); }
 
         public override void RefreshData() { if (Grid == null) return; (Grid.DataSource as BindingSource)?.ResetBindings(false); Grid.Refresh(); }
-        public void RefreshRow(int p_rowHandle) { if (IsDataRow(p_rowHandle)) Grid.InvalidateRow(p_rowHandle); }
         public void BeginUpdate() { m_updateCount++; }
         public void EndUpdate() { m_updateCount = Math.Max(0, m_updateCount - 1); if (m_updateCount == 0) RebuildColumns(); }
-        public void BeginDataUpdate() { BeginUpdate(); }
-        public void EndDataUpdate() { EndUpdate(); }
-        public void BeginSort() { }
-        public void EndSort() { ApplySort(); }
-        public void ClearSorting() { SortInfo.Clear(); }
-        public void ExpandAllGroups() { }
         public void CollapseAllGroups() { }
-        public void BestFitColumns() { Grid?.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells); }
-        internal void BestFitColumn(GridColumn p_column) { var v_c = GridColumnOf(p_column); if (v_c != null) Grid.AutoResizeColumn(v_c.Index); }
-        public void MoveFirst() { FocusedRowHandle = 0; }
-        public void MoveLast() { FocusedRowHandle = RowCount - 1; }
-        public void MoveNext() { FocusedRowHandle = FocusedRowHandle + 1; }
-        public void MovePrev() { FocusedRowHandle = FocusedRowHandle - 1; }
         public void MakeRowVisible(int p_rowHandle) { if (IsDataRow(p_rowHandle)) Grid.FirstDisplayedScrollingRowIndex = p_rowHandle; }
         public void Focus() { Grid?.Focus(); }
-        public int LocateByValue(string p_fieldName, object p_value) { for (int i = 0; i < RowCount; i++) if (Equals(GetRowCellValue(i, p_fieldName), p_value)) return i; return GridControl.InvalidRowHandle; }
 
-        public GridHitInfo CalcHitInfo(Point p_point)
-        {
-            var v_info = new GridHitInfo();
-            if (Grid == null) return v_info;
-            DataGridView.HitTestInfo v_hit = Grid.HitTest(p_point.X, p_point.Y);
-            if (v_hit.RowIndex >= 0) v_info.RowHandle = v_hit.RowIndex;
-            v_info.Column = ColumnOf(v_hit.ColumnIndex);
-            v_info.InColumn = v_hit.Type == DataGridViewHitTestType.ColumnHeader;
-            return v_info;
-        }
         #endregion
 
         #region Layout and export
@@ -990,8 +831,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             ApplySort();
         }
 
-        public void SaveLayoutToXml(string p_path) { using (var v_file = File.Create(p_path)) SaveLayoutToStream(v_file); }
-        public void RestoreLayoutFromXml(string p_path) { using (var v_file = File.OpenRead(p_path)) RestoreLayoutFromStream(v_file); }
 
         private List<string[]> ExportRows(out List<GridColumn> p_columns)
         {
@@ -1005,11 +844,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             return v_rows;
         }
 
-        public void ExportToCsv(string p_path)
-        {
-            List<GridColumn> v_columns;
-            File.WriteAllLines(p_path, ExportRows(out v_columns).Select(r => string.Join(",", r.Select(t => "\"" + (t ?? "").Replace("\"", "\"\"") + "\""))));
-        }
 
         /// <summary>Writes the visible columns and rows as an Excel workbook (one sheet, inline strings).</summary>
         public void ExportToXlsx(string p_path)
@@ -1036,33 +870,9 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
         }
 
-        public void ShowPrintPreview() { }
-        public void Print() { }
-        public void ShowCustomization() { }
-        public void HideCustomization() { }
         #endregion
 
         public override void EndInit() { base.EndInit(); RebuildColumns(); ApplyOptions(); }
         public override void LayoutChanged() { RebuildColumns(); ApplyOptions(); }
     }
-
-    public class RowCellClickEventArgs : MouseEventArgs
-    {
-        public RowCellClickEventArgs(MouseEventArgs p_args, int p_rowHandle, GridColumn p_column) : base(p_args.Button, p_args.Clicks, p_args.X, p_args.Y, p_args.Delta) { RowHandle = p_rowHandle; Column = p_column; }
-        public int RowHandle { get; }
-        public GridColumn Column { get; }
-    }
-    public delegate void RowCellClickEventHandler(object sender, RowCellClickEventArgs e);
-
-    public class InitNewRowEventArgs : EventArgs { public InitNewRowEventArgs(int p_rowHandle) { RowHandle = p_rowHandle; } public int RowHandle { get; } }
-    public delegate void InitNewRowEventHandler(object sender, InitNewRowEventArgs e);
-
-    public class RowStyleEventArgs : EventArgs
-    {
-        public RowStyleEventArgs(int p_rowHandle, AppearanceObject p_appearance) { RowHandle = p_rowHandle; Appearance = p_appearance; }
-        public int RowHandle { get; }
-        public AppearanceObject Appearance { get; }
-        public bool HighPriority { get; set; }
-    }
-    public delegate void RowStyleEventHandler(object sender, RowStyleEventArgs e);
 }

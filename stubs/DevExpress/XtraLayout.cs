@@ -49,7 +49,6 @@ namespace DevExpress.XtraLayout
     {
         public AppearanceObject AppearanceGroupCaption { get; } = new AppearanceObject();
         public AppearanceObject AppearanceItemCaption { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceTabPage { get; } = new AppearanceObject();
     }
 
     /// <summary>An item of a layout: a control, an empty space, a splitter or a group.</summary>
@@ -75,13 +74,9 @@ namespace DevExpress.XtraLayout
         public Size TextSize { get; set; }
         public Locations TextLocation { get; set; }
         public bool AllowHotTrack { get; set; } = true;
-        public bool AllowHide { get; set; } = true;
         public object Tag { get; set; }
-        public bool ShowInCustomizationForm { get; set; } = true;
         public DevExpress.XtraLayout.Utils.Padding Padding { get; set; } = new DevExpress.XtraLayout.Utils.Padding(2);
-        public DevExpress.XtraLayout.Utils.Padding Spacing { get; set; } = new DevExpress.XtraLayout.Utils.Padding(0);
         public AppearanceObject AppearanceItemCaption { get; } = new AppearanceObject();
-        public SuperToolTip OptionsToolTip { get; set; }
         public LayoutControlGroup Parent { get { return ParentGroup; } }
         public virtual LayoutControl Owner { get { return ParentGroup?.Owner; } }
 
@@ -94,7 +89,6 @@ namespace DevExpress.XtraLayout
 
         public bool IsHidden { get { return m_visibility == LayoutVisibility.Never || m_visibility == LayoutVisibility.OnlyInCustomization; } }
         public bool Visible { get { return !IsHidden && (ParentGroup == null || ParentGroup.Visible); } }
-        public void HideToCustomization() { Visibility = LayoutVisibility.OnlyInCustomization; }
         public void RestoreFromCustomization() { Visibility = LayoutVisibility.Always; }
         public virtual void BeginInit() { }
         public virtual void EndInit() { }
@@ -116,7 +110,6 @@ namespace DevExpress.XtraLayout
         public TextAlignModeItem TextAlignMode { get; set; }
         public int TextToControlDistance { get; set; } = -1;
         public ContentAlignment ControlAlignment { get; set; }
-        public bool ContentVisible { get; set; } = true;
         public ImageOptions ImageOptions { get; } = new ImageOptions();
         public Image Image { get; set; }
 
@@ -187,8 +180,6 @@ namespace DevExpress.XtraLayout
     public class SplitterItem : BaseLayoutItem
     {
         public SplitterItem() { TextVisible = false; }
-        public bool IsVertical { get; set; }
-        public bool ShowSplitGlyph { get; set; }
         internal override void Arrange(Rectangle p_bounds, bool p_visible) { }
     }
 
@@ -197,7 +188,6 @@ namespace DevExpress.XtraLayout
         internal LayoutControlGroup Owner;
         public void AddRange(BaseLayoutItem[] p_items) { base.AddRange(p_items); }
         protected override void OnItemAdded(BaseLayoutItem p_item) { p_item.ParentGroup = Owner; }
-        public BaseLayoutItem FindByName(string p_name) { return this.FirstOrDefault(i => i.Name == p_name); }
     }
 
     /// <summary>Group of layout items, with an optional border and caption.</summary>
@@ -211,14 +201,8 @@ namespace DevExpress.XtraLayout
         public bool GroupBordersVisible { get; set; } = true;
         public DefaultBoolean EnableIndentsWithoutBorders { get; set; }
         public OptionsItemText OptionsItemText { get; } = new OptionsItemText();
-        public AppearanceObject AppearanceGroup { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceTabPage { get; } = new AppearanceObject();
-        public LayoutType DefaultLayoutType { get; set; }
-        public bool ExpandButtonVisible { get; set; }
-        public bool Expanded { get; set; } = true;
         public TextAlignModeGroup TextAlignMode { get; set; }
         public override LayoutControl Owner { get { return RootOwner ?? ParentGroup?.Owner; } }
-        public int ItemCount { get { return Items.Count; } }
 
         public LayoutControlItem AddItem(string p_text, Control p_control)
         {
@@ -228,8 +212,6 @@ namespace DevExpress.XtraLayout
             return v_item;
         }
         public LayoutControlItem AddItem() { var v_item = new LayoutControlItem(); Items.Add(v_item); return v_item; }
-        public LayoutControlGroup AddGroup(string p_text) { var v_group = new LayoutControlGroup { Text = p_text }; Items.Add(v_group); return v_group; }
-        public TabbedControlGroup AddTabbedGroup() { var v_group = new TabbedControlGroup(); Items.Add(v_group); return v_group; }
         public void Remove(BaseLayoutItem p_item) { Items.Remove(p_item); }
 
         /// <summary>Items designed inside this group, in order.</summary>
@@ -310,10 +292,7 @@ namespace DevExpress.XtraLayout
 
         public TabbedControlGroup() { TabPages = new LayoutGroupCollection { Owner = this }; TabPages.Changed += (s, e) => Owner?.RequestArrange(); }
         public LayoutGroupCollection TabPages { get; }
-        public event LayoutTabPageChangedEventHandler SelectedPageChanged;
-        public event LayoutTabPageChangingEventHandler SelectedPageChanging;
         public DefaultBoolean ShowTabHeader { get; set; }
-        public DevExpress.XtraTab.TabHeaderLocation HeaderOrientation { get; set; }
 
         public LayoutControlGroup SelectedTabPage
         {
@@ -327,14 +306,12 @@ namespace DevExpress.XtraLayout
             set
             {
                 if (value == m_selectedIndex) return;
-                var v_old = SelectedTabPage;
                 m_selectedIndex = value;
                 if (m_tabs != null && value >= 0 && value < m_tabs.TabPages.Count && m_tabs.SelectedIndex != value) m_tabs.SelectedIndex = value;
-                SelectedPageChanged?.Invoke(this, new LayoutTabPageChangedEventArgs(v_old, SelectedTabPage));
+
             }
         }
 
-        public LayoutControlGroup AddTabPage(string p_text) { var v_page = new LayoutControlGroup { Text = p_text }; TabPages.Add(v_page); return v_page; }
 
         internal override void Arrange(Rectangle p_bounds, bool p_visible)
         {
@@ -369,22 +346,12 @@ namespace DevExpress.XtraLayout
         }
     }
 
-    public class LayoutTabPageChangedEventArgs : EventArgs
-    {
-        public LayoutTabPageChangedEventArgs(LayoutControlGroup p_prevPage, LayoutControlGroup p_page) { PrevPage = p_prevPage; Page = p_page; }
-        public LayoutControlGroup PrevPage { get; }
-        public LayoutControlGroup Page { get; }
-    }
-    public delegate void LayoutTabPageChangedEventHandler(object sender, LayoutTabPageChangedEventArgs e);
-    public class LayoutTabPageChangingEventArgs : LayoutTabPageChangedEventArgs { public LayoutTabPageChangingEventArgs(LayoutControlGroup p_prevPage, LayoutControlGroup p_page) : base(p_prevPage, p_page) { } public bool Cancel { get; set; } }
-    public delegate void LayoutTabPageChangingEventHandler(object sender, LayoutTabPageChangingEventArgs e);
 
     public class PopupMenuShowingEventArgs : EventArgs
     {
-        public PopupMenuShowingEventArgs(DXPopupMenu p_menu, Point p_point, BaseLayoutItem p_item) { Menu = p_menu; Point = p_point; HitInfo = p_item; }
+        public PopupMenuShowingEventArgs(DXPopupMenu p_menu, Point p_point, BaseLayoutItem p_item) { Menu = p_menu; Point = p_point; }
         public DXPopupMenu Menu { get; set; }
         public Point Point { get; }
-        public BaseLayoutItem HitInfo { get; }
         public bool Allow { get; set; } = true;
     }
     public delegate void PopupMenuShowingEventHandler(object sender, PopupMenuShowingEventArgs e);
@@ -412,30 +379,18 @@ namespace DevExpress.XtraLayout
     public class OptionsCustomizationForm
     {
         public Rectangle DesignTimeCustomizationFormPositionAndSize { get; set; }
-        public bool ShowLayoutTreeView { get; set; } = true;
-        public bool ShowPropertyGrid { get; set; }
-        public bool EnableUndoManager { get; set; } = true;
-        public bool ShowLoadButton { get; set; } = true;
-        public bool ShowSaveButton { get; set; } = true;
     }
 
     public class OptionsPrintBase
     {
         public AppearanceObject AppearanceGroupCaption { get; } = new AppearanceObject();
         public AppearanceObject AppearanceItemCaption { get; } = new AppearanceObject();
-        public bool AllowPrintGroupCaptionsBackground { get; set; }
     }
 
     public class LayoutOptionsView
     {
         public bool ShareLookAndFeelWithChildren { get; set; } = true;
-        public bool UseDefaultDragAndDropRendering { get; set; } = true;
-        public bool HighlightFocusedItem { get; set; }
-        public bool AlwaysScrollActiveControlIntoView { get; set; } = true;
-        public bool EnableIndentsInGroupsWithoutBorders { get; set; }
-        public bool DrawItemBorders { get; set; }
         public bool AllowHotTrack { get; set; }
-        public bool UseParentAutoScaleFactor { get; set; }
     }
 
     public class OptionsFocus { public bool AllowFocusGroups { get; set; } = true; public bool AllowFocusControlOnLabelClick { get; set; } }
@@ -483,10 +438,6 @@ namespace DevExpress.XtraLayout
         public LayoutControl(bool createFast) : this(true, true) { }
 
         public event PopupMenuShowingEventHandler PopupMenuShowing;
-        public event EventHandler ItemAdded;
-        public event EventHandler ShowCustomization;
-        public event EventHandler HideCustomization;
-        public event EventHandler LayoutUpdate;
 
         public LayoutControlGroup Root
         {
@@ -497,7 +448,6 @@ namespace DevExpress.XtraLayout
         public IEnumerable<BaseLayoutItem> Items { get { return m_root == null ? Enumerable.Empty<BaseLayoutItem>() : new BaseLayoutItem[] { m_root }.Concat(m_root.AllItems()); } }
         public List<BaseLayoutItem> HiddenItems { get { return Items.Where(i => i.IsHidden).ToList(); } }
         public bool AllowCustomization { get; set; } = true;
-        public bool AllowCustomizationMenu { get; set; } = true;
         public LayoutFocusHelper FocusHelper { get; }
         public OptionsSerialization OptionsSerialization { get; } = new OptionsSerialization();
         public OptionsCustomizationForm OptionsCustomizationForm { get; } = new OptionsCustomizationForm();
@@ -519,7 +469,6 @@ namespace DevExpress.XtraLayout
             set { base.BindingContext = value; }
         }
 
-        public LayoutControlItem GetItemByControl(Control p_control) { return Items.OfType<LayoutControlItem>().FirstOrDefault(i => i.Control == p_control); }
 
         #region Arranging
         internal void RequestArrange()
@@ -541,10 +490,8 @@ namespace DevExpress.XtraLayout
             m_root.Arrange(Rectangle.FromLTRB(v_bounds.Left + v_indent, v_bounds.Top + v_indent, v_bounds.Right - v_indent, v_bounds.Bottom - v_indent), true);
             ResumeLayout(false);
             Invalidate();
-            LayoutUpdate?.Invoke(this, EventArgs.Empty);
         }
 
-        public void BestFit() { Arrange(); }
         public void BeginUpdate() { m_initializing = true; }
         public void EndUpdate() { m_initializing = false; Arrange(); }
         public void BeginInit() { m_initializing = true; }
@@ -565,7 +512,7 @@ namespace DevExpress.XtraLayout
                 {
                     var v_captionRect = new Rectangle(v_frame.Left, v_frame.Top, v_frame.Width, 18);
                     e.Graphics.FillRectangle(SystemBrushes.ControlLight, v_captionRect);
-                    TextRenderer.DrawText(e.Graphics, v_group.Text, v_group.AppearanceGroup.Font ?? Font, Rectangle.Inflate(v_captionRect, -4, 0), ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.Left);
+                    TextRenderer.DrawText(e.Graphics, v_group.Text, Font, Rectangle.Inflate(v_captionRect, -4, 0), ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.Left);
                 }
             }
         }
@@ -645,12 +592,11 @@ namespace DevExpress.XtraLayout
             if (v_form is DevExpress.XtraLayout.Customization.UserCustomizationForm) ((DevExpress.XtraLayout.Customization.UserCustomizationForm)v_form).OwnerControl = this;
             CustomizationForm = v_form;
             IsCustomizationMode = true;
-            v_form.FormClosed += (s, e) => { IsCustomizationMode = false; CustomizationForm = null; HideCustomization?.Invoke(this, EventArgs.Empty); Arrange(); };
-            ShowCustomization?.Invoke(this, EventArgs.Empty);
+            v_form.FormClosed += (s, e) => { IsCustomizationMode = false; CustomizationForm = null; Arrange(); };
+
             v_form.Show(FindForm());
         }
 
-        public void HideCustomizationForm() { CustomizationForm?.Close(); }
 
         protected override void OnMouseUp(MouseEventArgs e)
         {
@@ -662,7 +608,7 @@ namespace DevExpress.XtraLayout
         public void ShowContextMenu(Point p_location)
         {
             var v_menu = new DXPopupMenu();
-            if (AllowCustomization && AllowCustomizationMenu) v_menu.Items.Add(new DXMenuItem("Customize Layout", (s, e) => ShowCustomizationForm()));
+            if (AllowCustomization) v_menu.Items.Add(new DXMenuItem("Customize Layout", (s, e) => ShowCustomizationForm()));
             var v_args = new PopupMenuShowingEventArgs(v_menu, p_location, null);
             PopupMenuShowing?.Invoke(this, v_args);
             if (v_args.Allow && v_args.Menu != null) v_args.Menu.ShowPopup(this, p_location);

@@ -29,9 +29,6 @@ namespace DevExpress.XtraTreeList
         public bool ShowHorzLines { get; set; } = true;
         public bool ShowVertLines { get; set; } = true;
         public bool ShowIndicator { get; set; } = true;
-        public bool ShowRoot { get; set; } = true;
-        public bool ShowButtons { get; set; } = true;
-        public bool ShowCheckBoxes { get; set; }
         public bool ShowAutoFilterRow { get; set; }
     }
     public class TreeListOptionsBehavior { public TreeListEditorShowMode EditorShowMode { get; set; } public bool Editable { get; set; } = true; public bool ReadOnly { get; set; } public bool AllowExpandOnDblClick { get; set; } = true; }
@@ -54,8 +51,6 @@ namespace DevExpress.XtraTreeList
     public class AfterDragNodeEventArgs : NodeEventArgs { public AfterDragNodeEventArgs(TreeListNode p_node, TreeListNode p_oldParent) : base(p_node) { OldParent = p_oldParent; } public TreeListNode OldParent { get; } }
     public delegate void AfterDragNodeEventHandler(object sender, AfterDragNodeEventArgs e);
 
-    public class BeforeExpandEventArgs : NodeEventArgs { public BeforeExpandEventArgs(TreeListNode p_node) : base(p_node) { } public bool CanExpand { get; set; } = true; }
-    public delegate void BeforeExpandEventHandler(object sender, BeforeExpandEventArgs e);
 
     public class TreeListHitTest
     {
@@ -144,7 +139,6 @@ namespace DevExpress.XtraTreeList
             View.AfterSelect += (s, e) => { if (!m_syncing) SetFocused(e.Node?.Tag as TreeListNode); };
             View.AfterExpand += (s, e) => AfterExpand?.Invoke(this, new NodeEventArgs(e.Node.Tag as TreeListNode));
             View.AfterCollapse += (s, e) => AfterCollapse?.Invoke(this, new NodeEventArgs(e.Node.Tag as TreeListNode));
-            View.BeforeExpand += (s, e) => { var v_args = new BeforeExpandEventArgs(e.Node.Tag as TreeListNode); BeforeExpand?.Invoke(this, v_args); e.Cancel = !v_args.CanExpand; };
             View.ItemDrag += View_ItemDrag;
             View.DragEnter += (s, e) => OnDragEnter(e);
             View.DragOver += (s, e) => { if (e.Data.GetDataPresent(typeof(TreeListNode))) e.Effect = DragDropEffects.Move; OnDragOver(e); };
@@ -168,8 +162,6 @@ namespace DevExpress.XtraTreeList
         public event AfterDragNodeEventHandler AfterDragNode;
         public event NodeEventHandler AfterExpand;
         public event NodeEventHandler AfterCollapse;
-        public event BeforeExpandEventHandler BeforeExpand;
-        public event NodeEventHandler NodeChanged;
         #endregion
 
         #region Settings
@@ -184,14 +176,10 @@ namespace DevExpress.XtraTreeList
         public TreeListOptionsMenu OptionsMenu { get; } = new TreeListOptionsMenu();
         public TreeListOptionsSelection OptionsSelection { get; } = new TreeListOptionsSelection();
         public ShowButtonModeEnum ShowButtonMode { get; set; }
-        public string KeyFieldName { get; set; } = "";
-        public string ParentFieldName { get; set; } = "";
         public object MenuManager { get; set; }
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
         public object DataSource { get; set; }
         public ImageList StateImageList { get { return m_stateImageList; } set { m_stateImageList = value; View.ImageList = value ?? m_selectImageList; } }
-        public ImageList SelectImageList { get { return m_selectImageList; } set { m_selectImageList = value; if (m_stateImageList == null) View.ImageList = value; } }
-        public int AllNodesCount { get { return AllNodes().Count(); } }
         #endregion
 
         internal int NextId() { return m_nextId++; }
@@ -235,14 +223,10 @@ namespace DevExpress.XtraTreeList
             return false;
         }
 
-        public void ClearNodes() { Nodes.Clear(); }
         public TreeListNode FindNodeByKeyID(object p_key) { return AllNodes().FirstOrDefault(n => Equals(n.KeyID, p_key)); }
         public TreeListNode FindNodeByID(int p_id) { return AllNodes().FirstOrDefault(n => n.Id == p_id); }
-        public TreeListNode FindNodeByFieldValue(string p_fieldName, object p_value) { TreeListColumn v_column = Columns[p_fieldName]; return v_column == null ? null : AllNodes().FirstOrDefault(n => Equals(n.GetValue(v_column), p_value)); }
         public void ExpandAll() { View.ExpandAll(); }
         public void CollapseAll() { View.CollapseAll(); }
-        public void BeginUnboundLoad() { View.BeginUpdate(); }
-        public void EndUnboundLoad() { View.EndUpdate(); }
         public void BeginUpdate() { View.BeginUpdate(); }
         public void EndUpdate() { View.EndUpdate(); }
         public void RefreshDataSource() { Nodes.RebuildView(); }
@@ -286,7 +270,6 @@ namespace DevExpress.XtraTreeList
             try { View.SelectedNode = p_node?.ViewNode; } finally { m_syncing = false; }
         }
 
-        internal void RaiseNodeChanged(TreeListNode p_node) { NodeChanged?.Invoke(this, new NodeEventArgs(p_node)); }
         #endregion
 
         #region Hit testing and dragging
@@ -378,7 +361,6 @@ namespace DevExpress.XtraTreeList.Columns
         public RepositoryItem ColumnEdit { get; set; }
         public DevExpress.XtraGrid.ColumnSortMode SortMode { get; set; }
         public SortOrder SortOrder { get; set; }
-        public int SortIndex { get; set; } = -1;
         public FormatInfo Format { get; } = new FormatInfo();
         public TreeListOptionsColumn OptionsColumn { get; } = new TreeListOptionsColumn();
         public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
@@ -386,7 +368,6 @@ namespace DevExpress.XtraTreeList.Columns
         public int AbsoluteIndex { get { return Owner == null ? -1 : Owner.IndexOf(this); } }
         public bool Visible { get { return m_visible; } set { m_visible = value; if (value && m_visibleIndex < 0) m_visibleIndex = 0; if (!value) m_visibleIndex = -1; Owner?.Changed(); } }
         public int VisibleIndex { get { return m_visible ? m_visibleIndex : -1; } set { m_visibleIndex = value; m_visible = value >= 0; Owner?.Changed(); } }
-        public string GetTextCaption() { return string.IsNullOrEmpty(Caption) ? FieldName : Caption; }
     }
 
     public class TreeListColumnCollection : DevExpress.Utils.NotifyList<TreeListColumn>
@@ -397,7 +378,6 @@ namespace DevExpress.XtraTreeList.Columns
         public TreeListColumn this[string p_fieldName] { get { return this.FirstOrDefault(c => c.FieldName == p_fieldName) ?? this.FirstOrDefault(c => c.Name == p_fieldName); } }
         public TreeListColumn ColumnByFieldName(string p_fieldName) { return this[p_fieldName]; }
         public TreeListColumn AddField(string p_fieldName) { var v_column = new TreeListColumn { FieldName = p_fieldName }; Add(v_column); return v_column; }
-        public TreeListColumn AddVisible(string p_fieldName) { var v_column = AddField(p_fieldName); v_column.Visible = true; return v_column; }
         protected override void OnItemAdded(TreeListColumn p_item) { p_item.Owner = this; }
         internal void Changed() { m_owner?.Nodes.RefreshTexts(); }
 
@@ -432,8 +412,6 @@ namespace DevExpress.XtraTreeList.Nodes
         public TreeListNode ParentNode { get; internal set; }
         public bool HasChildren { get { return Nodes.Count > 0; } }
         public int Level { get { int v_level = 0; for (TreeListNode v_parent = ParentNode; v_parent != null; v_parent = v_parent.ParentNode) v_level++; return v_level; } }
-        public TreeListNode RootNode { get { TreeListNode v_node = this; while (v_node.ParentNode != null) v_node = v_node.ParentNode; return v_node; } }
-        public bool Expanded { get { return ViewNode.IsExpanded; } set { if (value) ViewNode.Expand(); else ViewNode.Collapse(); } }
         public bool Selected { get { return TreeList.FocusedNode == this; } set { if (value) TreeList.FocusedNode = this; } }
         public bool Focused { get { return TreeList.FocusedNode == this; } }
         public bool Checked { get { return ViewNode.Checked; } set { ViewNode.Checked = value; } }
@@ -441,12 +419,9 @@ namespace DevExpress.XtraTreeList.Nodes
         public int Index { get { return (ParentNode == null ? TreeList.Nodes : ParentNode.Nodes).IndexOf(this); } }
         public TreeListNode FirstNode { get { return Nodes.FirstOrDefault(); } }
         public TreeListNode LastNode { get { return Nodes.LastOrDefault(); } }
-        public TreeListNode NextNode { get { TreeListNodes v_siblings = ParentNode == null ? TreeList.Nodes : ParentNode.Nodes; int v_index = v_siblings.IndexOf(this) + 1; return v_index < v_siblings.Count ? v_siblings[v_index] : null; } }
-        public TreeListNode PrevNode { get { TreeListNodes v_siblings = ParentNode == null ? TreeList.Nodes : ParentNode.Nodes; int v_index = v_siblings.IndexOf(this) - 1; return v_index >= 0 ? v_siblings[v_index] : null; } }
 
         public int StateImageIndex { get { return m_stateImageIndex; } set { m_stateImageIndex = value; ViewNode.ImageIndex = value; ViewNode.SelectedImageIndex = value; } }
         public int ImageIndex { get { return StateImageIndex; } set { StateImageIndex = value; } }
-        public int SelectImageIndex { get { return StateImageIndex; } set { StateImageIndex = value; } }
 
         /// <summary>False takes the node out of the shown tree (it stays in Nodes).</summary>
         public bool Visible
@@ -475,7 +450,6 @@ namespace DevExpress.XtraTreeList.Nodes
             if (v_index < 0) return;
             Values[v_index] = p_value;
             RefreshText();
-            TreeList.RaiseNodeChanged(this);
         }
 
         public string GetDisplayText(object p_column)
@@ -567,6 +541,5 @@ namespace DevExpress.XtraTreeList.Nodes.Operations
     {
         public abstract void Execute(TreeListNode node);
         public virtual bool NeedsVisitChildren(TreeListNode node) { return true; }
-        public virtual bool CanContinueIteration(TreeListNode node) { return true; }
     }
 }

@@ -20,23 +20,18 @@ namespace ScintillaNET
     {
         public const int Default = 32;
         public const int LineNumber = 33;
-        public const int BraceLight = 34;
-        public const int BraceBad = 35;
 
         public static class Cpp
         {
             public const int Default = 0;
             public const int Comment = 1;
             public const int CommentLine = 2;
-            public const int CommentDoc = 3;
             public const int Number = 4;
             public const int Word = 5;
             public const int String = 6;
             public const int Character = 7;
-            public const int Uuid = 8;
             public const int Preprocessor = 9;
             public const int Operator = 10;
-            public const int Identifier = 11;
             public const int StringEol = 12;
             public const int Verbatim = 13;
             public const int Regex = 14;
@@ -102,7 +97,6 @@ namespace ScintillaNET
         public const int FolderOpenMid = 26;
         public const int FolderEnd = 25;
         public const uint MaskFolders = 0xFE000000;
-        public const uint MaskAll = 0xFFFFFFFF;
 
         private Color m_foreColor = Color.Black, m_backColor = Color.White;
         internal Marker(int p_index) { Index = p_index; }
@@ -112,7 +106,6 @@ namespace ScintillaNET
         public Color BackColor { get { return m_backColor; } }
         public void SetForeColor(Color p_color) { m_foreColor = p_color; }
         public void SetBackColor(Color p_color) { m_backColor = p_color; }
-        public void SetAlpha(int p_alpha) { }
     }
 
     public class MarkerCollection
@@ -153,7 +146,6 @@ namespace ScintillaNET
         }
 
         public event EventHandler<CharAddedEventArgs> CharAdded;
-        public event EventHandler<AutoCSelectionEventArgs> AutoCCompleted;
         public StyleCollection Styles { get; } = new StyleCollection();
         public MarginCollection Margins { get; } = new MarginCollection();
         public MarkerCollection Markers { get; } = new MarkerCollection();
@@ -162,9 +154,6 @@ namespace ScintillaNET
         public char AutoCSeparator { get; set; } = ' ';
         public bool AutoCIgnoreCase { get; set; }
         public int AutoCMaxHeight { get; set; } = 5;
-        public int TabWidth { get; set; } = 4;
-        public bool UseTabs { get; set; } = true;
-        public string GetKeywords(int p_set) { string v_words; return m_keywords.TryGetValue(p_set, out v_words) ? v_words : ""; }
         public void SetKeywords(int p_set, string p_keywords) { m_keywords[p_set] = p_keywords ?? ""; }
         public void SetProperty(string p_name, string p_value) { m_properties[p_name] = p_value; }
         public string GetProperty(string p_name) { string v_value; return m_properties.TryGetValue(p_name, out v_value) ? v_value : ""; }
@@ -182,8 +171,6 @@ namespace ScintillaNET
 
         /// <summary>Caret position.</summary>
         public int CurrentPosition { get { return SelectionStart; } set { SelectionStart = value; SelectionLength = 0; } }
-        public int AnchorPosition { get { return SelectionStart + SelectionLength; } }
-        public int CurrentLine { get { return GetLineFromCharIndex(SelectionStart); } }
 
         /// <summary>Start of the word ending at a position (word characters: letters, digits, underscore).</summary>
         public int WordStartPosition(int p_position, bool p_onlyWordCharacters)
@@ -212,10 +199,6 @@ namespace ScintillaNET
             SelectedText = p_text ?? "";
         }
 
-        public void ClearAll() { Clear(); }
-        public void SetSavePoint() { Modified = false; }
-        public void EmptyUndoBuffer() { ClearUndo(); }
-        public void GotoPosition(int p_position) { CurrentPosition = p_position; ScrollToCaret(); }
 
         #region Auto completion
         /// <summary>True while the auto-completion list shows.</summary>
@@ -257,11 +240,9 @@ namespace ScintillaNET
             Select(v_start, SelectionStart - v_start);
             SelectedText = v_word;
             Focus();
-            AutoCCompleted?.Invoke(this, new AutoCSelectionEventArgs(v_word, v_start));
         }
 
         public void AutoCCancel() { if (m_autoCList != null) m_autoCList.Visible = false; }
-        public void AutoCSelect(string p_prefix) { if (!AutoCActive) return; int v_index = m_autoCList.FindString(p_prefix); if (v_index >= 0) m_autoCList.SelectedIndex = v_index; }
 
         protected override void OnKeyDown(KeyEventArgs e)
         {
