@@ -79,7 +79,6 @@ namespace DevExpress.XtraTab
         public PageAppearance AppearancePage { get; } = new PageAppearance();
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
-        public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
 
         public XtraTabPage SelectedTabPage { get { return (XtraTabPage)SelectedTab; } set { SelectedTab = value; } }
         public int SelectedTabPageIndex { get { return SelectedIndex; } set { SelectedIndex = value; } }
@@ -196,7 +195,6 @@ namespace DevExpress.XtraRichEdit
         public RichEditAppearance Appearance { get; } = new RichEditAppearance();
         public RichEditViewType ActiveViewType { get; set; }
         public DocumentLayoutUnit LayoutUnit { get; set; }
-        public object MenuManager { get; set; }
         public bool ShowCaretInReadOnly { get; set; } = true;
 
         public string HtmlText
@@ -471,7 +469,6 @@ namespace DevExpress.XtraPdfViewer
 
         public string DocumentFilePath { get; private set; } = "";
         public PdfZoomMode ZoomMode { get; set; }
-        public object MenuManager { get; set; }
 
         public void LoadDocument(string p_path)
         {

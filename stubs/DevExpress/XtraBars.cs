@@ -486,7 +486,6 @@ namespace DevExpress.XtraBars.Docking
         public StringsList TopZIndexControls { get; } = new StringsList();
         public object MenuManager { get; set; }
         public object Controller { get; set; }
-        public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
 
         internal static DockManager ForForm(Control p_form) { return s_managers.LastOrDefault(m => m.m_form == p_form && !m.m_disposed); }
         private bool m_disposed;
@@ -644,7 +643,6 @@ namespace DevExpress.XtraBars.Docking2010
         public event DocumentEventHandler DocumentActivate;
         public ContainerControl ContainerControl { get { return m_container; } set { m_container = value; } }
         public ViewCollection ViewCollection { get; } = new ViewCollection();
-        public object MenuManager { get; set; }
         public BaseView View
         {
             get { return m_view ?? (View = new Views.Tabbed.TabbedView()); }

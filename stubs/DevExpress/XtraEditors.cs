@@ -223,7 +223,6 @@ namespace DevExpress.XtraEditors
         public XtraForm() { IconOptions = new FormIconOptions(this); }
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public FormIconOptions IconOptions { get; }
-        public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
         public AppearanceObject Appearance { get; } = new AppearanceObject();
     }
 
@@ -231,7 +230,6 @@ namespace DevExpress.XtraEditors
     public class XtraUserControl : UserControl, ISupportInitialize
     {
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
         public virtual void BeginInit() { }
         public virtual void EndInit() { }
     }
@@ -255,7 +253,6 @@ namespace DevExpress.XtraEditors
         }
         public PanelControl() { base.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle; Appearance.Changed += (s, e) => Appearance.ApplyTo(this); }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -431,7 +428,6 @@ namespace DevExpress.XtraEditors
         public object StyleController { get; set; }
         public SuperToolTip SuperTip { get; set; }
         public BaseButtonPaintStyle PaintStyle { get; set; }
-        public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
         public bool AllowGlyphSkinning { get; set; }
 
         public string ToolTip
@@ -525,8 +521,6 @@ namespace DevExpress.XtraEditors
 
         public virtual SuperToolTip SuperTip { get { return m_superTip; } set { m_superTip = value; } }
         public object StyleController { get; set; }
-        public ToolTipController ToolTipController { get; set; }
-        public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
 
         public string ToolTip
         {
@@ -1254,7 +1248,6 @@ namespace DevExpress.XtraEditors.Repository
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public FormatInfo EditFormat { get; } = new FormatInfo();
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
         public virtual string EditorTypeName { get { return GetType().Name.Replace("RepositoryItem", ""); } }
 
         protected void OnChanged() { PropertiesChanged?.Invoke(this, EventArgs.Empty); }

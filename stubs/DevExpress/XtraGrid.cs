@@ -95,9 +95,6 @@ namespace DevExpress.XtraGrid
         public bool UseEmbeddedNavigator { get; set; }
         public ControlNavigator EmbeddedNavigator { get; } = new ControlNavigator();
         public bool ShowOnlyPredefinedDetails { get; set; }
-        public object MenuManager { get; set; }
-        public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
-        public ToolTipController ToolTipController { get; set; }
 
         private void BindData()
         {

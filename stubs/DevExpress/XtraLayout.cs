@@ -457,9 +457,6 @@ namespace DevExpress.XtraLayout
         public OptionsFocus OptionsFocus { get; } = new OptionsFocus();
         public LayoutAppearanceCollection Appearance { get; } = new LayoutAppearanceCollection();
         public bool UseLocalBindingContext { get; set; }
-        public object MenuManager { get; set; }
-        public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
-        public ToolTipController ToolTipController { get; set; }
         public bool IsCustomizationMode { get; private set; }
         public Form CustomizationForm { get; private set; }
 

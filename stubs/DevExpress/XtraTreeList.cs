@@ -176,8 +176,6 @@ namespace DevExpress.XtraTreeList
         public TreeListOptionsMenu OptionsMenu { get; } = new TreeListOptionsMenu();
         public TreeListOptionsSelection OptionsSelection { get; } = new TreeListOptionsSelection();
         public ShowButtonModeEnum ShowButtonMode { get; set; }
-        public object MenuManager { get; set; }
-        public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
         public object DataSource { get; set; }
         public ImageList StateImageList { get { return m_stateImageList; } set { m_stateImageList = value; View.ImageList = value ?? m_selectImageList; } }
         #endregion
