@@ -14,13 +14,12 @@ using ScintillaNET;
 using Weldetra.DeveloperExpress.Controls;
 using Weldetra.Framework.BaseObjects;
 using Weldetra.Framework.Common.CodeExecution;
-using Weldetra.Framework.Types;
 
 namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
 {
   public partial class ProjectPage: BaseUserPage
   {
-    private string CompileCode(string ACodeToCompile, bool AClearErrors)
+    private string RunCodeAsync(string ACodeToCompile, bool AClearErrors)
     {
       BaseCodeExecuter codeExecuter = null;
       string completeCode = "";
@@ -28,14 +27,14 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
 
       try
       {
-        wewZp0W5gh.Clear();
+        projectErrors.Clear();
 
         if (AClearErrors)
-          ugRZBCDo32.Clear();
+          executionLog.Clear();
 
-        parameters[0] = CPPZFrbA4K;
+        parameters[0] = project;
         parameters[1] = GlobalInfo.DebuggerInterface;
-        parameters[2] = ugRZBCDo32;
+        parameters[2] = executionLog;
         
         completeCode = CodeEditorHelper.GetCompletedCodeBlock(GlobalInfo.ApplicationLocalSettings.ScriptsPath, ACodeToCompile);
 
@@ -44,7 +43,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
           GlobalInfo.DisplayError(Name, -1, $"There is no script currently defined.{Environment.NewLine}Please select a library script and recompile.");
         }
 
-        HIx13RtQ1N.Text = completeCode;
+        rtbGeneratedCode.Text = completeCode;
         codeExecuter = new CSharpCodeExecuter();
 
         // Add our external object(s)
@@ -53,11 +52,10 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
         codeExecuter.CompilerParameters.ReferencedAssemblies.Add("System.Core.dll");
         codeExecuter.CompilerParameters.ReferencedAssemblies.Add("System.Data.dll");
         codeExecuter.CompilerParameters.ReferencedAssemblies.Add("System.Data.DataSetExtensions.dll");
-        codeExecuter.CompilerParameters.ReferencedAssemblies.Add(Application.StartupPath + "\\Weldetra.Framework.v5.dll");
-        codeExecuter.CompilerParameters.ReferencedAssemblies.Add(Application.StartupPath + "\\Weldetra.Backup.Framework.v5.dll");
-        codeExecuter.CompilerParameters.ReferencedAssemblies.Add(Application.StartupPath + "\\apdGlobal.dll");
-        codeExecuter.CompilerParameters.ReferencedAssemblies.Add(Application.StartupPath + "\\apdBOL.dll");
-        codeExecuter.CompilerParameters.ReferencedAssemblies.Add(Application.StartupPath + "\\apdDebuggerInterface.dll");
+        codeExecuter.CompilerParameters.ReferencedAssemblies.Add(Path.Combine(Application.StartupPath, "Weldetra.Framework.v5.dll"));
+        codeExecuter.CompilerParameters.ReferencedAssemblies.Add(Path.Combine(Application.StartupPath, "apdGUI.dll"));
+        codeExecuter.CompilerParameters.ReferencedAssemblies.Add(Path.Combine(Application.StartupPath, "apdBOL.dll"));
+        codeExecuter.CompilerParameters.ReferencedAssemblies.Add(Path.Combine(Application.StartupPath, "apdDebuggerInterface.dll"));
         codeExecuter.CompilerParameters.IncludeDebugInformation = true;
         
         // Compile and run the script..
@@ -80,13 +78,13 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
         testerClass.ConnectToTesterEvent += ConnectToTester;
         testerClass.DisconnectFromTesterEvent += DisconnectFromTester;
         
-        result = codeExecuter.Execute(assembly, testerClass, "RunFixture", parameters);
+        result = codeExecuter.Execute(assembly, testerClass, "StartTester", parameters);
 
         if (codeExecuter.CompilerResults.Errors.Count > 0)
         {
           foreach (System.CodeDom.Compiler.CompilerError error in codeExecuter.CompilerResults.Errors)
           {
-            wewZp0W5gh.Add(new BaseErrorMessage() { Message = error.ErrorText, Description = $"Line: {error.Line}, Error: {error.ErrorNumber}" });
+            projectErrors.Add(new BaseErrorMessage() { Message = error.ErrorText, Description = $"Line: {error.Line}, Error: {error.ErrorNumber}" });
           }
 
           return "Errors compiling script.";
@@ -110,7 +108,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
           {
             foreach (System.CodeDom.Compiler.CompilerError error in codeExecuter.CompilerResults.Errors)
             {
-              wewZp0W5gh.Add(new BaseErrorMessage() { Message = error.ErrorText, Description = $"Line: {error.Line}, Error: {error.ErrorNumber}"});
+              projectErrors.Add(new BaseErrorMessage() { Message = error.ErrorText, Description = $"Line: {error.Line}, Error: {error.ErrorNumber}"});
               FInternalError += $"{error.ErrorText}, Line: {error.Line}, Pos: {error.Column}{Environment.NewLine}";
             }
 
@@ -141,26 +139,26 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
     {
       Application.DoEvents();
 
-      return !jqgZuHTg5a;
+      return !cancelRun;
     }
 
     private bool PauseTest()
     {
-      xoHZdDRcXA = true;
+      pauseRun = true;
 
       OnDisplayStatus($"Paused Script.");
 
-      while (xoHZdDRcXA == true)
+      while (pauseRun == true)
       {
         Application.DoEvents();
       }
 
-      return !jqgZuHTg5a;
+      return !cancelRun;
     }
 
     private void AbortTesting()
     {
-      jqgZuHTg5a = true;
+      cancelRun = true;
       Application.DoEvents();
     }
 
@@ -200,16 +198,16 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
 
       FilenameDocument = AFilename;
 
-      reference = CPPZFrbA4K.References.FindItem("Name", AFilename);
+      reference = project.References.FindItem("Name", AFilename);
       if (reference != null)
       {
         FilenameDocument = reference.Filename;
       }
       else
       {
-        if (File.Exists(GlobalInfo.ApplicationLocalSettings.DocumentPath + @"\" + AFilename))
+        if (File.Exists(Path.Combine(GlobalInfo.ApplicationLocalSettings.DocumentPath, AFilename)))
         {
-          FilenameDocument = GlobalInfo.ApplicationLocalSettings.DocumentPath + @"\" + AFilename;
+          FilenameDocument = Path.Combine(GlobalInfo.ApplicationLocalSettings.DocumentPath, AFilename);
         }
       }
 
@@ -260,15 +258,15 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
       if (LoadingData)
         return;
       
-      int currentPos = bP303By5hZ.CurrentPosition;
-      int wordStart = bP303By5hZ.WordStartPosition(currentPos, true);
+      int currentPos = rtbFinalProgram.CurrentPosition;
+      int wordStart = rtbFinalProgram.WordStartPosition(currentPos, true);
       int lenEntered = currentPos - wordStart;
 
       if (lenEntered > 0)
       {
-        if (!bP303By5hZ.AutoCActive)
+        if (!rtbFinalProgram.AutoCActive)
         {
-          bP303By5hZ.AutoCShow(lenEntered, "ReadWord " +
+          rtbFinalProgram.AutoCShow(lenEntered, "ReadWord " +
             "Scan_Keyboard " +
             "ReadPort " +
             "ReadTarget " +
@@ -335,9 +333,9 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
         SelectedScript = SelectedScript.Substring(0, SelectedScript.Length - 3);
       }
 
-      bP303By5hZ.InsertText(-1, "\r\n//Insert library script: " + SelectedScript + "\r\n");
-      CPPZFrbA4K.Modified = true;
-      UpdateMenus();
+      rtbFinalProgram.InsertText(-1, "\r\n//Insert library script: " + SelectedScript + "\r\n");
+      project.Modified = true;
+      EnableOrDisableControls();
     }
 
     private void btnInsertFragment_Click(object sender, EventArgs e)
@@ -362,9 +360,9 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
       CodeBlock = CodeEditorHelper.GetLibraryCodeBlock(GlobalInfo.ApplicationLocalSettings.ScriptsPath, BlockName);
       if (CodeBlock != "")
       {
-        bP303By5hZ.InsertText(-1, "\r\n" + CodeBlock + "\r\n");
-        CPPZFrbA4K.Modified = true;
-        UpdateMenus();
+        rtbFinalProgram.InsertText(-1, "\r\n" + CodeBlock + "\r\n");
+        project.Modified = true;
+        EnableOrDisableControls();
       }
     }
 
@@ -374,51 +372,51 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
     {
       if (LoadingData)
         return;
-      CPPZFrbA4K.Modified = true;
-      UpdateMenus();
+      project.Modified = true;
+      EnableOrDisableControls();
     }
 
     private void salastPath_ButtonClick(object sender, EventArgs e)
     {
-      qMy4sRGUN1.Filter = "Information Files (*.szne)|*.szne";
-      qMy4sRGUN1.FileName = "";
+      openFileDialog1.Filter = "Information Files (*.szne)|*.szne";
+      openFileDialog1.FileName = "";
 
-      if (qMy4sRGUN1.ShowDialog() == DialogResult.OK)
+      if (openFileDialog1.ShowDialog() == DialogResult.OK)
       {
-        bP303By5hZ.InsertText(-1, $@"wait(2000);Scan_Keyboard(""{qMy4sRGUN1.FileName }""); wait(2000);");
+        rtbFinalProgram.InsertText(-1, $@"wait(2000);Scan_Keyboard(""{openFileDialog1.FileName }""); wait(2000);");
       }
     }
 
     private void btnFileReferencePath_ButtonClick(object sender, ButtonPressedEventArgs e)
     {
-      qMy4sRGUN1.Filter = "Information Files (*.szne)|*.szne";
-      qMy4sRGUN1.FileName = "";
+      openFileDialog1.Filter = "Information Files (*.szne)|*.szne";
+      openFileDialog1.FileName = "";
 
-      if (qMy4sRGUN1.ShowDialog() == DialogResult.OK)
+      if (openFileDialog1.ShowDialog() == DialogResult.OK)
       {
-        ((DevExpress.XtraEditors.ButtonEdit)sender).Text = qMy4sRGUN1.FileName;
+        ((DevExpress.XtraEditors.ButtonEdit)sender).Text = openFileDialog1.FileName;
       }
     }
 
 
     private void MemoryMap_ValidateRow(object sender, DevExpress.XtraGrid.Views.Base.ValidateRowEventArgs e)
     {
-      UpdateMenus();
+      EnableOrDisableControls();
     }
 
     private void mmpGameMemoryMap_SingleClick(object sender, EventArgs e)
     {
-      UpdateMenus();
+      EnableOrDisableControls();
     }
 
     private void mmpGameMemoryMap_Deleted(object sender, DevExpress.Data.RowDeletedEventArgs e)
     {
-      UpdateMenus();
+      EnableOrDisableControls();
     }
 
     private void gvGameProjectReferences_RowClick(object sender, DevExpress.XtraGrid.Views.Base.RowObjectEventArgs e)
     {
-      UpdateMenus();
+      EnableOrDisableControls();
     }
 
     private void tlpSpreadsheetMenu_Paint(object sender, EventArgs e)
@@ -430,14 +428,14 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
     {
       string FileContents = "";
 
-      kEu4oECaM6.Filter = "Information Files (*.szne)|*.szne";
-      kEu4oECaM6.FileName = string.Format(@"Snippet1_{0}_{1}.cs", CPPZFrbA4K.ProjectName, DateTime.Now);
-      kEu4oECaM6.AddExtension = true;
+      saveFileDialog1.Filter = "Information Files (*.szne)|*.szne";
+      saveFileDialog1.FileName = string.Format(@"Snippet1_{0}_{1}.cs", project.ProjectName, DateTime.Now);
+      saveFileDialog1.AddExtension = true;
 
-      if (kEu4oECaM6.ShowDialog() != DialogResult.OK)
+      if (saveFileDialog1.ShowDialog() != DialogResult.OK)
         return;
 
-      foreach (BaseErrorMessage error in ugRZBCDo32)
+      foreach (BaseErrorMessage error in executionLog)
       {
         if (FileContents != "")
           FileContents = FileContents + Environment.NewLine;
@@ -445,20 +443,20 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
         FileContents += $@"{error.DateCreated} - {error.Message} - {error.Description}"; 
       }
 
-      File.WriteAllText(kEu4oECaM6.FileName, FileContents);
+      File.WriteAllText(saveFileDialog1.FileName, FileContents);
     }
 
     private void btnCompilationErrorsClear_Click(object sender, EventArgs e)
     {
-      ugRZBCDo32.Clear();
+      executionLog.Clear();
     }
 
     #endregion
 
     private void btnCancel_Click(object sender, EventArgs e)
     {
-      jqgZuHTg5a = true;
-      JZn4Zhp5uB.Enabled = false;
+      cancelRun = true;
+      btnCancelScript.Enabled = false;
       System.Windows.Forms.Application.DoEvents();
     }
 
@@ -473,7 +471,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
       GameRom result = null;
       int[] selectedRows = null;
       
-      selectedRows = zBP0aC7vDM.GetSelectedRows();
+      selectedRows = gridViewRoms.GetSelectedRows();
       if (selectedRows.Length == 0)
         return;
 
@@ -485,7 +483,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
 
       foreach (int row in selectedRows)
       {
-        result = (GameRom)zBP0aC7vDM.GetRow(row);
+        result = (GameRom)gridViewRoms.GetRow(row);
 
         page = OnCreateNewPage(typeof(MemoryDumpPage));
         page.PageActivated();
@@ -510,13 +508,13 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
       List<long> AddressesViewed = new List<long>();
       int[] selectedRows = null;
 
-      selectedRows = y1p06p6Sqn.GetSelectedRows();
+      selectedRows = gridViewMemory.GetSelectedRows();
       if (selectedRows.Length == 0)
         return;
 
       foreach (int row in selectedRows)
       {
-        map = (GameMemoryMap)y1p06p6Sqn.GetRow(row);
+        map = (GameMemoryMap)gridViewMemory.GetRow(row);
         results.Add(map);
       }
 
@@ -549,14 +547,14 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
     {
       ProjectReference reference = null;
 
-      if (!E7d1FS5Jpx.IsDataRow(E7d1FS5Jpx.FocusedRowHandle))
+      if (!gridViewReferences.IsDataRow(gridViewReferences.FocusedRowHandle))
         return;
 
-      reference = (ProjectReference)E7d1FS5Jpx.GetRow(E7d1FS5Jpx.FocusedRowHandle);
+      reference = (ProjectReference)gridViewReferences.GetRow(gridViewReferences.FocusedRowHandle);
       if (reference == null)
         return;
 
-      DisplayFile(reference.Filename, (GlobalInfo.ApplicationLocalSettings.ProjectReferencesViewer == ApplicationLocalSettings.ProjectReferenceViewers.DevExpress));
+      DisplayFile(reference.Filename, (GlobalInfo.ApplicationLocalSettings.ProjectReferencesViewer == ApplicationLocalSettings.ProjectReferenceViewers.OperatingSystem));
     }
 
     private void btnClearGameMemoryInformation_Click(object sender, EventArgs e)
@@ -564,7 +562,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
       if (GlobalInfo.AskUser(Name, "Clear Game Memory Information?", "Are you sure?") == false)
         return;
 
-      CPPZFrbA4K.Roms.Clear();
+      project.Roms.Clear();
       UpdateMemoryRomsGrid();
     }
 
@@ -573,7 +571,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
       if (GlobalInfo.AskUser(Name, "Clear Memory Maps?", "Are you sure?") == false)
         return;
 
-      CPPZFrbA4K.MemoryMap.Clear();
+      project.MemoryMap.Clear();
       UpdateMemoryMapGrid();
     }
 
@@ -581,17 +579,17 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
     {
       int[] selectedRows = null;
 
-      selectedRows = E7d1FS5Jpx.GetSelectedRows();
+      selectedRows = gridViewReferences.GetSelectedRows();
       if (selectedRows.Length == 0)
         return;
 
       foreach (int row in selectedRows)
       {
-        ProjectReference Reference = (ProjectReference)E7d1FS5Jpx.GetRow(row);
+        ProjectReference Reference = (ProjectReference)gridViewReferences.GetRow(row);
         if (Reference == null)
           continue;
 
-        DisplayFile(Reference.Filename, (GlobalInfo.ApplicationLocalSettings.ProjectReferencesViewer == ApplicationLocalSettings.ProjectReferenceViewers.DevExpress));
+        DisplayFile(Reference.Filename, (GlobalInfo.ApplicationLocalSettings.ProjectReferencesViewer == ApplicationLocalSettings.ProjectReferenceViewers.OperatingSystem));
       }
     }
 
@@ -609,7 +607,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             Reference = new ProjectReference();
             Reference.Title = Path.GetFileNameWithoutExtension(file);
             Reference.Filename = file;
-            CPPZFrbA4K.References.Add(Reference);
+            project.References.Add(Reference);
           }
         }
       }
@@ -620,10 +618,22 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
       e.Effect = DragDropEffects.All;
     }
 
+    private void UpdateMemoryRomsGrid()
+    {
+      gridViewRoms.RefreshData();
+      EnableOrDisableControls();
+    }
+
+    private void UpdateMemoryMapGrid()
+    {
+      gridViewMemory.RefreshData();
+      EnableOrDisableControls();
+    }
+
     private void btnAddNewRow_Click(object sender, EventArgs e)
     {
-      CPPZFrbA4K.MemoryTests.Add(new GameMemoryTest { GameID = CPPZFrbA4K.GameID});
-      UpdateMenus();
+      project.MemoryTests.Add(new GameMemoryTest { GameID = project.GameID});
+      EnableOrDisableControls();
     }
 
     private void btnDuplicateRow_Click(object sender, EventArgs e)
@@ -631,16 +641,16 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
       GameMemoryTest Result = null;
       GameMemoryTest ResultNew = new GameMemoryTest();
 
-      if (!XSN4gCYTKI.IsDataRow(XSN4gCYTKI.FocusedRowHandle))
+      if (!gridViewMemoryTests.IsDataRow(gridViewMemoryTests.FocusedRowHandle))
         return;
 
-      Result = (GameMemoryTest)XSN4gCYTKI.GetRow(XSN4gCYTKI.FocusedRowHandle);
+      Result = (GameMemoryTest)gridViewMemoryTests.GetRow(gridViewMemoryTests.FocusedRowHandle);
       if (Result == null)
         return;
 
       ResultNew.Assign(Result);
-      CPPZFrbA4K.MemoryTests.Add(ResultNew);
-      UpdateMenus();
+      project.MemoryTests.Add(ResultNew);
+      EnableOrDisableControls();
     }
   }
 }

@@ -4,7 +4,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
    {
       static ProjectPage()
       {
-         ugRZBCDo32 = new Weldetra.Framework.BaseObjects.BaseErrorMessageCollection();
+         executionLog = new Weldetra.Framework.BaseObjects.BaseErrorMessageCollection();
       }
    }
 }

@@ -13,23 +13,8 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid.Views.Layout;
 
-using Weldetra.IO;
-using Weldetra.Data;
-using Weldetra.Logs;
-
-using Weldetra.Logs.Classes;
-using Weldetra.Logs.Delegates;
-using Weldetra.Logs.Interfaces;
-using Weldetra.PrintTools;
-
 using Weldetra.Framework;
 using Weldetra.Framework.BaseObjects;
-using Weldetra.Framework.BaseClasses;
-using Weldetra.Framework.BaseInterfaces;
-using Weldetra.Framework.BaseInterfaces.EventArgs;
-
-using Weldetra.Controls;
-using Weldetra.Gdi;
 using Weldetra.DeveloperExpress.Controls;
 
 using LorraTro.ArcadePcbDebugger.BusinessObjects;
@@ -46,11 +31,11 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
          GameMemoryTestCollection tests;
          GameMemoryTest test;
 
-         rows = XSN4gCYTKI.GetSelectedRows();
+         rows = gridViewMemoryTests.GetSelectedRows();
          if (rows.Length == 0)
             return;
 
-         if ((GlobalInfo.AskUser(Name, StringTable.GetValue(27796), StringTable.GetValue(27852))) == false)
+         if ((GlobalInfo.AskUser(Name, "memory tests", "Are you sure you want to delete selected memory tests?")) == false)
          {
             return;
          }
@@ -58,18 +43,18 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
          tests = new GameMemoryTestCollection();
          foreach (int num in rows)
          {
-            test = (GameMemoryTest)XSN4gCYTKI.GetRow(num);
+            test = (GameMemoryTest)gridViewMemoryTests.GetRow(num);
             tests.Add(test);
 
          }
 
          foreach(GameMemoryTest t in tests)
          {
-            CPPZFrbA4K.MemoryTests.Remove(t);
+            project.MemoryTests.Remove(t);
 
          }
 
-         OnDisplayStatus(StringTable.GetValue(27972));
+         OnDisplayStatus("Delete successful");
          DisplayMemoryTests();
       }
 
@@ -84,7 +69,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
 
          if (err != "")
          {
-            test.TestStatus = StringTable.GetValue(24204);
+            test.TestStatus = "FAILURE";
             test.TestResults = err ?? "";
             return false;
          }
@@ -92,8 +77,8 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
          data = GlobalInfo.DebuggerInterface.ReadMemory((int)test.StartAddress, (int)test.AddressLength);
          if (data == null || data.Length != test.AddressLength)
          {
-            test.TestStatus = StringTable.GetValue(24204);
-            test.TestResults = StringTable.GetValue(28018);
+            test.TestStatus = "FAILURE";
+            test.TestResults = "Read back failed";
             return false;
          }
 
@@ -104,8 +89,8 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             if (item != value)
             {
                if (test.TestResults != "")
-                  test.TestResults += StringTable.GetValue(4988);
-               test.TestResults += String.Format(StringTable.GetValue(28146), value, test.StartAddress + count, item);
+                  test.TestResults += "; ";
+               test.TestResults += String.Format("Wrote {0:X2} at {1:X6}, read {2:X2}", value, test.StartAddress + count, item);
                errs = true;
             }
             count++;
@@ -113,11 +98,11 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
 
          if (errs)
          {
-            test.TestStatus = StringTable.GetValue(24204);
+            test.TestStatus = "FAILURE";
             return (false);
          }
 
-         test.TestStatus = StringTable.GetValue(28214);
+         test.TestStatus = "SUCCESS";
          return (true);
       }
 
@@ -131,33 +116,33 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
          long length;
          int count = 0, goodr = 0, badr = 0;
 
-         if (EvMZMdTa24)
+         if (testRunning)
          {
-            jqgZuHTg5a = true;
+            cancelRun = true;
             return;
          }
 
 
          if (GlobalInfo.DebuggerInterface == null)
          {
-            OnDisplayError(StringTable.GetValue(28230));
+            OnDisplayError("Not connected to a tester");
             return;
          }
 
-         gridrows = XSN4gCYTKI.GetSelectedRows();
+         gridrows = gridViewMemoryTests.GetSelectedRows();
 
          if (gridrows.Length == 0)
          {
 
-            if ((GlobalInfo.AskUser(Name, StringTable.GetValue(28308), StringTable.GetValue(28332))) == false)
+            if ((GlobalInfo.AskUser(Name, "memory tests", "No memory test selected, run test on all memory tests?")) == false)
                return;
 
             rows = new List<int>();
 
-            for(int i = 0; i < CPPZFrbA4K.Roms.Count; i++)
+            for(int i = 0; i < project.MemoryTests.Count; i++)
             {
-               datarow = zBP0aC7vDM.GetRowHandle(i);
-               if (zBP0aC7vDM.IsDataRow(datarow))
+               datarow = gridViewMemoryTests.GetRowHandle(i);
+               if (gridViewMemoryTests.IsDataRow(datarow))
                   rows.Add(datarow);
 
             }
@@ -170,9 +155,9 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
 
          foreach(int rownum in gridrows)
          {
-            if (XSN4gCYTKI.IsDataRow(rownum) == false)
+            if (gridViewMemoryTests.IsDataRow(rownum) == false)
                continue;
-            test = (GameMemoryTest)XSN4gCYTKI.GetRow(rownum);
+            test = (GameMemoryTest)gridViewMemoryTests.GetRow(rownum);
             tests.Add(test);
          }
 
@@ -189,14 +174,14 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
 
          try
          {
-            EvMZMdTa24 = true;
-            JY99NnvCMW.Enabled = false;
-            JKM9oJN1n2.Enabled = false;
-            fB99sSHXac.Enabled = false;
-            IAH9hwQhI7.Enabled = false;
-            Ubl9HywCVX.Enabled = false;
-            LkK0P7A9xX.Enabled = false;
-            wTnZk9Xl3W.Enabled = false;
+            testRunning = true;
+            btnAddMemoryTest.Enabled = false;
+            btnDuplicateMemoryTest.Enabled = false;
+            btnDeleteMemoryTest.Enabled = false;
+            btnShowMemoryTest.Enabled = false;
+            btnResetMemoryTests.Enabled = false;
+            btnSaveProject.Enabled = false;
+            btnEditProject.Enabled = false;
             count = 0;
             goodr = 0;
             badr = 0;
@@ -205,40 +190,41 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             foreach (GameMemoryTest t in tests)
             {
                count++;
-               OnDisplayStatus(String.Format(StringTable.GetValue(28430), t.MemoryArea, t.StartAddress, t.EndAddress));
+               OnDisplayStatus(String.Format("Area - {0}  Start:{1:X6}  End:{2:X6}", t.MemoryArea, t.StartAddress, t.EndAddress));
                OnDisplayProgress(count, tests.Count);
                Application.DoEvents();
-               if (jqgZuHTg5a)
+               if (cancelRun)
                   return;
 
-               t.TestStatus = StringTable.GetValue(24178);
+               t.TestStatus = "Testing Memory...";
                t.TestResults = "";
                length = t.AddressLength;
                if (length > 0)
                {
-                  if (MemAddr_Test(t, 0) == false)
+                  if (MemAddr_Test(t, 0) == false || MemAddr_Test(t, 255) == false)
+                  {
+                     badr++;
                      continue;
-                  if (MemAddr_Test(t, 255) == false)
-                     continue;
+                  }
                   goodr++;
                }
                else
                {
-                  t.TestStatus = StringTable.GetValue(24204);
-                  t.TestResults = StringTable.GetValue(28498);
+                  t.TestStatus = "FAILURE";
+                  t.TestResults = "Memory length is 0";
                   badr++;
                }
             }
          }
          finally
          {
-            OnDisplayStatus(String.Format(StringTable.GetValue(28538), count, goodr, badr));
+            OnDisplayStatus(String.Format("Test Complete - Total: {0}  Passed: {1}  Failed: {2} ", count, goodr, badr));
             OnDisplayProgress(0, 0);
 
-            EvMZMdTa24 = false;
-            jqgZuHTg5a = false;
+            testRunning = false;
+            cancelRun = false;
             DisplayMemoryTests();
-            XSN4gCYTKI.BestFitColumns();
+            gridViewMemoryTests.BestFitColumns();
          }
 
       }
@@ -273,19 +259,19 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
          GameMemoryTest test;
          int[] rows;
 
-         rows = XSN4gCYTKI.GetSelectedRows();
+         rows = gridViewMemoryTests.GetSelectedRows();
          if (rows.Length == 0)
             return;
 
          if (rows.Length > 5)
          {
-            if ((GlobalInfo.AskUser(Name, StringTable.GetValue(28700), StringTable.GetValue(28760))) == false)
+            if ((GlobalInfo.AskUser(Name, "You are about to dump more than 5 pages.", "Are you sure?")) == false)
                return;
          }
 
          foreach (int num in rows)
          {
-            test = (GameMemoryTest)XSN4gCYTKI.GetRow(num);
+            test = (GameMemoryTest)gridViewMemoryTests.GetRow(num);
 
             page = OnCreateNewPage(typeof(MemoryDumpPage));
             page.PageActivated();
@@ -299,6 +285,12 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
 
       #endregion
 
+      private void DisplayMemoryTests()
+      {
+         gridViewMemoryTests.RefreshData();
+         EnableOrDisableControls();
+      }
+
       private void ButtonResetStatus_Click(object sender, EventArgs e)
       {
          DisplayMemoryTests();
@@ -309,16 +301,16 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
 
          if (e.RowHandle <=  -1)
          {
-            if(zBP0aC7vDM.GetRowLevel(e.RowHandle) == 0)
+            if(gridViewRoms.GetRowLevel(e.RowHandle) == 0)
                e.Appearance.BackColor = Color.Gainsboro;
          }
       }
 
       protected override void Dispose(Boolean disposing)
       {
-         if (disposing && (fJaZqUu5XS != null))
+         if (disposing && (components != null))
          {
-            fJaZqUu5XS.Dispose();
+            components.Dispose();
 
          }
          base.Dispose(disposing);

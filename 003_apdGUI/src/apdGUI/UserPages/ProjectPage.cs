@@ -5,22 +5,24 @@ using System.IO;
 using DevExpress.Data;
 using DevExpress.Data.Filtering;
 using Newtonsoft.Json;
-using Weldetra.Global;
-using Weldetra.DeveloperExpress.Global;
 using Weldetra.DeveloperExpress.Controls;
 using Weldetra.Framework.BaseObjects;
-using Weldetra.Framework.LocalSettings;
 using Weldetra.DeveloperExpress.Dialogs;
-using LorraTro.ArcadePcbDebugger.CPU;
 using LorraTro.ArcadePcbDebugger.BusinessObjects;
-using LorraTro.ArcadePcbDebugger.Repository;
 using LorraTro.ArcadePcbDebugger.Global;
-using LorraTro.ArcadePcbDebugger.Dialogs;
 
 namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
 {
     public partial class ProjectPage : BaseUserPage
     {
+        private const string C_MESSAGE_DATACHANGED = "DataChanged";
+
+        public override void PageCreated()
+        {
+            base.PageCreated();
+            cbGameID.Properties.DataSource = GlobalInfo.GameList;
+        }
+
         public override bool IsModified()
         {
             return project.Modified;
@@ -122,7 +124,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
         {
             string[] sData = null;
 
-            if (p_command == BasePage.C_MESSAGE_DATACHANGED)
+            if (p_command == C_MESSAGE_DATACHANGED)
             {
                 if (p_data != null)
                 {
@@ -351,9 +353,9 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             newProjectTest.SortOrder = project.Tests.Count + 1;
             project.Tests.Add(newProjectTest);
 
-            if (File.Exists(GlobalInfo.ApplicationLocalSettings.ScriptsPath + "InitialScript.py"))
+            if (File.Exists(Path.Combine(GlobalInfo.ApplicationLocalSettings.ScriptsPath, "InitialScript.py")))
             {
-                newProjectTest.SourceCode = File.ReadAllText(GlobalInfo.ApplicationLocalSettings.ScriptsPath + "InitialScript.py");
+                newProjectTest.SourceCode = File.ReadAllText(Path.Combine(GlobalInfo.ApplicationLocalSettings.ScriptsPath, "InitialScript.py"));
             }
         }
 

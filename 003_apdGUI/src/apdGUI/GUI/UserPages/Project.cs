@@ -19,7 +19,7 @@ public partial class ProjectPage : Weldetra.DeveloperExpress.Controls.BaseUserPa
 {
     private void btnRunTest_Click(object sender, System.EventArgs e)
     {
-        ProjectTest test = h8Soaeo65n();
+        ProjectTest test = GetCurrentTest();
         Tuple<BaseErrorMessageCollection, string> result = null;
         string code = "";
         if(test == null) return;
@@ -33,10 +33,10 @@ public partial class ProjectPage : Weldetra.DeveloperExpress.Controls.BaseUserPa
         result = CodeEditorHelper.CompileCode(code);
         if(result != null)
         {
-        wewZp0W5gh.Assign(result.Item1);
-        if (wewZp0W5gh.Count > 0)
+        projectErrors.Assign(result.Item1);
+        if (projectErrors.Count > 0)
         {
-            this.HIx13RtQ1N.Text = result.Item2;
+            this.rtbGeneratedCode.Text = result.Item2;
             GlobalInfo.DisplayError(this.Name, -1, /*Codeblock Failed To Compile*/  "Codeblock Failed To Compile");
         }
         else
@@ -44,22 +44,22 @@ public partial class ProjectPage : Weldetra.DeveloperExpress.Controls.BaseUserPa
             GlobalInfo.DisplayError(this.Name, 0, /*Codeblock Compiled Successfully*/  "Codeblock Compiled Successfully");
         }
         }
-        CmVo8jtX73();
+        EnableOrDisableControls();
     }
 
     private void TestsView_FocusedRowChanged(object sender, FocusedRowChangedEventArgs e)
     {
-        CmVo8jtX73();
+        EnableOrDisableControls();
     }
 
     private void TestsView_SelectionChanged(object sender, SelectionChangedEventArgs e)
     {
-        CmVo8jtX73();
+        EnableOrDisableControls();
     }
 
     private void btnRunCode_Click(object sender, System.EventArgs e)
     {
-        CmVo8jtX73();
+        EnableOrDisableControls();
     }
 
     private void MoveUpButton_ButtonPressed(object sender, ButtonPressedEventArgs e)
@@ -71,10 +71,10 @@ public partial class ProjectPage : Weldetra.DeveloperExpress.Controls.BaseUserPa
         int currentOrder = 0;
         int bestOrder = -1;
         
-        current = h8Soaeo65n();
+        current = GetCurrentTest();
         if (current == null) return;
         currentOrder = current.SortOrder;
-        foreach (ProjectTest item in CPPZFrbA4K.Tests)
+        foreach (ProjectTest item in project.Tests)
         {
             tests.Add(item);
             if (item.SortOrder < current.SortOrder)
@@ -90,7 +90,7 @@ public partial class ProjectPage : Weldetra.DeveloperExpress.Controls.BaseUserPa
         previousOrder = previous.SortOrder;
         current.SortOrder = previousOrder;
         previous.SortOrder = currentOrder;
-        CmVo8jtX73();
+        EnableOrDisableControls();
     }
 
     private void MoveDownButton_ButtonPressed(object sender, ButtonPressedEventArgs e)
@@ -102,10 +102,10 @@ public partial class ProjectPage : Weldetra.DeveloperExpress.Controls.BaseUserPa
         int currentOrder = 0;
         int bestOrder = Int32.MaxValue;
         
-        current = h8Soaeo65n();
+        current = GetCurrentTest();
         if (current == null) return;
         currentOrder = current.SortOrder;
-        foreach (ProjectTest item in CPPZFrbA4K.Tests)
+        foreach (ProjectTest item in project.Tests)
         {
             tests.Add(item);
             if (item.SortOrder > current.SortOrder)
@@ -121,12 +121,12 @@ public partial class ProjectPage : Weldetra.DeveloperExpress.Controls.BaseUserPa
         nextOrder = next.SortOrder;
         current.SortOrder = nextOrder;
         next.SortOrder = currentOrder;
-        CmVo8jtX73();
+        EnableOrDisableControls();
     }
 
     private void btnRomAdd_Click(object sender, System.EventArgs e)
     {
-        CPPZFrbA4K.Roms.Add(new GameRom() { GameID = CPPZFrbA4K.GameID });
+        project.Roms.Add(new GameRom() { GameID = project.GameID });
     }
 
     private void btnRomCopy_Click(object sender, System.EventArgs e)
@@ -134,13 +134,13 @@ public partial class ProjectPage : Weldetra.DeveloperExpress.Controls.BaseUserPa
         GameRom source = null;
         GameRom copy = new GameRom();
         
-        if (zBP0aC7vDM.IsDataRow(zBP0aC7vDM.FocusedRowHandle) == false) return;
+        if (gridViewRoms.IsDataRow(gridViewRoms.FocusedRowHandle) == false) return;
 
-        source = (GameRom)zBP0aC7vDM.GetRow(zBP0aC7vDM.FocusedRowHandle);
+        source = (GameRom)gridViewRoms.GetRow(gridViewRoms.FocusedRowHandle);
         if (source == null) return;
         
         copy.Assign(source);
-        CPPZFrbA4K.Roms.Add(copy);
+        project.Roms.Add(copy);
 
     }
 
@@ -158,21 +158,21 @@ public partial class ProjectPage : Weldetra.DeveloperExpress.Controls.BaseUserPa
         int passed = 0;
         int failed = 0;
                 
-        if(EvMZMdTa24) 
+        if(testRunning) 
         {
-            jqgZuHTg5a = true;
+            cancelRun = true;
         }
         else 
         {
             if (GlobalInfo.DebuggerInterface == null) return;         
-            selectedRows = zBP0aC7vDM.GetSelectedRows();
+            selectedRows = gridViewRoms.GetSelectedRows();
             if (selectedRows.Length == 0) 
             {
                 if (GlobalInfo.AskUser(this.Name, /*rom list*/  "rom list", /*No rom selected, run test on all roms?*/  "No rom selected, run test on all roms?") == false) return;
-                for (int index = 0; index < CPPZFrbA4K.Roms.Count; index++) 
+                for (int index = 0; index < project.Roms.Count; index++) 
                 {
-                handle = zBP0aC7vDM.GetRowHandle(index);
-                if(zBP0aC7vDM.IsDataRow(handle)) 
+                handle = gridViewRoms.GetRowHandle(index);
+                if(gridViewRoms.IsDataRow(handle)) 
                     {
                     handles.Add(handle);
                     }
@@ -183,13 +183,13 @@ public partial class ProjectPage : Weldetra.DeveloperExpress.Controls.BaseUserPa
     
             foreach(int rowHandle in selectedRows)
             {
-            if(zBP0aC7vDM.IsDataRow(rowHandle) == false) continue;
-            rom = (GameRom)zBP0aC7vDM.GetRow(rowHandle);
+            if(gridViewRoms.IsDataRow(rowHandle) == false) continue;
+            rom = (GameRom)gridViewRoms.GetRow(rowHandle);
             roms.Add(rom);
             }
            
             if(roms.Count == 0) return;
-            zBP0aC7vDM.CollapseAllGroups();
+            gridViewRoms.CollapseAllGroups();
             
             foreach(GameRom item in roms)
             {
@@ -199,17 +199,17 @@ public partial class ProjectPage : Weldetra.DeveloperExpress.Controls.BaseUserPa
 
             try
             {
-            EvMZMdTa24 = true;
-            sBc0Mbxmjy.Enabled = false;
-            nPo0uoXLEY.Enabled = false;
-            wqZ0d0SsDd.Enabled = false;
-            drp489UOHS.Enabled = false;
-            pbw41N3Di0.Enabled = false;
-            unu1HH5ofL.Enabled = false;
-            NTt1K18c1E.Enabled = false;
-            LkK0P7A9xX.Enabled = false;
-            wTnZk9Xl3W.Enabled = false;
-            l070BU2MwN.Text = /*Stop Test*/  "Stop Test";
+            testRunning = true;
+            btnAddRom.Enabled = false;
+            btnDuplicateRom.Enabled = false;
+            btnDeleteRom.Enabled = false;
+            btnSaveRomList.Enabled = false;
+            btnLoadRomList.Enabled = false;
+            btnClearRoms.Enabled = false;
+            btnDumpRom.Enabled = false;
+            btnSaveProject.Enabled = false;
+            btnEditProject.Enabled = false;
+            btnStartTest.Text = /*Stop Test*/  "Stop Test";
 
             foreach(GameRom testRom in roms)
             {
@@ -217,7 +217,7 @@ public partial class ProjectPage : Weldetra.DeveloperExpress.Controls.BaseUserPa
             OnDisplayStatus(String.Format(/*Version - {0:X}  Start:{1:X6}  End:{2:X6}  PCB - {3}*/  "Version - {0:X}  Start:{1:X6}  End:{2:X6}  PCB - {3}", testRom.GameVersion, testRom.StartAddress, testRom.StartAddress + testRom.RomSize, testRom.RomName));
             OnDisplayProgress(total, roms.Count);
             System.Windows.Forms.Application.DoEvents();
-            if(jqgZuHTg5a) return;
+            if(cancelRun) return;
     
             testRom.RomStatus = /*Testing Memory...*/  "Testing Memory...";
             romSize = testRom.RomSize;
@@ -233,7 +233,7 @@ public partial class ProjectPage : Weldetra.DeveloperExpress.Controls.BaseUserPa
                 else 
                     {
                     testRom.RomStatus = /*SUCCESS*/  "SUCCESS";
-                    zBP0aC7vDM.MakeRowVisible(zBP0aC7vDM.GetRowHandle(CPPZFrbA4K.Roms.IndexOf(testRom)));
+                    gridViewRoms.MakeRowVisible(gridViewRoms.GetRowHandle(project.Roms.IndexOf(testRom)));
                     passed = passed + 1;
                     }
                 }
@@ -249,10 +249,10 @@ public partial class ProjectPage : Weldetra.DeveloperExpress.Controls.BaseUserPa
             {
             OnDisplayStatus(String.Format(/*Test Complete - Total: {0}  Passed: {1}  Failed: {2} */  "Test Complete - Total: {0}  Passed: {1}  Failed: {2} ", total, passed, failed));
             OnDisplayProgress(0, 0);
-            l070BU2MwN.Text = /*Start Test*/  "Start Test";
-            EvMZMdTa24 = false;
-            jqgZuHTg5a = false;
-            CmVo8jtX73();
+            btnStartTest.Text = /*Start Test*/  "Start Test";
+            testRunning = false;
+            cancelRun = false;
+            EnableOrDisableControls();
             }
         }
     }
@@ -263,32 +263,32 @@ public partial class ProjectPage : Weldetra.DeveloperExpress.Controls.BaseUserPa
         GameRomCollection roms = new GameRomCollection();
         GameRom rom = null;
         
-        selectedRows = zBP0aC7vDM.GetSelectedRows();
+        selectedRows = gridViewRoms.GetSelectedRows();
         if(selectedRows.Length == 0) return;
         if(GlobalInfo.AskUser(this.Name, /*rom list*/  "rom list", /*Are you sure you want to delete selected roms?*/  "Are you sure you want to delete selected roms?") == false) return;
 
         foreach(int rowHandle in selectedRows)
         {
-            rom = (GameRom)zBP0aC7vDM.GetRow(rowHandle);
+            rom = (GameRom)gridViewRoms.GetRow(rowHandle);
             roms.Add(rom);
         }
         foreach(GameRom item in roms)
         {
-        CPPZFrbA4K.Roms.Remove(item);
+        project.Roms.Remove(item);
         }
         OnDisplayStatus(/*Delete successful*/  "Delete successful");
     }
 
     private void btnSaveRomList_Click(object sender, System.EventArgs e)
     {
-        kEu4oECaM6.Filter = /*Online Test|*.json|All files|*.*  */  "Online Test|*.json|All files|*.*  ";
-        kEu4oECaM6.FileName = CPPZFrbA4K.ProjectName + /*Roms.json */  "Roms.json ";
-        kEu4oECaM6.AddExtension = true;
-        if(kEu4oECaM6.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+        saveFileDialog1.Filter = /*Online Test|*.json|All files|*.*  */  "Online Test|*.json|All files|*.*  ";
+        saveFileDialog1.FileName = project.ProjectName + /*Roms.json */  "Roms.json ";
+        saveFileDialog1.AddExtension = true;
+        if(saveFileDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK)
         {
         try
         {
-        SaveRomList(kEu4oECaM6.FileName);
+        SaveRomList(saveFileDialog1.FileName);
         } 
         catch (Exception ex)
         {
@@ -304,12 +304,12 @@ public partial class ProjectPage : Weldetra.DeveloperExpress.Controls.BaseUserPa
         int[] selectedRows = null;
         string json = "";
         
-        selectedRows = zBP0aC7vDM.GetSelectedRows();
+        selectedRows = gridViewRoms.GetSelectedRows();
         if (selectedRows.Length == 0) return;
 
         foreach (int rowHandle in selectedRows)
         {
-            rom = (GameRom)zBP0aC7vDM.GetRow(rowHandle);
+            rom = (GameRom)gridViewRoms.GetRow(rowHandle);
             roms.Add(rom);
         }
 
@@ -321,11 +321,11 @@ public partial class ProjectPage : Weldetra.DeveloperExpress.Controls.BaseUserPa
 
     private void btnLoadRomList_Click(object sender, System.EventArgs e)
     {
-        qMy4sRGUN1.Filter = /*Json files|*.json|All files|*.*  */  "Json files|*.json|All files|*.*  ";
-        qMy4sRGUN1.FileName = "";
-        if(qMy4sRGUN1.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+        openFileDialog1.Filter = /*Json files|*.json|All files|*.*  */  "Json files|*.json|All files|*.*  ";
+        openFileDialog1.FileName = "";
+        if(openFileDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK)
         {
-        LoadRomList(qMy4sRGUN1.FileName);
+        LoadRomList(openFileDialog1.FileName);
         }
     }
 
@@ -340,7 +340,7 @@ public partial class ProjectPage : Weldetra.DeveloperExpress.Controls.BaseUserPa
         {
         foreach(GameRom rom in roms)
         {
-        CPPZFrbA4K.Roms.Add(rom);
+        project.Roms.Add(rom);
         }
         OnDisplayStatus(string.Format(/*Loaded {0} Items from {1}*/  "Loaded {0} Items from {1}", roms.Count, fileName));
         }
@@ -352,17 +352,17 @@ public partial class ProjectPage : Weldetra.DeveloperExpress.Controls.BaseUserPa
 
     private void RomsView_SelectionChanged(object sender, SelectionChangedEventArgs e)
     {
-        CmVo8jtX73();
+        EnableOrDisableControls();
     }
 
     private void RomsView_FocusedRowChanged(object sender, FocusedRowChangedEventArgs e)
     {
-        CmVo8jtX73();
+        EnableOrDisableControls();
     }
 
     private void btnMemoryMapAdd_Click(object sender, System.EventArgs e)
     {
-        CPPZFrbA4K.MemoryMap.Add(new GameMemoryMap() { GameID = CPPZFrbA4K.GameID });
+        project.MemoryMap.Add(new GameMemoryMap() { GameID = project.GameID });
     }
 
     private void btnMemoryMapCopy_Click(object sender, System.EventArgs e)
@@ -370,13 +370,13 @@ public partial class ProjectPage : Weldetra.DeveloperExpress.Controls.BaseUserPa
         GameMemoryMap source = null;
         GameMemoryMap copy = new GameMemoryMap();
         
-        if (y1p06p6Sqn.IsDataRow(y1p06p6Sqn.FocusedRowHandle) == false) return;
+        if (gridViewMemory.IsDataRow(gridViewMemory.FocusedRowHandle) == false) return;
 
-        source = (GameMemoryMap)y1p06p6Sqn.GetRow(y1p06p6Sqn.FocusedRowHandle);
+        source = (GameMemoryMap)gridViewMemory.GetRow(gridViewMemory.FocusedRowHandle);
         if (source == null) return;
 
         copy.Assign(source);
-        CPPZFrbA4K.MemoryMap.Add(copy);
+        project.MemoryMap.Add(copy);
     }
 
     private void btnAddToMemoryTest_Click(object sender, System.EventArgs e)
@@ -385,18 +385,18 @@ public partial class ProjectPage : Weldetra.DeveloperExpress.Controls.BaseUserPa
         GameMemoryMapCollection maps = new GameMemoryMapCollection();
         GameMemoryMap map = null;
         
-        selectedRows = y1p06p6Sqn.GetSelectedRows();
+        selectedRows = gridViewMemory.GetSelectedRows();
         if(selectedRows.Length == 0) return;
 
         foreach(int rowHandle in selectedRows)
         {
-        map = (GameMemoryMap)y1p06p6Sqn.GetRow(rowHandle);
+        map = (GameMemoryMap)gridViewMemory.GetRow(rowHandle);
         maps.Add(map);
         }
 
         foreach(GameMemoryMap item in maps)
         {
-        if(CPPZFrbA4K.MemoryTests.FindItem(/*StartAddress*/  "StartAddress", item.StartAddress) != null ) continue;
+        if(project.MemoryTests.FindItem(/*StartAddress*/  "StartAddress", item.StartAddress) != null ) continue;
         
         GameMemoryTest memoryTest = new GameMemoryTest();
         memoryTest.StartAddress = item.StartAddress;
@@ -408,7 +408,7 @@ public partial class ProjectPage : Weldetra.DeveloperExpress.Controls.BaseUserPa
         memoryTest.MemoryArea = item.MemoryArea;
         memoryTest.MemoryType = item.MemoryType;
         
-        CPPZFrbA4K.MemoryTests.Add(memoryTest);
+        project.MemoryTests.Add(memoryTest);
         }
         OnDisplayStatus(/*Memory list successfully copied to test list*/  "Memory list successfully copied to test list");
     }
@@ -419,18 +419,18 @@ public partial class ProjectPage : Weldetra.DeveloperExpress.Controls.BaseUserPa
         GameMemoryMapCollection maps = new GameMemoryMapCollection();
         GameMemoryMap map = null;
         
-        selectedRows = y1p06p6Sqn.GetSelectedRows();
+        selectedRows = gridViewMemory.GetSelectedRows();
         if(selectedRows.Length == 0) return;
         if(GlobalInfo.AskUser(this.Name, /*rom list*/  "rom list", /*Are you sure you want to delete selected memory maps?*/  "Are you sure you want to delete selected memory maps?") == false) return;
 
         foreach(int rowHandle in selectedRows)
         {
-            map = (GameMemoryMap)y1p06p6Sqn.GetRow(rowHandle);
+            map = (GameMemoryMap)gridViewMemory.GetRow(rowHandle);
             maps.Add(map);
         }
         foreach(GameMemoryMap item in maps)
         {
-        CPPZFrbA4K.MemoryMap.Remove(item);
+        project.MemoryMap.Remove(item);
         }
 
         OnDisplayStatus("Delete successful");
@@ -438,12 +438,12 @@ public partial class ProjectPage : Weldetra.DeveloperExpress.Controls.BaseUserPa
 
     private void MemoryMapView_FocusedRowChanged(object sender, FocusedRowChangedEventArgs e)
     {
-        CmVo8jtX73();
+        EnableOrDisableControls();
     }
 
     private void MemoryMapView_SelectionChanged(object sender, SelectionChangedEventArgs e)
     {
-        CmVo8jtX73();
+        EnableOrDisableControls();
     }
 }
 }

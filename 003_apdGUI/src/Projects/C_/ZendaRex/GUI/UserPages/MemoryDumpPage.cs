@@ -19,7 +19,6 @@ using Weldetra.Framework.BaseObjects;
 using LorraTro.ArcadePcbDebugger.BusinessObjects;
 using LorraTro.ArcadePcbDebugger.DebuggerInterfaces;
 using LorraTro.ArcadePcbDebugger.Global;
-using LorraTro.ArcadePcbDebugger.GUI.Popups;
 using Weldetra.DeveloperExpress.Controls;
 
 namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
@@ -593,7 +592,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
 			// Save as file
 			if (p_saveDump == true)
 			{
-				SaveJsonDump(string.Format("{0}\\{1:yyyyMMdd-HHmmss-fff}.dmp", GlobalInfo.ApplicationLocalSettings.MemoryDumpPath, DateTime.Now));
+				SaveJsonDump(Path.Combine(GlobalInfo.ApplicationLocalSettings.MemoryDumpPath, string.Format("{0:yyyyMMdd-HHmmss-fff}.dmp", DateTime.Now)));
 			}
 			
 			// Display the raw dump
@@ -784,6 +783,38 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
 			}
 			
 			LoadRawDumpFile(GlobalInfo.ApplicationLocalSettings.MemoryDumpPath + Path.DirectorySeparatorChar + comboSavedDumps.Text.Trim());
+		}
+		/// <summary>
+		/// Load a saved dump file (JSON) and display it
+		/// </summary>
+		/// <param name="p_fileName">Full name of the dump file</param>
+		private void LoadRawDumpFile(string p_fileName)
+		{
+			MemoryDump v_memoryDump = null;
+			
+			// Validate
+			if (File.Exists(p_fileName) == false)
+			{
+				OnDisplayError("Dump file '" + p_fileName + "' was not found");
+				return;
+			}
+			
+			try
+			{
+				v_memoryDump = (MemoryDump) JsonConvert.DeserializeObject(File.ReadAllText(p_fileName), typeof(MemoryDump));
+				m_memoryDump.Assign(v_memoryDump);
+				
+				//Refresh
+				bindingSourceMemoryDump.ResetBindings(false);
+				bindingSourceDumpDetails.ResetBindings(false);
+				LoadPageValues();
+				DisplayValidationValues(null, m_memoryDump);
+				OnSetTabText();
+			}
+			catch (Exception ex)
+			{
+				OnDisplayError(ex);
+			}
 		}
 		/// <summary>
 		/// The subitems were clicked
