@@ -255,7 +255,7 @@ namespace Weldetra.Framework.BaseObjects
 		protected void NotifyPropertyChanged(string p_propertyName)
 		{
 			if (!string.IsNullOrEmpty(p_propertyName) && !this.ChangedProperties.Contains(p_propertyName) &&
-				this.GetType().GetProperty(p_propertyName, BindingFlags.Instance | BindingFlags.Public) != null)
+				this.GetType().GetMember(p_propertyName, MemberTypes.Property, BindingFlags.Instance | BindingFlags.Public).Length > 0)
 			{
 				this.ChangedProperties.Add(p_propertyName);
 			}
