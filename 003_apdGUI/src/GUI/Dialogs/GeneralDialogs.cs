@@ -1,5 +1,4 @@
 using LorraTro.ArcadePcbDebugger.BusinessObjects.Settings;
-using LorraTro.ArcadePcbDebugger.GUI.Classes;
 using LorraTro.ArcadePcbDebugger.Global;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList;

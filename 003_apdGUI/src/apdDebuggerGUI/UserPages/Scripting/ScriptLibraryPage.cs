@@ -295,7 +295,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             DevExpress.XtraTreeList.Nodes.TreeListNode tnode = null, foundNode = null, newNode=null;
             int compLoop = 0;
 
-            comp = name.Split('\\');
+            comp = name.Split(Path.DirectorySeparatorChar);
             tnode = node;
             for (compLoop = 0; compLoop <= comp.Count() - 1; compLoop++)
             {

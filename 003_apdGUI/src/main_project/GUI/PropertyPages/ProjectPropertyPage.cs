@@ -33,8 +33,8 @@ namespace LorraTro.ArcadePcbDebugger.GUI.PropertyPages
 
             XRG_ReferenceViewer.Properties.Items.Clear ();
 
-            XRG_ReferenceViewer.Properties.Items.Add (new DevExpress.XtraEditors.Controls.RadioGroupItem( BusinessObjects.Settings.ApplicationLocalSettings.ProjectReferenceViewers.BuiltinViewer, "El visor integrado de PDF"));
-            XRG_ReferenceViewer.Properties.Items.Add (new DevExpress.XtraEditors.Controls.RadioGroupItem (BusinessObjects.Settings.ApplicationLocalSettings.ProjectReferenceViewers.ExternalViewer, "El visor externo de PDF"));
+            XRG_ReferenceViewer.Properties.Items.Add (new DevExpress.XtraEditors.Controls.RadioGroupItem( BusinessObjects.Settings.ApplicationLocalSettings.ProjectReferenceViewers.InternalViewer, "El visor integrado de PDF"));
+            XRG_ReferenceViewer.Properties.Items.Add (new DevExpress.XtraEditors.Controls.RadioGroupItem (BusinessObjects.Settings.ApplicationLocalSettings.ProjectReferenceViewers.OperatingSystem, "El visor externo de PDF"));
 
             CHK_AutoAddRoms.Checked = GlobalInfo.ApplicationLocalSettings.AutoAddRomsToProject;
             CHK_AutoAddMemoryMaps.Checked = GlobalInfo.ApplicationLocalSettings.AutoAddMemoryMapsToProject;
