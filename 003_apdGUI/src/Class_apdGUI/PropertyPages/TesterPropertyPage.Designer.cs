@@ -55,13 +55,13 @@ namespace LorraTro.ArcadePcbDebugger.GUI.PropertyPages
          this.ComPortBaudRateComboBox.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
          this.ComPortBaudRateComboBox.Properties.Items.AddRange(new object[] {
-            "[baud rate 1]",
-            "[baud rate 2]",
-            "[baud rate 3]",
-            "[baud rate 4]",
-            "[baud rate 5]",
-            "[baud rate 6]",
-            "[baud rate 7]"});
+            "9600",
+            "14400",
+            "19200",
+            "38400",
+            "57600",
+            "115200",
+            "128000"});
          this.ComPortBaudRateComboBox.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
          this.ComPortBaudRateComboBox.Size = new System.Drawing.Size(137, 20);
          this.ComPortBaudRateComboBox.StyleController = this.layoutControl;

@@ -1,0 +1,201 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraBars.Alerter;
+using DevExpress.XtraBars.Docking;
+using DevExpress.XtraEditors;
+using DevExpress.XtraTreeList;
+using DevExpress.XtraTreeList.Nodes;
+using LorraTro.ArcadePcbDebugger;
+using LorraTro.ArcadePcbDebugger.BusinessObjects.Settings;
+using LorraTro.ArcadePcbDebugger.DebuggerInterfaces;
+using LorraTro.ArcadePcbDebugger.Global;
+using LorraTro.ArcadePcbDebugger.GUI.PropertyPages;
+using LorraTro.ArcadePcbDebugger.GUI.UserPages;
+using ArcadePcbDebugger.Tests.Support;
+using Weldetra.DeveloperExpress.Controls.EventArgs;
+using Weldetra.DeveloperExpress.Dialogs;
+using Xunit;
+
+namespace ArcadePcbDebugger.Tests.Part004
+{
+    /// <summary>The jobs of the main window, each run from the start as a user would (under Xvfb).</summary>
+    [Collection("MainWindow")]
+    public class MainWindowTests
+    {
+        [Fact]
+        public void StartUp_FirstRunMakesFoldersLoadsListsAndTheNextStartRestoresTheWindow()
+        {
+            string settings = MainWindow.NewSettingsFolder();
+
+            MainForm form = MainWindow.Start();
+            foreach (string folder in new[] { "dumps", "projects", "scripts", "documents", "logs", Path.Combine("scripts", "Commands") })
+                Assert.True(Directory.Exists(Path.Combine(settings, folder)), folder);
+            Assert.Equal(Path.Combine(settings, "scripts"), GlobalInfo.ApplicationLocalSettings.ScriptsPath);
+            Assert.Contains(GlobalInfo.ActionLog, a => a.Message.Contains(Path.Combine(Application.StartupPath, "JSONFiles", "MemoryMapList.json")));
+            Assert.Equal(BarItemVisibility.Never, MainWindow.Field<BarButtonItem>(form, "helpToolbarButton").Visibility);
+            form.Size = new Size(620, 420);
+            form.Location = new Point(12, 8);
+            form.Close();
+            Assert.True(File.Exists(Path.Combine(settings, "ApplicationLocalSettings.xml")));
+
+            form = MainWindow.Start();
+            Assert.Equal(new Size(620, 420), form.Size);
+            Assert.Equal(new Point(12, 8), new Point(GlobalInfo.ApplicationLocalSettings.ApplicationX, GlobalInfo.ApplicationLocalSettings.ApplicationY));
+            form.Close();
+        }
+
+        [Fact]
+        public void SettingsButton_ShowsTheThreePropertyPagesFiltersThemAndKeepsAChange()
+        {
+            MainWindow.NewSettingsFolder();
+            MainForm form = MainWindow.Start();
+
+            MainWindow.Field<SimpleButton>(form, "btnSettings").PerformClick();
+            SettingsPage page = Assert.IsType<SettingsPage>(MainWindow.ActivePage(form));
+            TreeList tree = MainWindow.Field<TreeList>(page, "treeSettings");
+            TreeListNode root = tree.Nodes[0];
+            Assert.Equal(new[] { "General", "Project", "Test_Cmodel" }, root.Nodes.Cast<TreeListNode>().Select(n => n.GetDisplayText(0)));
+            TreeListNode tester = root.Nodes[2];
+
+            TextEdit search = MainWindow.Field<TextEdit>(page, "textSearch");
+            search.Text = "Project settings";
+            Assert.Equal(new[] { false, true, false }, root.Nodes.Cast<TreeListNode>().Select(n => n.Visible));
+            search.Text = "";
+
+            tree.FocusedNode = tester;
+            TesterPropertyPage testerPage = Assert.IsType<TesterPropertyPage>(MainWindow.Field<PanelControl>(page, "pnlPageEmbed").Controls[0]);
+            MainWindow.Field<ComboBoxEdit>(testerPage, "ComPortBaudRateComboBox").SelectedIndex = 0;
+            form.Close();
+
+            form = MainWindow.Start();
+            Assert.Equal(9600, GlobalInfo.ApplicationLocalSettings.ArduinoSettings.BaudRate);
+            form.Close();
+        }
+
+        [Fact]
+        public void StatusBar_NewShowsTheActivityLogAndErrorListShowsTheLoggedErrors()
+        {
+            MainWindow.NewSettingsFolder();
+            GlobalInfo.LogError(new InvalidOperationException("port gone"));
+            MainForm form = MainWindow.Start();
+
+            MainWindow.Field<BarButtonItem>(form, "newToolbarButton").PerformClick();
+            ActivityLogPage log = Assert.IsType<ActivityLogPage>(MainWindow.ActivePage(form));
+            Assert.Same(GlobalInfo.ActionLog, MainWindow.Field<BindingSource>(log, "errorMessageCollectionBindingSource").DataSource);
+            Assert.Contains(GlobalInfo.ActionLog, a => a.Message == "Initialize");
+
+            BarButtonItem errorList = MainWindow.Field<BarButtonItem>(form, "helpToolbarButton");
+            Assert.Equal(BarItemVisibility.Always, errorList.Visibility);
+            ErrorDisplayDialog dialog = MainWindow.Dialog<ErrorDisplayDialog>(() => errorList.PerformClick());
+            Assert.Equal("port gone", dialog.ErrorList.Single().Message);
+            form.Close();
+        }
+
+        [Fact]
+        public void DropDowns_OtherAndSavedScriptsListTheirFilesAndRunThePickedEntry()
+        {
+            string settings = MainWindow.NewSettingsFolder();
+            Directory.CreateDirectory(Path.Combine(settings, "JSONFiles"));
+            File.WriteAllLines(Path.Combine(settings, "JSONFiles", "DocumentList.txt"), new[] { "# manuals", "Board manual~" + Path.Combine(settings, "manual.pdf") });
+            File.WriteAllLines(Path.Combine(settings, "LibraryScripts.txt"), new[] { "Rom check~" + Path.Combine(settings, "romcheck.cs"), "no separator" });
+            MainForm form = MainWindow.Start();
+
+            Assert.Equal(new[] { "Board manual" }, MainWindow.MenuCaptions(form, "dropDownButton1"));
+            Assert.Equal(new[] { "(Script Menu)", "Rom check" }, MainWindow.MenuCaptions(form, "btnRecentScripts"));
+            AboutDialog about = MainWindow.Dialog<AboutDialog>(() => MainWindow.Click(form, "btnRecentScripts", "(Script Menu)"));
+            Assert.Contains(about.Controls.Cast<Control>(), c => c.Text.StartsWith("Version "));
+
+            MainWindow.Click(form, "dropDownButton1", "Board manual");
+            Assert.Contains(GlobalInfo.ActionLog, a => a.Message == string.Format("Run the program '{0}' with silent mode = 'False'", Path.Combine(settings, "manual.pdf")));
+            form.Close();
+        }
+
+        [Fact]
+        public void KeyBinding_ReachesTheActivePage()
+        {
+            MainWindow.NewSettingsFolder();
+            MainForm form = MainWindow.Start();
+            GlobalInfo.ApplicationLocalSettings.KeyBindings.Add(new KeyBinding("F5", true, false, false, "RunTest"));
+            GlobalInfo.ApplicationLocalSettings.KeyBindings.Add(new KeyBinding("", false, false, false, "Unbound"));
+            form.Close();
+
+            form = MainWindow.Start();
+            Assert.Single(GlobalInfo.ApplicationLocalSettings.KeyBindings);
+            RecordingPage page = MainWindow.Open<RecordingPage>(form);
+            MainWindow.Call(form, "OnKeyUp", new KeyEventArgs(Keys.F5 | Keys.Control));
+            MainWindow.Call(form, "OnKeyUp", new KeyEventArgs(Keys.F6));
+            Assert.Equal(new[] { "KeyBinding: f5, false, false, true" }, page.Commands);
+            form.Close();
+        }
+
+        [Fact]
+        public void PageTabs_ClosingAsksThePageActivatingTellsItAndTheWindowAsksBeforeClosing()
+        {
+            MainWindow.NewSettingsFolder();
+            MainForm form = MainWindow.Start();
+            RecordingPage first = MainWindow.Open<RecordingPage>(form);
+            RecordingPage second = MainWindow.Open<RecordingPage>(form);
+            DevExpress.XtraBars.Docking2010.DocumentManager documents = MainWindow.Field<DevExpress.XtraBars.Docking2010.DocumentManager>(form, "documentManager");
+
+            int activations = first.Activations;
+            documents.ActivateDocument(first.ParentPanel);
+            Assert.Equal(activations + 1, first.Activations);
+            Assert.Same(first, MainWindow.ActivePage(form));
+
+            first.KeepOpen = true;
+            ((DockPanel)first.ParentPanel).Close();
+            Assert.Equal(PageClosingEventArg.CloseReasons.UserClosing, first.ClosingReason);
+            Assert.False(first.IsDisposed);
+            first.KeepOpen = false;
+            ((DockPanel)first.ParentPanel).Close();
+            Assert.True(first.IsDisposed);
+
+            second.KeepOpen = true;
+            form.Close();
+            Assert.Equal(PageClosingEventArg.CloseReasons.AppClosing, second.ClosingReason);
+            Assert.True(form.Visible);
+            second.KeepOpen = false;
+            form.Close();
+            Assert.False(form.Visible);
+        }
+    }
+
+    /// <summary>Connect, DevicePage, Disconnect and alerts against the tester board stand-in on a pty.</summary>
+    [Collection("MainWindow")]
+    public class MainWindowTesterTests : IClassFixture<TesterBoardFixture>
+    {
+        private readonly TesterBoardFixture fBoard;
+
+        public MainWindowTesterTests(TesterBoardFixture p_board)
+        {
+            fBoard = p_board;
+        }
+
+        [Fact]
+        public void Connect_OpensTheDevicePageAndAnAlertWithACommandDisconnects()
+        {
+            MainWindow.NewSettingsFolder();
+            MainForm form = MainWindow.Start();
+            GlobalInfo.ApplicationLocalSettings.ArduinoSettings.ComPortName = fBoard.PortName("fpga");
+            SimpleButton connect = MainWindow.Field<SimpleButton>(form, "btnConnect");
+
+            connect.PerformClick();
+            Assert.Equal("Disconnect", connect.Text);
+            Assert.IsType<FpgaCatBoxDebugger>(GlobalInfo.DebuggerInterface);
+            Assert.True(GlobalInfo.DebuggerInterface.IsConnected());
+            Assert.IsType<DevicePage>(MainWindow.ActivePage(form));
+
+            RecordingPage page = MainWindow.Open<RecordingPage>(form);
+            page.RaiseAlert("disconnect");
+            AlertControl alerts = MainWindow.Field<AlertControl>(form, "newVersionAlertControl");
+            alerts.OnClick(alerts.AlertFormList.Single());
+            Assert.Equal("Connect", connect.Text);
+            Assert.False(GlobalInfo.DebuggerInterface.IsConnected());
+            form.Close();
+        }
+    }
+}
