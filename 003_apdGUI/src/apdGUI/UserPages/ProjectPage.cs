@@ -38,6 +38,16 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             return false;
         }
 
+        public override void PageClosing(Weldetra.DeveloperExpress.Controls.EventArgs.PageClosingEventArg p_pageClosingArgs)
+        {
+            base.PageClosing(p_pageClosingArgs);
+            if (IsModified() && !GlobalInfo.AskUser(this.Name, "CLOSE PROJECT", "The project has changes that were not saved.\r\n\r\nClose it anyway?"))
+            {
+                p_pageClosingArgs.Cancel = true;
+                p_pageClosingArgs.CancelMessage = "The project was not saved";
+            }
+        }
+
         public override bool AllowMultipleCopies()
         {
             return true;
