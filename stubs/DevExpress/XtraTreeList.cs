@@ -148,7 +148,7 @@ namespace DevExpress.XtraTreeList
             View.MouseDown += (s, e) => { TreeNode v_node = View.GetNodeAt(e.Location); if (v_node != null && e.Button == MouseButtons.Right) View.SelectedNode = v_node; OnMouseDown(e); };
             View.MouseMove += (s, e) => OnMouseMove(e);
             View.Click += (s, e) => OnClick(e);
-            View.DoubleClick += (s, e) => OnDoubleClick(e);
+            View.DoubleClick += (s, e) => { OnDoubleClick(e); if (OptionsBehavior.EditorShowMode == TreeListEditorShowMode.DoubleClick) ShowEditor(); };
             View.KeyDown += (s, e) => OnKeyDown(e);
             View.KeyUp += (s, e) => OnKeyUp(e);
             View.KeyPress += (s, e) => OnKeyPress(e);
@@ -201,6 +201,7 @@ namespace DevExpress.XtraTreeList
             if (p_nodeData is object[]) { object[] v_values = (object[])p_nodeData; for (int i = 0; i < v_values.Length; i++) v_node.Values[i] = v_values[i]; }
             else v_node.KeyID = p_nodeData;
             (p_parentNode == null ? Nodes : p_parentNode.Nodes).Add(v_node);
+            if (m_focusedNode == null && p_parentNode == null && Nodes.Count == 1) FocusedNode = v_node;
             return v_node;
         }
 
@@ -229,8 +230,46 @@ namespace DevExpress.XtraTreeList
         public void EndUpdate() { View.EndUpdate(); }
         public void RefreshDataSource() { Nodes.RebuildView(); }
         public void BestFitColumns() { }
-        public void PostEditor() { }
-        public void CloseEditor() { }
+        #region In-place editor
+        private DevExpress.XtraEditors.TextEdit m_activeEditor;
+
+        /// <summary>The editor open on the focused node's text, or null.</summary>
+        public DevExpress.XtraEditors.BaseEdit ActiveEditor { get { return m_activeEditor; } }
+
+        /// <summary>Opens an editor on the focused node's text (Enter posts it, Escape drops it), if the column may be edited.</summary>
+        public void ShowEditor()
+        {
+            TreeListColumn v_column = Columns.FirstVisible();
+            if (m_activeEditor != null || m_focusedNode == null || v_column == null || !OptionsBehavior.Editable || OptionsBehavior.ReadOnly || !v_column.OptionsColumn.AllowEdit) return;
+            m_activeEditor = new DevExpress.XtraEditors.TextEdit { Text = m_focusedNode.GetDisplayText(v_column), Bounds = m_focusedNode.ViewNode.Bounds };
+            m_activeEditor.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) CloseEditor(); else if (e.KeyCode == Keys.Escape) HideEditor(); };
+            Controls.Add(m_activeEditor);
+            m_activeEditor.BringToFront();
+            m_activeEditor.Focus();
+        }
+
+        /// <summary>Validates the editor's text with the column's repository item (the editor is the sender) and puts it into the node.</summary>
+        public bool PostEditor()
+        {
+            TreeListColumn v_column = Columns.FirstVisible();
+            var v_args = new CancelEventArgs();
+            if (m_activeEditor == null) return true;
+            v_column.ColumnEdit?.RaiseValidating(m_activeEditor, v_args);
+            if (v_args.Cancel) return false;
+            m_focusedNode.SetValue(v_column, m_activeEditor.Text);
+            return true;
+        }
+
+        public void CloseEditor() { if (PostEditor()) HideEditor(); }
+
+        public void HideEditor()
+        {
+            if (m_activeEditor == null) return;
+            Controls.Remove(m_activeEditor);
+            m_activeEditor.Dispose();
+            m_activeEditor = null;
+        }
+        #endregion
 
         /// <summary>The focused node; BeforeFocusNode may refuse a change, FocusedNodeChanged reports it.</summary>
         public TreeListNode FocusedNode
