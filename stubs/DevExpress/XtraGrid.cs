@@ -387,7 +387,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         private int m_prevRowHandle = GridControl.InvalidRowHandle;
         private GridColumn m_prevColumn;
         private bool m_rebuilding;
-        private bool m_rowDirty;
+        private int m_dirtyRow = -1;
         private int m_updateCount;
 
         public GridView()
@@ -460,17 +460,19 @@ namespace DevExpress.XtraGrid.Views.Grid
             v_grid.CurrentCellChanged += (s, e) => { RaiseFocusedRowChanged(); RaiseFocusedColumnChanged(); };
             v_grid.CellFormatting += Grid_CellFormatting;
             v_grid.RowPrePaint += Grid_RowPrePaint;
-            v_grid.CellValueChanged += (s, e) => { if (e.RowIndex < 0 || e.ColumnIndex < 0) return; m_rowDirty = true; CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(e.RowIndex, ColumnOf(e.ColumnIndex), v_grid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value)); };
+            v_grid.CellValueChanged += (s, e) => { if (e.RowIndex < 0 || e.ColumnIndex < 0) return; m_dirtyRow = e.RowIndex; CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(e.RowIndex, ColumnOf(e.ColumnIndex), v_grid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value)); };
             v_grid.CurrentCellDirtyStateChanged += (s, e) => { if (v_grid.IsCurrentCellDirty && v_grid.CurrentCell is DataGridViewCheckBoxCell) v_grid.CommitEdit(DataGridViewDataErrorContexts.Commit); };
-            v_grid.RowValidating += (s, e) =>
+            v_grid.RowLeave += (s, e) =>
             {
-                if (!m_rowDirty || ValidateRow == null || e.RowIndex < 0) return;
-                var v_args = new ValidateRowEventArgs(e.RowIndex, GetRow(e.RowIndex));
-                ValidateRow(this, v_args);
-                if (!v_args.Valid) { e.Cancel = true; v_grid.Rows[e.RowIndex].ErrorText = v_args.ErrorText; }
-                else v_grid.Rows[e.RowIndex].ErrorText = "";
+                if (e.RowIndex != m_dirtyRow || e.RowIndex >= v_grid.Rows.Count) return;
+                m_dirtyRow = -1;
+                int v_row = e.RowIndex;
+                var v_args = new ValidateRowEventArgs(v_row, GetRow(v_row));
+                ValidateRow?.Invoke(this, v_args);
+                v_grid.Rows[v_row].ErrorText = v_args.Valid ? "" : v_args.ErrorText;
+                if (v_args.Valid) RowUpdated?.Invoke(this, new RowObjectEventArgs(v_row, GetRow(v_row)));
+                else { m_dirtyRow = v_row; v_grid.BeginInvoke(new Action(() => { if (v_row < v_grid.Rows.Count && v_grid.CurrentCell != null) v_grid.CurrentCell = v_grid.Rows[v_row].Cells[v_grid.CurrentCell.ColumnIndex]; })); }
             };
-            v_grid.RowValidated += (s, e) => { if (!m_rowDirty || e.RowIndex < 0) return; m_rowDirty = false; RowUpdated?.Invoke(this, new RowObjectEventArgs(e.RowIndex, GetRow(e.RowIndex))); };
             v_grid.SelectionChanged += (s, e) => SelectionChanged?.Invoke(this, new SelectionChangedEventArgs(CollectionChangeAction.Refresh, FocusedRowHandle));
             v_grid.CellMouseClick += (s, e) =>
             {
