@@ -198,12 +198,6 @@ namespace DevExpress.Utils.Menu
         }
     }
 
-    public class DXMenuCheckItem : DXMenuItem
-    {
-        public bool Checked { get; set; }
-        public DXMenuCheckItem() { }
-        public DXMenuCheckItem(string p_caption, bool p_checked) : base(p_caption) { Checked = p_checked; }
-    }
 
     public class DXMenuItemCollection : List<DXMenuItem>
     {
@@ -255,14 +249,12 @@ namespace DevExpress.Utils.Menu
 
 namespace DevExpress.LookAndFeel
 {
-    public enum LookAndFeelStyle { Flat, UltraFlat, Style3D, Office2003, Skin }
 
     /// <summary>Skin choice (decoration: the name is held, the look stays the platform's).</summary>
     public class UserLookAndFeel
     {
         public static UserLookAndFeel Default { get; } = new UserLookAndFeel();
         public string SkinName { get; set; } = "DevExpress Style";
-        public LookAndFeelStyle Style { get; set; } = LookAndFeelStyle.Skin;
         public void SetSkinStyle(string p_skinName) { SkinName = p_skinName; if (this != Default) return; }
     }
 

@@ -113,10 +113,8 @@ namespace DevExpress.XtraBars
     public class BarButtonItem : BarItem
     {
         public BarButtonItem() { }
-        public BarButtonStyle ButtonStyle { get; set; }
         public object DropDownControl { get; set; }
     }
-    public enum BarButtonStyle { Default, Check, DropDown, CheckDropDown }
 
     public class BarStaticItem : BarItem
     {
@@ -132,7 +130,6 @@ namespace DevExpress.XtraBars
         }
     }
 
-    public class BarHeaderItem : BarStaticItem { }
 
     /// <summary>Item showing an editor: a progress bar or a combo box in the strip.</summary>
     public class BarEditItem : BarItem
@@ -207,34 +204,15 @@ namespace DevExpress.XtraBars
     {
         public LinkPersistInfo(BarItem p_item) { Item = p_item; }
         public LinkPersistInfo(BarItem p_item, bool p_beginGroup) { Item = p_item; BeginGroup = p_beginGroup; }
-        public LinkPersistInfo(BarLinkUserDefines p_userDefine, BarItem p_item, string p_caption, bool p_beginGroup, bool p_visible, bool p_userCaption, int p_width, Image p_glyph) : this(p_item, p_beginGroup) { }
         public BarItem Item { get; }
         public bool BeginGroup { get; }
     }
-    [Flags] public enum BarLinkUserDefines { None = 0, Caption = 1, Glyph = 2, PaintStyle = 4, Width = 8 }
 
     public class LinksInfo : NotifyList<LinkPersistInfo>
     {
         public void AddRange(LinkPersistInfo[] p_links) { base.AddRange(p_links); }
     }
 
-    /// <summary>Sub menu whose links show in a drop-down.</summary>
-    public class BarSubItem : BarItem
-    {
-        public LinksInfo LinksPersistInfo { get; } = new LinksInfo();
-        public void AddItem(BarItem p_item) { LinksPersistInfo.Add(new LinkPersistInfo(p_item)); }
-        protected override ToolStripItem CreateItem()
-        {
-            var v_button = new ToolStripDropDownButton();
-            foreach (LinkPersistInfo v_link in LinksPersistInfo)
-            {
-                if (v_link.BeginGroup && v_button.DropDownItems.Count > 0) v_button.DropDownItems.Add(new ToolStripSeparator());
-                ToolStripItem v_item = v_link.Item.CreateToolStripItem();
-                v_button.DropDownItems.Add(v_item);
-            }
-            return v_button;
-        }
-    }
 
     public class OptionsBar
     {
@@ -380,7 +358,6 @@ namespace DevExpress.XtraBars
 namespace DevExpress.XtraBars.Docking
 {
     public enum DockingStyle { Float, Top, Bottom, Left, Right, Fill }
-    public enum DockVisibility { Visible, Hidden, AutoHide }
 
     /// <summary>Panel inside a DockPanel holding the panel's content.</summary>
     public class ControlContainer : Panel
@@ -412,7 +389,6 @@ namespace DevExpress.XtraBars.Docking
         public Guid ID { get; set; } = Guid.NewGuid();
         public string Hint { get; set; }
         public ImageOptions ImageOptions { get; } = new ImageOptions();
-        public DockVisibility Visibility { get; set; }
 
         /// <summary>True shows the panel as a page of the form's document tabs.</summary>
         public bool DockedAsTabbedDocument

@@ -203,7 +203,6 @@ namespace DevExpress.XtraEditors
 {
     public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical }
     public enum LineLocation { Default, Top, Bottom, Left, Right, Center }
-    public enum LineOrientation { Default, Horizontal, Vertical }
     public enum SplitPanelVisibility { Both, Panel1, Panel2 }
     public enum SplitFixedPanel { None, Panel1, Panel2 }
     public enum ImageLocation { Default, TopCenter, TopLeft, TopRight, MiddleCenter, MiddleLeft, MiddleRight, BottomCenter, BottomLeft, BottomRight }
@@ -532,7 +531,6 @@ namespace DevExpress.XtraEditors
         public virtual void EndInit() { }
     }
 
-    public enum ToolTipIconType { None, Application, Asterisk, Error, Exclamation, Hand, Information, Question, Warning, WindLogo }
 
     /// <summary>Editor base: hosts a WinForms control and passes its keys, focus and clicks on as its own.</summary>
     public abstract class BaseEdit : BaseControl
@@ -1205,22 +1203,6 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    /// <summary>Progress bar on a WinForms ProgressBar.</summary>
-    public class ProgressBarControl : BaseEdit
-    {
-        protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemProgressBar(); }
-        protected override Control CreateInnerControl() { return new ProgressBar(); }
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
-        public new RepositoryItemProgressBar Properties { get { return (RepositoryItemProgressBar)base.Properties; } }
-        protected override void ShowValue(object p_value)
-        {
-            var v_bar = (ProgressBar)m_inner;
-            v_bar.Minimum = Properties.Minimum; v_bar.Maximum = Math.Max(Properties.Minimum, Properties.Maximum);
-            int v_value = 0;
-            try { v_value = Convert.ToInt32(p_value); } catch (Exception) { }
-            v_bar.Value = Math.Max(v_bar.Minimum, Math.Min(v_bar.Maximum, v_value));
-        }
-    }
     #endregion
 }
 
@@ -1271,7 +1253,6 @@ namespace DevExpress.XtraEditors.Repository
     public class MaskProperties
     {
         public string EditMask { get; set; } = "";
-        public DevExpress.XtraEditors.Mask.MaskType MaskType { get; set; }
     }
 
     public class RepositoryItemTextEdit : RepositoryItem
@@ -1398,7 +1379,6 @@ namespace DevExpress.XtraEditors.Repository
         public DefaultBoolean AllowScrollOnMouseWheel { get; set; }
         public bool AllowScrollViaMouseDrag { get; set; }
         public DefaultBoolean AllowZoomOnMouseWheel { get; set; }
-        public DevExpress.XtraEditors.Controls.PictureAlignment PictureAlignment { get; set; }
         public bool Stretch { get; set; }
         public new bool AllowFocused { get { return base.AllowFocused; } set { base.AllowFocused = value; OnChanged(); } }
     }
@@ -1414,7 +1394,6 @@ namespace DevExpress.XtraEditors.Repository
     {
         public int Minimum { get; set; }
         public int Maximum { get; set; } = 100;
-        public DevExpress.Utils.Drawing.ProgressViewStyle ProgressViewStyle { get; set; }
     }
 
     public class RepositoryItemRichTextEdit : RepositoryItem
@@ -1425,15 +1404,7 @@ namespace DevExpress.XtraEditors.Repository
         public override string GetDisplayText(object p_value) { return DevExpress.XtraRichEdit.RichEditControl.ToPlainText(Convert.ToString(p_value), DocumentFormat); }
     }
 
-    public class RepositoryItemMemoExEdit : RepositoryItemPopupBase
-    {
-        public bool ShowIcon { get; set; }
-        public bool WordWrap { get; set; } = true;
-    }
 
-    public class RepositoryItemHyperLinkEdit : RepositoryItemButtonEdit { public string Caption { get; set; } }
-    public class RepositoryItemImageEdit : RepositoryItemPopupBase { public PictureSizeMode SizeMode { get; set; } }
-    public class RepositoryItemDateEdit : RepositoryItemPopupBase { }
 
     public class RepositoryItemCollection : NotifyList<RepositoryItem>
     {
@@ -1441,17 +1412,5 @@ namespace DevExpress.XtraEditors.Repository
     }
 }
 
-namespace DevExpress.XtraEditors.Controls
-{
-    public enum PictureAlignment { Center, TopLeft, TopCenter, TopRight, MiddleLeft, MiddleRight, BottomLeft, BottomCenter, BottomRight }
-}
 
-namespace DevExpress.XtraEditors.Mask
-{
-    public enum MaskType { None, DateTime, DateTimeAdvancingCaret, Numeric, RegEx, Regular, Simple, Custom, TimeSpan }
-}
 
-namespace DevExpress.Utils.Drawing
-{
-    public enum ProgressViewStyle { Solid, Broken }
-}

@@ -208,11 +208,6 @@ namespace DevExpress.XtraGrid.Columns
     }
 }
 
-namespace DevExpress.Data
-{
-    public enum UnboundColumnType { Bound, Integer, Decimal, DateTime, String, Boolean, Object }
-}
-
 namespace DevExpress.XtraGrid.Views.Base
 {
     /// <summary>A view of a GridControl.</summary>
@@ -314,7 +309,6 @@ namespace DevExpress.XtraGrid.Views.Grid
 {
     public enum GridMultiSelectMode { RowSelect, CellSelect, CheckBoxRowSelect }
     public enum NewItemRowPosition { None, Top, Bottom }
-    public enum ShowFilterPanelMode { Default, ShowAlways, Never }
 
     public class GridOptionsView
     {
@@ -354,10 +348,8 @@ namespace DevExpress.XtraGrid.Views.Grid
     }
 
     public class GridOptionsFilter { public bool UseNewCustomFilterDialog { get; set; } public bool AllowFilterEditor { get; set; } = true; public bool AllowColumnMRUFilterList { get; set; } = true; }
-    public class GridOptionsCustomization { public bool AllowColumnMoving { get; set; } = true; public bool AllowFilter { get; set; } = true; public bool AllowGroup { get; set; } = true; public bool AllowSort { get; set; } = true; public bool AllowColumnResizing { get; set; } = true; public bool AllowQuickHideColumns { get; set; } = true; }
     public class GridOptionsMenu { public bool EnableColumnMenu { get; set; } = true; public bool EnableFooterMenu { get; set; } = true; public bool EnableGroupPanelMenu { get; set; } = true; public bool ShowAutoFilterRowItem { get; set; } = true; }
     public class GridOptionsPrint { public bool PrintHeader { get; set; } = true; public bool PrintFooter { get; set; } = true; public bool AutoWidth { get; set; } = true; public bool PrintGroupFooter { get; set; } = true; }
-    public class OptionsLayoutGrid : OptionsLayoutBase { public bool StoreAllOptions { get; set; } public bool StoreAppearance { get; set; } public bool StoreDataSettings { get; set; } = true; public bool StoreVisualOptions { get; set; } = true; }
 
     public class GridViewAppearances
     {

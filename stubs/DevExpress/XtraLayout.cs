@@ -17,7 +17,6 @@ using DevExpress.XtraLayout.Utils;
 namespace DevExpress.XtraLayout.Utils
 {
     public enum LayoutVisibility { Always, Never, OnlyInCustomization, OnlyInRuntime }
-    public enum LayoutType { Horizontal, Vertical }
 
     public class Padding
     {
@@ -36,7 +35,6 @@ namespace DevExpress.XtraLayout
 {
     public enum SizeConstraintsType { Default, SupportHorzAlignment, Custom }
     public enum TextAlignModeItem { UseParentOptions, AutoSize, CustomSize, UseDefaultSettings }
-    public enum TextAlignModeGroup { UseParentOptions, AlignLocal, AlignWithChildren, AutoSize, CustomSize }
     public enum TextAlignMode { AlignInLayoutControl, AlignInGroups, AlignInGroupsRecursive, AutoSize, CustomSize }
 
     public class OptionsItemText
@@ -174,8 +172,6 @@ namespace DevExpress.XtraLayout
         internal override void Arrange(Rectangle p_bounds, bool p_visible) { }
     }
 
-    public class SimpleSeparator : EmptySpaceItem { }
-    public class SimpleLabelItem : EmptySpaceItem { }
 
     public class SplitterItem : BaseLayoutItem
     {
@@ -201,7 +197,6 @@ namespace DevExpress.XtraLayout
         public bool GroupBordersVisible { get; set; } = true;
         public DefaultBoolean EnableIndentsWithoutBorders { get; set; }
         public OptionsItemText OptionsItemText { get; } = new OptionsItemText();
-        public TextAlignModeGroup TextAlignMode { get; set; }
         public override LayoutControl Owner { get { return RootOwner ?? ParentGroup?.Owner; } }
 
         public LayoutControlItem AddItem(string p_text, Control p_control)
@@ -273,7 +268,6 @@ namespace DevExpress.XtraLayout
         }
     }
 
-    public class LayoutGroup : LayoutControlGroup { }
 
     public class LayoutGroupCollection : NotifyList<LayoutControlGroup>
     {
@@ -282,7 +276,6 @@ namespace DevExpress.XtraLayout
         protected override void OnItemAdded(LayoutControlGroup p_item) { p_item.ParentGroup = Owner?.ParentGroup; p_item.TabOwner = Owner; }
     }
 
-    public class LayoutControlGroupBase : LayoutControlGroup { }
 
     /// <summary>Groups shown as the pages of a TabControl.</summary>
     public class TabbedControlGroup : BaseLayoutItem

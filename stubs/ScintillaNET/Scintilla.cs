@@ -121,12 +121,6 @@ namespace ScintillaNET
         public int Char { get; }
     }
 
-    public class AutoCSelectionEventArgs : EventArgs
-    {
-        public AutoCSelectionEventArgs(string p_text, int p_position) { Text = p_text; Position = p_position; }
-        public string Text { get; }
-        public int Position { get; }
-    }
 
     /// <summary>Code editor: a RichTextBox raising CharAdded after each typed character, with an auto-completion list.</summary>
     public class Scintilla : RichTextBox
