@@ -129,7 +129,7 @@ namespace ScintillaNET
         private readonly Dictionary<string, string> m_properties = new Dictionary<string, string>();
         private char? m_pendingChar;
         private ListBox m_autoCList;
-        private int m_autoCLengthEntered;
+        private int m_autoCStart;
 
         public Scintilla()
         {
@@ -201,7 +201,7 @@ namespace ScintillaNET
         /// <summary>Shows the words of a list (those starting with the word typed) under the caret; a pick replaces the typed part.</summary>
         public void AutoCShow(int p_lenEntered, string p_list)
         {
-            m_autoCLengthEntered = p_lenEntered;
+            m_autoCStart = Math.Max(0, SelectionStart - p_lenEntered);
             string v_typed = Text.Substring(Math.Max(0, SelectionStart - p_lenEntered), Math.Min(p_lenEntered, SelectionStart));
             StringComparison v_comparison = AutoCIgnoreCase ? StringComparison.OrdinalIgnoreCase : StringComparison.Ordinal;
             string[] v_words = (p_list ?? "").Split(new[] { AutoCSeparator }, StringSplitOptions.RemoveEmptyEntries).Where(w => w.StartsWith(v_typed, v_comparison)).ToArray();
@@ -224,12 +224,12 @@ namespace ScintillaNET
             m_autoCList.BringToFront();
         }
 
-        /// <summary>Puts the chosen word in place of the part typed.</summary>
+        /// <summary>Puts the chosen word in place of what was typed since the list showed (and the part typed before).</summary>
         public void AutoCComplete()
         {
             if (!AutoCActive || m_autoCList.SelectedItem == null) { AutoCCancel(); return; }
             string v_word = (string)m_autoCList.SelectedItem;
-            int v_start = Math.Max(0, SelectionStart - m_autoCLengthEntered);
+            int v_start = Math.Min(m_autoCStart, SelectionStart);
             AutoCCancel();
             Select(v_start, SelectionStart - v_start);
             SelectedText = v_word;
@@ -271,6 +271,11 @@ namespace ScintillaNET
             char v_char = m_pendingChar.Value;
             m_pendingChar = null;
             if (AutoCActive && !IsWordChar(v_char)) AutoCCancel();
+            else if (AutoCActive && SelectionStart > m_autoCStart)
+            {
+                int v_match = m_autoCList.FindString(Text.Substring(m_autoCStart, SelectionStart - m_autoCStart));
+                if (v_match >= 0) m_autoCList.SelectedIndex = v_match;
+            }
             OnCharAdded(new CharAddedEventArgs(v_char));
         }
 
