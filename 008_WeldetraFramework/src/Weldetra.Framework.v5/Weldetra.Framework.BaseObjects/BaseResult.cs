@@ -23,6 +23,12 @@ namespace Weldetra.Framework.BaseObjects
             Failure = Error,
 
             Exception = Error,
+
+            Fail = Error,
+
+            SqlError = -1,
+
+            RuleViolation = Error,
         }
 
         private int m_resultCode = 0;

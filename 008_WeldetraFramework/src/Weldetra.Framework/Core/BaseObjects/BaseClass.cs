@@ -16,7 +16,7 @@ namespace Weldetra.Framework.BaseObjects
 	/// locking, and access to the properties by name.
 	/// </summary>
 	[Serializable, CLSCompliant(true), DataContract()]
-	public abstract class BaseClass : ICloneable, INotifyPropertyChanged, INotifyPropertyChanging, ILockable
+	public abstract partial class BaseClass : ICloneable, INotifyPropertyChanged, INotifyPropertyChanging, ILockable
 	{
 		/// <summary>
 		/// Raised after a property has changed

@@ -22,7 +22,9 @@ namespace Weldetra.Framework.BaseObjects
             Error = 1,
             Warning = 2,
             NoData = 3,
-            WebServiceToLocalConversionError = 4
+            WebServiceToLocalConversionError = 4,
+            Fail = Error,
+            UnknownError = Error
         }
 
         #region " Member Variables "

@@ -36,7 +36,11 @@ namespace Weldetra.Framework.BaseObjects.DataAccess
             DirectToDatabase,
             WebServices,
             WcfService,
-            WebApiJson
+            WebApiJson,
+            SQLConnection = DirectToDatabase,
+            Database = DirectToDatabase,
+            WebService = WebServices,
+            WCF = WcfService
         }
         #endregion
 
