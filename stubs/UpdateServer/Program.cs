@@ -2,8 +2,9 @@
 // It answers on the loopback address the caller gives:
 //  - the iAutoUpdates WCF contract (CheckForNewVersion, GetVersion) as a BasicHttpBinding (SOAP 1.1) service,
 //    each reply a serialized BaseWebResponse encrypted with Triple DES as WcfService.DecryptWcfByteArray expects;
-//  - the DataAccess web service Execute (SOAP, namespace wtWebServices) for the Products and ProductUpdates
-//    data access classes, playing their au5_* stored procedures on the catalogue it keeps.
+//  - the DataAccess service Execute, as the SOAP web service (namespace wtWebServices) and as the WCF service
+//    (iWcfDataAccess), for the Products and ProductUpdates data access classes, playing their au5_* stored
+//    procedures on the catalogue it keeps.
 // The catalogue: installer files named <AppName>-<Major>.<Minor>.<Build>.<Revision>[.ext] in the --catalogue folder,
 // one product per AppName; Save/Delete through Execute change it in memory.
 //
@@ -149,7 +150,14 @@ namespace UpdateServer
 							break;
 						case "Execute":
 							byte[] l_data = Convert.FromBase64String(l_args["p_request"]);
-							l_results.Add(Result(l_call, BaseSerializers.BinarySerialize(Execute(BaseWebRequest.Deserialize(l_data, true), Arg(l_args, "p_webservicePassword")), true)));
+							BaseWebResponse l_response = Execute(BaseWebRequest.Deserialize(l_data, true), Arg(l_args, "p_webservicePassword"));
+							if (l_call.NamespaceURI != "wtWebServices")
+							{
+								// the WCF form of the DataAccess service (iWcfDataAccess) encrypts its reply
+								l_results.Add(Result(l_call, new BaseEncryptor(c_wcfKey).Encrypt3DESArray(BaseSerializers.BinarySerialize(l_response, true))));
+								break;
+							}
+							l_results.Add(Result(l_call, BaseSerializers.BinarySerialize(l_response, true)));
 							l_results.Add(new KeyValuePair<string, byte[]>("p_request", l_data));
 							break;
 						default:

@@ -1438,7 +1438,7 @@ namespace Updater.DataAccess
             BaseWebResponse tempResponse = null;
             BaseException errorObject;
 
-            wsDataAccess.DataAccess tempDA = null;
+            Weldetra.DeveloperExpress.wsDataAccess.DataAccess tempDA = null;
             byte[] tempArray;
 
             DateTime startTime = DateTime.Now;
@@ -1457,7 +1457,7 @@ namespace Updater.DataAccess
 
                     tempArray = BaseSerializers.BinarySerialize(p_webRequest, true);
                     
-                    tempDA = new wsDataAccess.DataAccess();
+                    tempDA = new Weldetra.DeveloperExpress.wsDataAccess.DataAccess();
                     tempDA.Url = this.Options.WebServiceURL;
                     tempDA.Timeout = this.Options.WebServiceTimeout;
 

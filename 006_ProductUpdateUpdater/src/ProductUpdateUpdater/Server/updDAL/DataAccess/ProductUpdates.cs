@@ -1946,7 +1946,7 @@ namespace Updater.DataAccess
 		{
 			BaseWebResponse response = null;
 			BaseException _exception = null;
-			Updater.wsDataAccess.DataAccess _webService = null;
+			Weldetra.DeveloperExpress.wsDataAccess.DataAccess _webService = null;
 			byte[] data;
 			var _startDateTime = DateTime.Now;
 			TimeSpan _currentDuration;
@@ -1963,7 +1963,7 @@ namespace Updater.DataAccess
 					p_webRequest.MaxResults = this.MaxResults;
 
 					data = BaseSerializers.BinarySerialize(p_webRequest, true);
-					_webService = new Updater.wsDataAccess.DataAccess();
+					_webService = new Weldetra.DeveloperExpress.wsDataAccess.DataAccess();
 					_webService.Url = this.Options.WebServiceURL;
 					_webService.Timeout = this.Options.WebServiceTimeout;
 

@@ -7,7 +7,7 @@ namespace Weldetra.Framework.BaseObjects.DataAccess
     /// Base of the data access classes: their options, search parameters, result limits
     /// and the result of the last call.
     /// </summary>
-    public abstract class BaseDataAccessClass
+    public abstract partial class BaseDataAccessClass
     {
         /// <summary>
         /// What a data access class does when a query returns more than MaxResults records.

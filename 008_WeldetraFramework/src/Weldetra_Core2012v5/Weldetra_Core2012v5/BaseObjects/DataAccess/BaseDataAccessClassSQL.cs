@@ -8,7 +8,7 @@ namespace Weldetra.Framework.BaseObjects.DataAccess
     /// Given a connection (and transaction) it shares it, otherwise it makes its own
     /// from the connection string of the options and opens and closes it per call.
     /// </summary>
-    public abstract class BaseDataAccessClassSQL : BaseDataAccessClass
+    public abstract partial class BaseDataAccessClassSQL : BaseDataAccessClass
     {
         private SqlConnection m_connection = null;
         private SqlTransaction m_transaction = null;
@@ -43,6 +43,7 @@ namespace Weldetra.Framework.BaseObjects.DataAccess
         public SqlTransaction Transaction
         {
             get { return m_transaction; }
+            set { m_transaction = value; }
         }
 
         /// <summary>
@@ -51,6 +52,7 @@ namespace Weldetra.Framework.BaseObjects.DataAccess
         public bool UseSharedConnection
         {
             get { return m_useSharedConnection; }
+            set { m_useSharedConnection = value; }
         }
     }
 }
