@@ -55,13 +55,18 @@ namespace ArcadePcbDebugger.Tests.Part005
         }
 
         [Fact]
-        public void ServerErrorIsAFailure()
+        public void ServerErrorOrNoServerIsAFailure()
         {
             AutoUpdates l_client = Client();
 
             Assert.Equal(AutoUpdates.CheckForUpdateResult.Failure, l_client.CheckForUpdate("UnknownApp", "1.0.0.0"));
             Assert.Contains("UnknownApp", l_client.LastError.Message);
             Assert.Equal("", l_client.NewVersion);
+
+            // no server at all
+            l_client = new AutoUpdates(UpdateServerProcess.UnusedUrl(), "pw", AutoUpdates.ConnectionTypes.Wcf);
+            Assert.Equal(AutoUpdates.CheckForUpdateResult.Failure, l_client.CheckForUpdate("ArcadePcbDebugger", "1.0.0.0"));
+            Assert.NotNull(l_client.LastError);
         }
     }
 }

@@ -24,11 +24,7 @@ namespace ArcadePcbDebugger.Tests.Part005
             foreach (string l_name in p_installers)
                 File.WriteAllText(Path.Combine(Catalogue, l_name), l_name);
 
-            TcpListener l_probe = new TcpListener(IPAddress.Loopback, 0);
-            l_probe.Start();
-            int l_port = ((IPEndPoint)l_probe.LocalEndpoint).Port;
-            l_probe.Stop();
-            Url = string.Format("http://127.0.0.1:{0}/", l_port);
+            Url = UnusedUrl();
 
             string l_exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "UpdateServer.exe");
             m_process = Process.Start(new ProcessStartInfo("mono", string.Format("\"{0}\" {1} --catalogue \"{2}\"", l_exe, Url, Catalogue))
@@ -40,6 +36,18 @@ namespace ArcadePcbDebugger.Tests.Part005
             string l_line = m_process.StandardOutput.ReadLine();
             if (l_line == null || !l_line.StartsWith("Update server listening"))
                 throw new InvalidOperationException("Update server did not start: " + m_process.StandardError.ReadToEnd());
+        }
+
+        /// <summary>
+        /// An address on a free loopback port
+        /// </summary>
+        public static string UnusedUrl()
+        {
+            TcpListener l_probe = new TcpListener(IPAddress.Loopback, 0);
+            l_probe.Start();
+            int l_port = ((IPEndPoint)l_probe.LocalEndpoint).Port;
+            l_probe.Stop();
+            return string.Format("http://127.0.0.1:{0}/", l_port);
         }
 
         public void Dispose()
