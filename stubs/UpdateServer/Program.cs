@@ -291,7 +291,7 @@ namespace UpdateServer
 
 			try
 			{
-				if (l_names.Contains("p_searchParameters") && p_request.Method == "ExecuteStoredProcedure")
+				if (l_names.Contains("p_spName"))
 				{
 					l_response.Data = new BaseResult(-1, string.Format("Database Error Encountered. Error: Could not find stored procedure '{0}'.", l_data[0]));
 				}
@@ -304,7 +304,8 @@ namespace UpdateServer
 						if (l_key != "TopCount")
 							l_where.AppendFormat("{0}{1} = '{2}'", l_where.Length == 0 ? "" : " AND ", l_key, l_search[l_key].Replace("'", "''"));
 					}
-					l_response.Data = Records(l_table, l_entity, l_where.ToString(), l_count, p_request.Method == "Lookup");
+					// a lookup sends the search parameters alone and gets partial objects
+					l_response.Data = Records(l_table, l_entity, l_where.ToString(), l_count, l_names.Count == 1);
 				}
 				else if (l_names.Contains("p_whereClause"))
 				{
