@@ -208,11 +208,6 @@ namespace DevExpress.XtraGrid.Columns
     }
 }
 
-namespace DevExpress.Data
-{
-    public enum UnboundColumnType { Bound, Integer, Decimal, DateTime, String, Boolean, Object }
-}
-
 namespace DevExpress.XtraGrid.Views.Base
 {
     /// <summary>A view of a GridControl.</summary>
@@ -314,7 +309,6 @@ namespace DevExpress.XtraGrid.Views.Grid
 {
     public enum GridMultiSelectMode { RowSelect, CellSelect, CheckBoxRowSelect }
     public enum NewItemRowPosition { None, Top, Bottom }
-    public enum ShowFilterPanelMode { Default, ShowAlways, Never }
 
     public class GridOptionsView
     {
@@ -354,10 +348,8 @@ namespace DevExpress.XtraGrid.Views.Grid
     }
 
     public class GridOptionsFilter { public bool UseNewCustomFilterDialog { get; set; } public bool AllowFilterEditor { get; set; } = true; public bool AllowColumnMRUFilterList { get; set; } = true; }
-    public class GridOptionsCustomization { public bool AllowColumnMoving { get; set; } = true; public bool AllowFilter { get; set; } = true; public bool AllowGroup { get; set; } = true; public bool AllowSort { get; set; } = true; public bool AllowColumnResizing { get; set; } = true; public bool AllowQuickHideColumns { get; set; } = true; }
     public class GridOptionsMenu { public bool EnableColumnMenu { get; set; } = true; public bool EnableFooterMenu { get; set; } = true; public bool EnableGroupPanelMenu { get; set; } = true; public bool ShowAutoFilterRowItem { get; set; } = true; }
     public class GridOptionsPrint { public bool PrintHeader { get; set; } = true; public bool PrintFooter { get; set; } = true; public bool AutoWidth { get; set; } = true; public bool PrintGroupFooter { get; set; } = true; }
-    public class OptionsLayoutGrid : OptionsLayoutBase { public bool StoreAllOptions { get; set; } public bool StoreAppearance { get; set; } public bool StoreDataSettings { get; set; } = true; public bool StoreVisualOptions { get; set; } = true; }
 
     public class GridViewAppearances
     {
@@ -387,7 +379,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         private int m_prevRowHandle = GridControl.InvalidRowHandle;
         private GridColumn m_prevColumn;
         private bool m_rebuilding;
-        private bool m_rowDirty;
+        private int m_dirtyRow = -1;
         private int m_updateCount;
 
         public GridView()
@@ -460,17 +452,19 @@ namespace DevExpress.XtraGrid.Views.Grid
             v_grid.CurrentCellChanged += (s, e) => { RaiseFocusedRowChanged(); RaiseFocusedColumnChanged(); };
             v_grid.CellFormatting += Grid_CellFormatting;
             v_grid.RowPrePaint += Grid_RowPrePaint;
-            v_grid.CellValueChanged += (s, e) => { if (e.RowIndex < 0 || e.ColumnIndex < 0) return; m_rowDirty = true; CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(e.RowIndex, ColumnOf(e.ColumnIndex), v_grid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value)); };
+            v_grid.CellValueChanged += (s, e) => { if (e.RowIndex < 0 || e.ColumnIndex < 0) return; m_dirtyRow = e.RowIndex; CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(e.RowIndex, ColumnOf(e.ColumnIndex), v_grid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value)); };
             v_grid.CurrentCellDirtyStateChanged += (s, e) => { if (v_grid.IsCurrentCellDirty && v_grid.CurrentCell is DataGridViewCheckBoxCell) v_grid.CommitEdit(DataGridViewDataErrorContexts.Commit); };
-            v_grid.RowValidating += (s, e) =>
+            v_grid.RowLeave += (s, e) =>
             {
-                if (!m_rowDirty || ValidateRow == null || e.RowIndex < 0) return;
-                var v_args = new ValidateRowEventArgs(e.RowIndex, GetRow(e.RowIndex));
-                ValidateRow(this, v_args);
-                if (!v_args.Valid) { e.Cancel = true; v_grid.Rows[e.RowIndex].ErrorText = v_args.ErrorText; }
-                else v_grid.Rows[e.RowIndex].ErrorText = "";
+                if (e.RowIndex != m_dirtyRow || e.RowIndex >= v_grid.Rows.Count) return;
+                m_dirtyRow = -1;
+                int v_row = e.RowIndex;
+                var v_args = new ValidateRowEventArgs(v_row, GetRow(v_row));
+                ValidateRow?.Invoke(this, v_args);
+                v_grid.Rows[v_row].ErrorText = v_args.Valid ? "" : v_args.ErrorText;
+                if (v_args.Valid) RowUpdated?.Invoke(this, new RowObjectEventArgs(v_row, GetRow(v_row)));
+                else { m_dirtyRow = v_row; v_grid.BeginInvoke(new Action(() => { if (v_row < v_grid.Rows.Count && v_grid.CurrentCell != null) v_grid.CurrentCell = v_grid.Rows[v_row].Cells[v_grid.CurrentCell.ColumnIndex]; })); }
             };
-            v_grid.RowValidated += (s, e) => { if (!m_rowDirty || e.RowIndex < 0) return; m_rowDirty = false; RowUpdated?.Invoke(this, new RowObjectEventArgs(e.RowIndex, GetRow(e.RowIndex))); };
             v_grid.SelectionChanged += (s, e) => SelectionChanged?.Invoke(this, new SelectionChangedEventArgs(CollectionChangeAction.Refresh, FocusedRowHandle));
             v_grid.CellMouseClick += (s, e) =>
             {
