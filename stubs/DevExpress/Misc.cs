@@ -184,6 +184,7 @@ namespace DevExpress.XtraRichEdit
     public class RichEditControl : RichTextBox, ISupportInitialize
     {
         private string m_htmlText = "";
+        private string m_fileName;
 
         public RichEditControl()
         {
@@ -209,7 +210,29 @@ namespace DevExpress.XtraRichEdit
             using (var v_reader = new StreamReader(p_stream)) SetContent(v_reader.ReadToEnd(), p_format);
         }
 
-        public void LoadDocument(string p_path) { SetContent(File.ReadAllText(p_path), Path.GetExtension(p_path).ToLowerInvariant() == ".rtf" ? DocumentFormat.Rtf : Path.GetExtension(p_path).ToLowerInvariant().StartsWith(".htm") ? DocumentFormat.Html : DocumentFormat.PlainText); }
+        /// <summary>Writes the document to the file it came from, or to one the user picks.</summary>
+        public void SaveDocument()
+        {
+            if (string.IsNullOrEmpty(m_fileName))
+            {
+                using (var v_dialog = new SaveFileDialog { Filter = "Rich Text (*.rtf)|*.rtf|Text (*.txt)|*.txt|Html (*.html)|*.html" })
+                {
+                    if (v_dialog.ShowDialog() != DialogResult.OK) return;
+                    m_fileName = v_dialog.FileName;
+                }
+            }
+            SaveDocument(m_fileName);
+        }
+
+        public void SaveDocument(string p_path)
+        {
+            string v_extension = Path.GetExtension(p_path).ToLowerInvariant();
+            if (v_extension == ".rtf") SaveFile(p_path, RichTextBoxStreamType.RichText);
+            else File.WriteAllText(p_path, v_extension.StartsWith(".htm") ? HtmlText : Text);
+            m_fileName = p_path;
+        }
+
+        public void LoadDocument(string p_path) { m_fileName = p_path; SetContent(File.ReadAllText(p_path), Path.GetExtension(p_path).ToLowerInvariant() == ".rtf" ? DocumentFormat.Rtf : Path.GetExtension(p_path).ToLowerInvariant().StartsWith(".htm") ? DocumentFormat.Html : DocumentFormat.PlainText); }
 
         private void SetContent(string p_content, DocumentFormat p_format)
         {

@@ -197,7 +197,7 @@ namespace DevExpress.XtraLayout
         public bool GroupBordersVisible { get; set; } = true;
         public DefaultBoolean EnableIndentsWithoutBorders { get; set; }
         public OptionsItemText OptionsItemText { get; } = new OptionsItemText();
-        public override LayoutControl Owner { get { return RootOwner ?? ParentGroup?.Owner; } }
+        public override LayoutControl Owner { get { return RootOwner ?? ParentGroup?.Owner ?? TabOwner?.Owner; } }
 
         public LayoutControlItem AddItem(string p_text, Control p_control)
         {
@@ -332,7 +332,7 @@ namespace DevExpress.XtraLayout
                 }
                 bool v_borders = v_group.GroupBordersVisible;
                 v_group.GroupBordersVisible = false;
-                v_group.Arrange(new Rectangle(Point.Empty, v_page.ClientSize.IsEmpty ? m_tabs.DisplayRectangle.Size : v_page.ClientSize), !v_group.IsHidden);
+                v_group.Arrange(new Rectangle(Point.Empty, m_tabs.DisplayRectangle.Size), !v_group.IsHidden);
                 v_group.GroupBordersVisible = v_borders;
             }
             if (m_selectedIndex >= 0 && m_selectedIndex < m_tabs.TabPages.Count && m_tabs.SelectedIndex != m_selectedIndex) m_tabs.SelectedIndex = m_selectedIndex;
