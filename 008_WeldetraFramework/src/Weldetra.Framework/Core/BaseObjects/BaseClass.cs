@@ -16,7 +16,7 @@ namespace Weldetra.Framework.BaseObjects
 	/// locking, and access to the properties by name.
 	/// </summary>
 	[Serializable, CLSCompliant(true), DataContract()]
-	public abstract class BaseClass : ICloneable, INotifyPropertyChanged, INotifyPropertyChanging, ILockable
+	public abstract partial class BaseClass : ICloneable, INotifyPropertyChanged, INotifyPropertyChanging, ILockable
 	{
 		/// <summary>
 		/// Raised after a property has changed
@@ -255,7 +255,7 @@ namespace Weldetra.Framework.BaseObjects
 		protected void NotifyPropertyChanged(string p_propertyName)
 		{
 			if (!string.IsNullOrEmpty(p_propertyName) && !this.ChangedProperties.Contains(p_propertyName) &&
-				this.GetType().GetProperty(p_propertyName, BindingFlags.Instance | BindingFlags.Public) != null)
+				this.GetType().GetMember(p_propertyName, MemberTypes.Property, BindingFlags.Instance | BindingFlags.Public).Length > 0)
 			{
 				this.ChangedProperties.Add(p_propertyName);
 			}
