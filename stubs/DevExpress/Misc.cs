@@ -324,6 +324,8 @@ namespace DevExpress.Snap
             p_stream.Write(v_bytes, 0, v_bytes.Length);
         }
 
+        public void SaveDocument(Stream p_stream) { SaveDocument(p_stream, DevExpress.Snap.Core.API.SnapDocumentFormat.Snap); }
+
         public void SaveDocument(Stream p_stream, DevExpress.Snap.Core.API.SnapDocumentFormat p_format)
         {
             byte[] v_bytes = Encoding.UTF8.GetBytes(Text);
