@@ -289,15 +289,13 @@ namespace DevExpress.Snap
     /// </summary>
     public class SnapControl : DevExpress.XtraRichEdit.RichEditControl
     {
-        private string m_template = "";
-
         public SnapControlOptions Options { get; } = new SnapControlOptions();
 
         public void LoadDocument(Stream p_stream, DevExpress.Snap.Core.API.SnapDocumentFormat p_format)
         {
-            using (var v_reader = new StreamReader(p_stream, Encoding.UTF8)) m_template = v_reader.ReadToEnd();
-            m_template = p_format == DevExpress.Snap.Core.API.SnapDocumentFormat.Html ? ToPlainText(m_template, DevExpress.XtraRichEdit.DocumentFormat.Html) : m_template;
-            Text = m_template;
+            string v_document;
+            using (var v_reader = new StreamReader(p_stream, Encoding.UTF8)) v_document = v_reader.ReadToEnd();
+            Text = p_format == DevExpress.Snap.Core.API.SnapDocumentFormat.Html ? ToPlainText(v_document, DevExpress.XtraRichEdit.DocumentFormat.Html) : v_document;
         }
 
         /// <summary>Text of the document with its fields filled.</summary>
@@ -308,7 +306,7 @@ namespace DevExpress.Snap
                 ? (string.IsNullOrEmpty(v_options.DataMember) ? ((DataSet)v_options.DataSource).Tables.Cast<DataTable>().FirstOrDefault() : ((DataSet)v_options.DataSource).Tables[v_options.DataMember])
                 : v_options.DataSource as DataTable;
             DataRow v_row = v_table != null && v_table.Rows.Count > 0 ? v_table.Rows[0] : null;
-            return Regex.Replace(m_template, "\\{([A-Za-z_][A-Za-z0-9_ .]*)\\}", m =>
+            return Regex.Replace(Text, "\\{([A-Za-z_][A-Za-z0-9_ .]*)\\}", m =>
             {
                 string v_name = m.Groups[1].Value.Trim();
                 return v_row != null && v_table.Columns.Contains(v_name) ? Convert.ToString(v_row[v_name]) : m.Value;
