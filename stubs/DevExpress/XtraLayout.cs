@@ -147,6 +147,8 @@ namespace DevExpress.XtraLayout
                 }
             }
             m_control.Visible = v_visible;
+            m_control.Dock = DockStyle.None;
+            m_control.Anchor = AnchorStyles.Top | AnchorStyles.Left;
             if (v_inner.Width > 0 && v_inner.Height > 0)
             {
                 int v_height = FixedHeight(m_control) ? Math.Min(v_inner.Height, m_control.Height) : v_inner.Height;
@@ -229,7 +231,7 @@ namespace DevExpress.XtraLayout
 
         internal Rectangle LastBounds;
 
-        /// <summary>Places the items from their designed positions, stretched to the group's size.</summary>
+        /// <summary>Places the items from their designed positions, stretched (never squeezed) to the group's size.</summary>
         internal override void Arrange(Rectangle p_bounds, bool p_visible)
         {
             LastBounds = p_bounds;
@@ -239,8 +241,8 @@ namespace DevExpress.XtraLayout
             if (v_items.Count == 0) return;
             int v_designWidth = Math.Max(1, v_items.Max(i => i.Location.X + i.Size.Width));
             int v_designHeight = Math.Max(1, v_items.Max(i => i.Location.Y + i.Size.Height));
-            double v_scaleX = (double)v_client.Width / v_designWidth;
-            int v_extraY = v_client.Height - v_designHeight;
+            double v_scaleX = Math.Max(1.0, (double)v_client.Width / v_designWidth);
+            int v_extraY = Math.Max(0, v_client.Height - v_designHeight);
             var v_stretchers = v_items.Where(IsVerticallyStretchable).ToList();
             int v_split = v_stretchers.Count == 0 ? int.MaxValue : v_stretchers.Max(i => i.Location.Y + i.Size.Height);
             foreach (BaseLayoutItem v_item in v_items)
@@ -427,6 +429,7 @@ namespace DevExpress.XtraLayout
             FocusHelper = new LayoutFocusHelper(this);
             Root = new LayoutControlGroup { Name = "Root", GroupBordersVisible = false, TextVisible = false };
             SetStyle(ControlStyles.ResizeRedraw, true);
+            AutoScroll = true;
         }
         public LayoutControl(bool createFast) : this(true, true) { }
 
@@ -473,9 +476,10 @@ namespace DevExpress.XtraLayout
         public void Arrange()
         {
             if (m_root == null || m_initializing) return;
-            Rectangle v_bounds = ClientRectangle;
-            if (v_bounds.Width <= 0 || v_bounds.Height <= 0) v_bounds = new Rectangle(Point.Empty, m_root.Size.IsEmpty ? Size : m_root.Size);
-            int v_indent = m_root.GroupBordersVisible || m_root.EnableIndentsWithoutBorders == DefaultBoolean.True ? 0 : 10;
+            int v_indent = m_root.GroupBordersVisible || m_root.EnableIndentsWithoutBorders == DefaultBoolean.False ? 0 : 10;
+            Size v_design = m_root.Items.Count == 0 ? Size.Empty : new Size(m_root.Items.Max(i => i.Location.X + i.Size.Width) + 2 * v_indent, m_root.Items.Max(i => i.Location.Y + i.Size.Height) + 2 * v_indent);
+            if (AutoScrollMinSize != v_design) AutoScrollMinSize = v_design;
+            Rectangle v_bounds = new Rectangle(AutoScrollPosition, new Size(Math.Max(ClientSize.Width, v_design.Width), Math.Max(ClientSize.Height, v_design.Height)));
             SuspendLayout();
             m_root.Arrange(Rectangle.FromLTRB(v_bounds.Left + v_indent, v_bounds.Top + v_indent, v_bounds.Right - v_indent, v_bounds.Bottom - v_indent), true);
             ResumeLayout(false);
