@@ -409,7 +409,7 @@ namespace DevExpress.XtraBars.Docking
 
         /// <summary>Closes the panel: ClosingPanel may cancel, then the page is taken off and ClosedPanel raised.</summary>
         public void Close() { DockManager?.ClosePanel(this); }
-        public void Show() { base.Show(); DockManager?.ShowAsDocument(this); }
+        public new void Show() { base.Show(); DockManager?.ShowAsDocument(this); if (DockManager != null && m_dockedAsTabbedDocument) DockManager.ActivePanel = this; }
         public void BeginInit() { }
         public void EndInit() { }
     }
