@@ -1101,7 +1101,7 @@ namespace DevExpress.XtraEditors
             {
                 case PictureSizeMode.Stretch: case PictureSizeMode.StretchHorizontal: case PictureSizeMode.StretchVertical: v_box.SizeMode = PictureBoxSizeMode.StretchImage; break;
                 case PictureSizeMode.Zoom: case PictureSizeMode.Squeeze: v_box.SizeMode = PictureBoxSizeMode.Zoom; break;
-                default: v_box.SizeMode = Properties.ZoomPercent != 100 ? PictureBoxSizeMode.Zoom : PictureBoxSizeMode.CenterImage; break;
+                default: v_box.SizeMode = Properties.ZoomPercent != 100 ? PictureBoxSizeMode.Zoom : PictureBoxSizeMode.Normal; break;
             }
             v_box.BorderStyle = Properties.BorderStyle == BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle;
             if (!Properties.Appearance.BackColor.IsEmpty) v_box.BackColor = Properties.Appearance.BackColor;
