@@ -303,6 +303,7 @@ namespace DevExpress.XtraTreeList
             if (!v_args.CanDrag) return;
             var v_data = new DataObject();
             v_data.SetData(typeof(TreeListNode), v_node);
+            View.AllowDrop = true;
             View.DoDragDrop(v_data, DragDropEffects.Move | DragDropEffects.Copy);
         }
 
