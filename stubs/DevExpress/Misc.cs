@@ -184,6 +184,7 @@ namespace DevExpress.XtraRichEdit
     public class RichEditControl : RichTextBox, ISupportInitialize
     {
         private string m_htmlText = "";
+        private string m_fileName;
 
         public RichEditControl()
         {
@@ -209,7 +210,29 @@ namespace DevExpress.XtraRichEdit
             using (var v_reader = new StreamReader(p_stream)) SetContent(v_reader.ReadToEnd(), p_format);
         }
 
-        public void LoadDocument(string p_path) { SetContent(File.ReadAllText(p_path), Path.GetExtension(p_path).ToLowerInvariant() == ".rtf" ? DocumentFormat.Rtf : Path.GetExtension(p_path).ToLowerInvariant().StartsWith(".htm") ? DocumentFormat.Html : DocumentFormat.PlainText); }
+        /// <summary>Writes the document to the file it came from, or to one the user picks.</summary>
+        public void SaveDocument()
+        {
+            if (string.IsNullOrEmpty(m_fileName))
+            {
+                using (var v_dialog = new SaveFileDialog { Filter = "Rich Text (*.rtf)|*.rtf|Text (*.txt)|*.txt|Html (*.html)|*.html" })
+                {
+                    if (v_dialog.ShowDialog() != DialogResult.OK) return;
+                    m_fileName = v_dialog.FileName;
+                }
+            }
+            SaveDocument(m_fileName);
+        }
+
+        public void SaveDocument(string p_path)
+        {
+            string v_extension = Path.GetExtension(p_path).ToLowerInvariant();
+            if (v_extension == ".rtf") SaveFile(p_path, RichTextBoxStreamType.RichText);
+            else File.WriteAllText(p_path, v_extension.StartsWith(".htm") ? HtmlText : Text);
+            m_fileName = p_path;
+        }
+
+        public void LoadDocument(string p_path) { m_fileName = p_path; SetContent(File.ReadAllText(p_path), Path.GetExtension(p_path).ToLowerInvariant() == ".rtf" ? DocumentFormat.Rtf : Path.GetExtension(p_path).ToLowerInvariant().StartsWith(".htm") ? DocumentFormat.Html : DocumentFormat.PlainText); }
 
         private void SetContent(string p_content, DocumentFormat p_format)
         {
@@ -266,15 +289,13 @@ namespace DevExpress.Snap
     /// </summary>
     public class SnapControl : DevExpress.XtraRichEdit.RichEditControl
     {
-        private string m_template = "";
-
         public SnapControlOptions Options { get; } = new SnapControlOptions();
 
         public void LoadDocument(Stream p_stream, DevExpress.Snap.Core.API.SnapDocumentFormat p_format)
         {
-            using (var v_reader = new StreamReader(p_stream, Encoding.UTF8)) m_template = v_reader.ReadToEnd();
-            m_template = p_format == DevExpress.Snap.Core.API.SnapDocumentFormat.Html ? ToPlainText(m_template, DevExpress.XtraRichEdit.DocumentFormat.Html) : m_template;
-            Text = m_template;
+            string v_document;
+            using (var v_reader = new StreamReader(p_stream, Encoding.UTF8)) v_document = v_reader.ReadToEnd();
+            Text = p_format == DevExpress.Snap.Core.API.SnapDocumentFormat.Html ? ToPlainText(v_document, DevExpress.XtraRichEdit.DocumentFormat.Html) : v_document;
         }
 
         /// <summary>Text of the document with its fields filled.</summary>
@@ -285,7 +306,7 @@ namespace DevExpress.Snap
                 ? (string.IsNullOrEmpty(v_options.DataMember) ? ((DataSet)v_options.DataSource).Tables.Cast<DataTable>().FirstOrDefault() : ((DataSet)v_options.DataSource).Tables[v_options.DataMember])
                 : v_options.DataSource as DataTable;
             DataRow v_row = v_table != null && v_table.Rows.Count > 0 ? v_table.Rows[0] : null;
-            return Regex.Replace(m_template, "\\{([A-Za-z_][A-Za-z0-9_ .]*)\\}", m =>
+            return Regex.Replace(Text, "\\{([A-Za-z_][A-Za-z0-9_ .]*)\\}", m =>
             {
                 string v_name = m.Groups[1].Value.Trim();
                 return v_row != null && v_table.Columns.Contains(v_name) ? Convert.ToString(v_row[v_name]) : m.Value;
@@ -300,6 +321,8 @@ namespace DevExpress.Snap
             byte[] v_bytes = Encoding.UTF8.GetBytes(v_text);
             p_stream.Write(v_bytes, 0, v_bytes.Length);
         }
+
+        public void SaveDocument(Stream p_stream) { SaveDocument(p_stream, DevExpress.Snap.Core.API.SnapDocumentFormat.Snap); }
 
         public void SaveDocument(Stream p_stream, DevExpress.Snap.Core.API.SnapDocumentFormat p_format)
         {
