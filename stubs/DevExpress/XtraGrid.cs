@@ -753,6 +753,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void BeginUpdate() { m_updateCount++; }
         public void EndUpdate() { m_updateCount = Math.Max(0, m_updateCount - 1); if (m_updateCount == 0) RebuildColumns(); }
         public void CollapseAllGroups() { }
+        public void BestFitColumns() { Grid?.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells); }
         public void MakeRowVisible(int p_rowHandle) { if (IsDataRow(p_rowHandle)) Grid.FirstDisplayedScrollingRowIndex = p_rowHandle; }
         public void Focus() { Grid?.Focus(); }
 
