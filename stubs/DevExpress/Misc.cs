@@ -25,8 +25,6 @@ namespace DevExpress.XtraTab
     public class PageAppearance
     {
         public AppearanceObject PageClient { get; } = new AppearanceObject();
-        public AppearanceObject Header { get; } = new AppearanceObject();
-        public AppearanceObject HeaderActive { get; } = new AppearanceObject();
     }
 
     /// <summary>A page of an XtraTabControl.</summary>
@@ -35,9 +33,6 @@ namespace DevExpress.XtraTab
         public XtraTabPage() { Appearance.PageClient.Changed += (s, e) => { if (!Appearance.PageClient.BackColor.IsEmpty) BackColor = Appearance.PageClient.BackColor; }; }
         public XtraTabPage(string p_text) : this() { Text = p_text; }
         public new PageAppearance Appearance { get; } = new PageAppearance();
-        public bool PageVisible { get; set; } = true;
-        public bool PageEnabled { get { return Enabled; } set { Enabled = value; } }
-        public string Tooltip { get; set; }
         public ImageOptions ImageOptions { get; } = new ImageOptions();
     }
 
@@ -60,8 +55,7 @@ namespace DevExpress.XtraTab
 
     public class TabPageChangedEventArgs : EventArgs
     {
-        public TabPageChangedEventArgs(XtraTabPage p_prevPage, XtraTabPage p_page) { PrevPage = p_prevPage; Page = p_page; }
-        public XtraTabPage PrevPage { get; }
+        public TabPageChangedEventArgs(XtraTabPage p_prevPage, XtraTabPage p_page) { Page = p_page; }
         public XtraTabPage Page { get; }
     }
     public delegate void TabPageChangedEventHandler(object sender, TabPageChangedEventArgs e);
@@ -85,9 +79,6 @@ namespace DevExpress.XtraTab
         public PageAppearance AppearancePage { get; } = new PageAppearance();
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
-        public DevExpress.XtraEditors.Controls.BorderStyles BorderStylePage { get; set; }
-        public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
-        public object ClosePageButtonShowMode { get; set; }
 
         public XtraTabPage SelectedTabPage { get { return (XtraTabPage)SelectedTab; } set { SelectedTab = value; } }
         public int SelectedTabPageIndex { get { return SelectedIndex; } set { SelectedIndex = value; } }
@@ -132,10 +123,8 @@ namespace DevExpress.XtraVerticalGrid
     {
         public PropertyGridControl() { HelpVisible = false; ToolbarVisible = false; }
         public TreeButtonStyle TreeButtonStyle { get; set; }
-        public bool OptionsViewShowRootCategories { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
-        public void RetrieveFields() { Refresh(); }
     }
 
     /// <summary>Shows the description of the property chosen in its PropertyGrid.</summary>
@@ -182,21 +171,20 @@ namespace DevExpress.XtraRichEdit
 
     public class RichEditViews
     {
-        internal RichEditViews(RichEditControl p_owner) { SimpleView = new SimpleView(p_owner); DraftView = SimpleView; }
+        internal RichEditViews(RichEditControl p_owner) { SimpleView = new SimpleView(p_owner); }
         public SimpleView SimpleView { get; }
-        public SimpleView DraftView { get; }
     }
 
     public class RichEditAppearance
     {
         public AppearanceObject Text { get; } = new AppearanceObject();
-        public AppearanceObject Border { get; } = new AppearanceObject();
     }
 
     /// <summary>Rich text editor of the suite, on a RichTextBox; HtmlText shows the html's text.</summary>
     public class RichEditControl : RichTextBox, ISupportInitialize
     {
         private string m_htmlText = "";
+        private string m_fileName;
 
         public RichEditControl()
         {
@@ -208,7 +196,6 @@ namespace DevExpress.XtraRichEdit
         public RichEditAppearance Appearance { get; } = new RichEditAppearance();
         public RichEditViewType ActiveViewType { get; set; }
         public DocumentLayoutUnit LayoutUnit { get; set; }
-        public object MenuManager { get; set; }
         public bool ShowCaretInReadOnly { get; set; } = true;
 
         public string HtmlText
@@ -217,14 +204,35 @@ namespace DevExpress.XtraRichEdit
             set { m_htmlText = value ?? ""; Text = ToPlainText(m_htmlText, DocumentFormat.Html); }
         }
 
-        public string RtfText { get { return Rtf; } set { Rtf = value; } }
 
         public void LoadDocument(Stream p_stream, DocumentFormat p_format)
         {
             using (var v_reader = new StreamReader(p_stream)) SetContent(v_reader.ReadToEnd(), p_format);
         }
 
-        public void LoadDocument(string p_path) { SetContent(File.ReadAllText(p_path), Path.GetExtension(p_path).ToLowerInvariant() == ".rtf" ? DocumentFormat.Rtf : Path.GetExtension(p_path).ToLowerInvariant().StartsWith(".htm") ? DocumentFormat.Html : DocumentFormat.PlainText); }
+        /// <summary>Writes the document to the file it came from, or to one the user picks.</summary>
+        public void SaveDocument()
+        {
+            if (string.IsNullOrEmpty(m_fileName))
+            {
+                using (var v_dialog = new SaveFileDialog { Filter = "Rich Text (*.rtf)|*.rtf|Text (*.txt)|*.txt|Html (*.html)|*.html" })
+                {
+                    if (v_dialog.ShowDialog() != DialogResult.OK) return;
+                    m_fileName = v_dialog.FileName;
+                }
+            }
+            SaveDocument(m_fileName);
+        }
+
+        public void SaveDocument(string p_path)
+        {
+            string v_extension = Path.GetExtension(p_path).ToLowerInvariant();
+            if (v_extension == ".rtf") SaveFile(p_path, RichTextBoxStreamType.RichText);
+            else File.WriteAllText(p_path, v_extension.StartsWith(".htm") ? HtmlText : Text);
+            m_fileName = p_path;
+        }
+
+        public void LoadDocument(string p_path) { m_fileName = p_path; SetContent(File.ReadAllText(p_path), Path.GetExtension(p_path).ToLowerInvariant() == ".rtf" ? DocumentFormat.Rtf : Path.GetExtension(p_path).ToLowerInvariant().StartsWith(".htm") ? DocumentFormat.Html : DocumentFormat.PlainText); }
 
         private void SetContent(string p_content, DocumentFormat p_format)
         {
@@ -281,15 +289,13 @@ namespace DevExpress.Snap
     /// </summary>
     public class SnapControl : DevExpress.XtraRichEdit.RichEditControl
     {
-        private string m_template = "";
-
         public SnapControlOptions Options { get; } = new SnapControlOptions();
 
         public void LoadDocument(Stream p_stream, DevExpress.Snap.Core.API.SnapDocumentFormat p_format)
         {
-            using (var v_reader = new StreamReader(p_stream, Encoding.UTF8)) m_template = v_reader.ReadToEnd();
-            m_template = p_format == DevExpress.Snap.Core.API.SnapDocumentFormat.Html ? ToPlainText(m_template, DevExpress.XtraRichEdit.DocumentFormat.Html) : m_template;
-            Text = m_template;
+            string v_document;
+            using (var v_reader = new StreamReader(p_stream, Encoding.UTF8)) v_document = v_reader.ReadToEnd();
+            Text = p_format == DevExpress.Snap.Core.API.SnapDocumentFormat.Html ? ToPlainText(v_document, DevExpress.XtraRichEdit.DocumentFormat.Html) : v_document;
         }
 
         /// <summary>Text of the document with its fields filled.</summary>
@@ -300,7 +306,7 @@ namespace DevExpress.Snap
                 ? (string.IsNullOrEmpty(v_options.DataMember) ? ((DataSet)v_options.DataSource).Tables.Cast<DataTable>().FirstOrDefault() : ((DataSet)v_options.DataSource).Tables[v_options.DataMember])
                 : v_options.DataSource as DataTable;
             DataRow v_row = v_table != null && v_table.Rows.Count > 0 ? v_table.Rows[0] : null;
-            return Regex.Replace(m_template, "\\{([A-Za-z_][A-Za-z0-9_ .]*)\\}", m =>
+            return Regex.Replace(Text, "\\{([A-Za-z_][A-Za-z0-9_ .]*)\\}", m =>
             {
                 string v_name = m.Groups[1].Value.Trim();
                 return v_row != null && v_table.Columns.Contains(v_name) ? Convert.ToString(v_row[v_name]) : m.Value;
@@ -315,6 +321,8 @@ namespace DevExpress.Snap
             byte[] v_bytes = Encoding.UTF8.GetBytes(v_text);
             p_stream.Write(v_bytes, 0, v_bytes.Length);
         }
+
+        public void SaveDocument(Stream p_stream) { SaveDocument(p_stream, DevExpress.Snap.Core.API.SnapDocumentFormat.Snap); }
 
         public void SaveDocument(Stream p_stream, DevExpress.Snap.Core.API.SnapDocumentFormat p_format)
         {
@@ -344,7 +352,6 @@ namespace DevExpress.XtraPrinting
         public PrintableComponentLink(PrintingSystem p_system) { PrintingSystem = p_system; }
         public object Component { get; set; }
         public PrintingSystem PrintingSystem { get; set; }
-        public bool Landscape { get; set; }
         public System.Drawing.Printing.Margins Margins { get; set; }
         public void CreateDocument() { }
         public void ShowPreview() { }
@@ -374,7 +381,6 @@ namespace DevExpress.XtraReports.UI
         }
 
         public void LoadLayout(string p_path) { using (var v_file = File.OpenRead(p_path)) LoadLayout(v_file); }
-        public void SaveLayout(Stream p_stream) { p_stream.Write(Layout, 0, Layout.Length); }
 
         private IEnumerable<DataTable> Tables()
         {
@@ -465,7 +471,6 @@ namespace DevExpress.XtraReports.UI
         public void ExportToImage(Stream p_stream) { ExportToImage(p_stream, null); }
         public void CreateDocument() { }
         public void ShowPreview() { }
-        public void ShowPreviewDialog() { }
         public void Print() { }
     }
 }
@@ -487,9 +492,6 @@ namespace DevExpress.XtraPdfViewer
 
         public string DocumentFilePath { get; private set; } = "";
         public PdfZoomMode ZoomMode { get; set; }
-        public float ZoomFactor { get; set; } = 100f;
-        public bool IsDocumentOpened { get { return DocumentFilePath.Length > 0; } }
-        public object MenuManager { get; set; }
 
         public void LoadDocument(string p_path)
         {
@@ -504,7 +506,6 @@ namespace DevExpress.XtraPdfViewer
             LoadDocument(v_path);
         }
 
-        public void CloseDocument() { DocumentFilePath = ""; m_label.Text = ""; }
         public void BeginInit() { }
         public void EndInit() { }
     }
