@@ -620,13 +620,13 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
 
     private void UpdateMemoryRomsGrid()
     {
-      gridViewRoms.RefreshData();
+      gridControlRoms.Refresh();
       EnableOrDisableControls();
     }
 
     private void UpdateMemoryMapGrid()
     {
-      gridViewMemory.RefreshData();
+      gridControlMemory.Refresh();
       EnableOrDisableControls();
     }
 

@@ -287,7 +287,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
 
       private void DisplayMemoryTests()
       {
-         gridViewMemoryTests.RefreshData();
+         gridControlMemoryTests.Refresh();
          EnableOrDisableControls();
       }
 

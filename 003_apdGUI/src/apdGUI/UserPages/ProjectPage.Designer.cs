@@ -18,11 +18,6 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             this.components = new System.ComponentModel.Container();
             this.project = new LorraTro.ArcadePcbDebugger.BusinessObjects.DebugProject();
             this.dsProject = new System.Windows.Forms.BindingSource(this.components);
-            this.bsRoms = new System.Windows.Forms.BindingSource(this.components);
-            this.bsMemoryMap = new System.Windows.Forms.BindingSource(this.components);
-            this.bsMemoryTests = new System.Windows.Forms.BindingSource(this.components);
-            this.bsTests = new System.Windows.Forms.BindingSource(this.components);
-            this.bsReferences = new System.Windows.Forms.BindingSource(this.components);
             this.saveFileDialog1 = new System.Windows.Forms.SaveFileDialog();
             this.openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
             this.layoutControlMain = new Weldetra.DeveloperExpress.Controls.XtraLayout.LayoutControl();
@@ -205,12 +200,6 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             this.layoutControlItem61 = new DevExpress.XtraLayout.LayoutControlItem();
             ((System.ComponentModel.ISupportInitialize)(this.layoutControlMain)).BeginInit();
             this.layoutControlMain.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.dsProject)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.bsRoms)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.bsMemoryMap)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.bsMemoryTests)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.bsTests)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.bsReferences)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridControlRoms)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridViewRoms)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridControlRomErrors)).BeginInit();
@@ -322,31 +311,6 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // dsProject
             // 
             this.dsProject.DataSource = this.project;
-            // 
-            // bsRoms
-            // 
-            this.bsRoms.DataMember = "Roms";
-            this.bsRoms.DataSource = this.dsProject;
-            // 
-            // bsMemoryMap
-            // 
-            this.bsMemoryMap.DataMember = "MemoryMap";
-            this.bsMemoryMap.DataSource = this.dsProject;
-            // 
-            // bsMemoryTests
-            // 
-            this.bsMemoryTests.DataMember = "MemoryTests";
-            this.bsMemoryTests.DataSource = this.dsProject;
-            // 
-            // bsTests
-            // 
-            this.bsTests.DataMember = "Tests";
-            this.bsTests.DataSource = this.dsProject;
-            // 
-            // bsReferences
-            // 
-            this.bsReferences.DataMember = "References";
-            this.bsReferences.DataSource = this.dsProject;
             // 
             // lblFilename
             // 
@@ -635,7 +599,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // 
             // gridControlRoms
             // 
-            this.gridControlRoms.DataSource = this.bsRoms;
+            this.gridControlRoms.DataSource = this.project.Roms;
             this.gridControlRoms.Location = new System.Drawing.Point(2, 108);
             this.gridControlRoms.MainView = this.gridViewRoms;
             this.gridControlRoms.Name = "gridControlRoms";
@@ -899,7 +863,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // 
             // gridControlMemory
             // 
-            this.gridControlMemory.DataSource = this.bsMemoryMap;
+            this.gridControlMemory.DataSource = this.project.MemoryMap;
             this.gridControlMemory.Location = new System.Drawing.Point(2, 108);
             this.gridControlMemory.MainView = this.gridViewMemory;
             this.gridControlMemory.Name = "gridControlMemory";
@@ -1101,7 +1065,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // 
             // gridControlMemoryTests
             // 
-            this.gridControlMemoryTests.DataSource = this.bsMemoryTests;
+            this.gridControlMemoryTests.DataSource = this.project.MemoryTests;
             this.gridControlMemoryTests.Location = new System.Drawing.Point(2, 108);
             this.gridControlMemoryTests.MainView = this.gridViewMemoryTests;
             this.gridControlMemoryTests.Name = "gridControlMemoryTests";
@@ -1386,7 +1350,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // 
             // gridControlTests
             // 
-            this.gridControlTests.DataSource = this.bsTests;
+            this.gridControlTests.DataSource = this.project.Tests;
             this.gridControlTests.Location = new System.Drawing.Point(2, 108);
             this.gridControlTests.MainView = this.gridViewTests;
             this.gridControlTests.Name = "gridControlTests";
@@ -1518,7 +1482,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // 
             // rtbFinalProgram
             // 
-            this.rtbFinalProgram.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bsTests, "SourceCode", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.rtbFinalProgram.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.project.Tests, "SourceCode", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.rtbFinalProgram.Lexer = ScintillaNET.Lexer.Cpp;
             this.rtbFinalProgram.Location = new System.Drawing.Point(482, 134);
             this.rtbFinalProgram.Name = "rtbFinalProgram";
@@ -1891,7 +1855,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // 
             // gridControlReferences
             // 
-            this.gridControlReferences.DataSource = this.bsReferences;
+            this.gridControlReferences.DataSource = this.project.References;
             this.gridControlReferences.AllowDrop = true;
             this.gridControlReferences.Location = new System.Drawing.Point(2, 108);
             this.gridControlReferences.MainView = this.gridViewReferences;
@@ -2088,12 +2052,6 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             this.Load += new System.EventHandler(this.ProjectPage_Load);
             ((System.ComponentModel.ISupportInitialize)(this.layoutControlMain)).EndInit();
             this.layoutControlMain.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.dsProject)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.bsRoms)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.bsMemoryMap)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.bsMemoryTests)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.bsTests)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.bsReferences)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridControlRoms)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridViewRoms)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridControlRomErrors)).EndInit();
@@ -2133,11 +2091,6 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
 
         private LorraTro.ArcadePcbDebugger.BusinessObjects.DebugProject project;
         private System.Windows.Forms.BindingSource dsProject;
-        private System.Windows.Forms.BindingSource bsRoms;
-        private System.Windows.Forms.BindingSource bsMemoryMap;
-        private System.Windows.Forms.BindingSource bsMemoryTests;
-        private System.Windows.Forms.BindingSource bsTests;
-        private System.Windows.Forms.BindingSource bsReferences;
         private System.Windows.Forms.SaveFileDialog saveFileDialog1;
         private System.Windows.Forms.OpenFileDialog openFileDialog1;
         private Weldetra.DeveloperExpress.Controls.XtraLayout.LayoutControl layoutControlMain;

@@ -17,6 +17,11 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
     {
         private const string C_MESSAGE_DATACHANGED = "DataChanged";
 
+        public ProjectPage()
+        {
+            InitializeComponent();
+        }
+
         public override void PageCreated()
         {
             base.PageCreated();

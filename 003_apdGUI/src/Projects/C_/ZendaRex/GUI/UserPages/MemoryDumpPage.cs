@@ -185,10 +185,10 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
 			m_memoryDump.StartingAddress = p_startAddress;
 			m_memoryDump.Length = p_length;
 			m_memoryDump.DumpNotes = p_notes;
-			LoadingData = false;
 			DumpCurrentMemory(p_saveDump, p_buffer);
 			textStartAddress.Text = string.Format(GlobalInfo.ApplicationLocalSettings.MemoryDumpValueFormat, p_startAddress);
 			textLength.Text = string.Format(GlobalInfo.ApplicationLocalSettings.MemoryDumpValueFormat, p_length);
+			LoadingData = false;
 		}
 		#endregion
 		#region BaseClass Overrides

@@ -1,0 +1,294 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Security.Cryptography;
+using System.Windows.Forms;
+using ArcadePcbDebugger.Tests.Support;
+using LorraTro.ArcadePcbDebugger;
+using LorraTro.ArcadePcbDebugger.BusinessObjects;
+using LorraTro.ArcadePcbDebugger.BusinessObjects.Settings;
+using LorraTro.ArcadePcbDebugger.DebuggerInterfaces;
+using LorraTro.ArcadePcbDebugger.Global;
+using LorraTro.ArcadePcbDebugger.GUI.UserPages;
+using Newtonsoft.Json;
+using Weldetra.DeveloperExpress.Controls;
+using Weldetra.Framework.BaseObjects;
+using Xunit;
+
+namespace ArcadePcbDebugger.Tests.Part003
+{
+    /// <summary>
+    /// The main window, shown once with its settings in a temp folder and connected to the FPGA tester stand-in.
+    /// </summary>
+    public sealed class MainWindowFixture : IDisposable
+    {
+        public readonly TesterBoardFixture Boards = new TesterBoardFixture();
+        public readonly string Folder = Path.Combine(Path.GetTempPath(), "apd-ui-" + Guid.NewGuid().ToString("N"));
+        public readonly MainForm Form;
+
+        public MainWindowFixture()
+        {
+            Directory.CreateDirectory(Folder);
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", Folder);
+            Form = new MainForm();
+            Ui.StartAnswering();
+            Form.Show();
+            Ui.Pump(400);
+            GlobalInfo.DebuggerInterface = new FpgaCatBoxDebugger { ComPortName = Boards.PortName("fpga"), BaudRate = new ArduinoSettings().BaudRate };
+            Assert.True(GlobalInfo.DebuggerInterface.Connect(), GlobalInfo.DebuggerInterface.LastError);
+        }
+
+        public void Dispose()
+        {
+            GlobalInfo.DebuggerInterface?.Disconnect();
+            Form.Dispose();
+            Boards.Dispose();
+        }
+    }
+
+    [CollectionDefinition("MainWindow")]
+    public class MainWindowCollection : ICollectionFixture<MainWindowFixture> { }
+
+    /// <summary>Drives private members and answers the modal dialogs the program opens.</summary>
+    public static class Ui
+    {
+        public static readonly List<string> Shown = new List<string>();
+
+        public static object Call(object p_target, string p_method, params object[] p_args)
+        {
+            for (Type type = p_target.GetType(); type != null; type = type.BaseType)
+                foreach (MethodInfo method in type.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                    if (method.Name == p_method && method.GetParameters().Length == p_args.Length)
+                        return method.Invoke(p_target, p_args);
+            throw new MissingMethodException(p_target.GetType().Name, p_method);
+        }
+
+        public static T Get<T>(object p_target, string p_field)
+        {
+            for (Type type = p_target.GetType(); type != null; type = type.BaseType)
+            {
+                FieldInfo field = type.GetField(p_field, BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
+                if (field != null)
+                    return (T)field.GetValue(p_target);
+            }
+            throw new MissingFieldException(p_target.GetType().Name, p_field);
+        }
+
+        /// <summary>Clicks a control of the page as the user does: its Click event runs the wired handler.</summary>
+        public static void Click(object p_page, string p_control)
+        {
+            Call(Get<Control>(p_page, p_control), "OnClick", EventArgs.Empty);
+        }
+
+        public static void Pump(int p_milliseconds)
+        {
+            DateTime until = DateTime.Now.AddMilliseconds(p_milliseconds);
+            while (DateTime.Now < until)
+                Application.DoEvents();
+        }
+
+        /// <summary>The answer given to each message box from now on; an input box gets <see cref="Input"/>.</summary>
+        public static DialogResult Reply = DialogResult.Yes;
+        public static string Input = "";
+
+        /// <summary>Answers the modal dialogs the program opens, as long as the main window lives.</summary>
+        public static Timer StartAnswering()
+        {
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (!form.Modal)
+                        continue;
+                    Shown.Add(form.GetType().Name + ": " + string.Join(" ", Texts(form)));
+                    if (form.GetType().Name == "InputBoxDialog")
+                    {
+                        form.GetType().GetProperty("InputValue").SetValue(form, Input);
+                        form.DialogResult = DialogResult.OK;
+                    }
+                    else
+                        form.DialogResult = Reply;
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        private static IEnumerable<string> Texts(Control p_control)
+        {
+            foreach (Control child in p_control.Controls)
+            {
+                if (child.Text != "")
+                    yield return child.Text;
+                foreach (string text in Texts(child))
+                    yield return text;
+            }
+        }
+    }
+
+    /// <summary>
+    /// The project page as the main window creates it: new and opened projects, game list, ROMs with their SHA-1 test,
+    /// memory map, memory tests, test scripts, references, saving and closing.
+    /// </summary>
+    [Collection("MainWindow")]
+    public class ProjectPageTests
+    {
+        private readonly MainWindowFixture fMain;
+
+        public ProjectPageTests(MainWindowFixture p_main)
+        {
+            fMain = p_main;
+            GlobalInfo.ApplicationLocalSettings.ConfirmRunningScripts = false;
+            Ui.Reply = DialogResult.Yes;
+            Ui.Shown.Clear();
+        }
+
+        private ProjectPage NewProject()
+        {
+            int before = fMain.Form.FindPages(typeof(ProjectPage)).Count;
+
+            Ui.Call(fMain.Form, "btnUpload_Click", null, EventArgs.Empty);
+            List<BaseUserPage> pages = fMain.Form.FindPages(typeof(ProjectPage));
+            Assert.Equal(before + 1, pages.Count);
+            return (ProjectPage)pages.Last();
+        }
+
+        private static DebugProject Project(ProjectPage p_page)
+        {
+            return Ui.Get<DebugProject>(p_page, "project");
+        }
+
+        private static T Page<T>(MainWindowFixture p_main) where T : BaseUserPage
+        {
+            return (T)p_main.Form.FindPages(typeof(T)).Last();
+        }
+
+        /// <summary>The one page of type T that the action opens.</summary>
+        private T Opened<T>(Action p_action) where T : BaseUserPage
+        {
+            List<BaseUserPage> before = fMain.Form.FindPages(typeof(T));
+
+            p_action();
+            return (T)fMain.Form.FindPages(typeof(T)).Except(before).Single();
+        }
+
+        private static string Sha1(byte[] p_data)
+        {
+            using (SHA1 sha = SHA1.Create())
+                return BitConverter.ToString(sha.ComputeHash(p_data)).Replace("-", "");
+        }
+
+        [Fact]
+        public void NewAndOpenedProjects_AreShownOnTheirPage()
+        {
+            DebugProject saved = new DebugProject { ProjectName = "Galaxian board" };
+            string json = Path.Combine(fMain.Folder, "galaxian.project.json");
+            string xml = Path.Combine(fMain.Folder, "old.xml");
+
+            Assert.StartsWith("**NEW-PROJECT**", NewProject().GetTabText());
+
+            saved.Roms.Add(new GameRom { RomName = "g1", StartAddress = 0, RomSize = 256 });
+            File.WriteAllText(json, BaseSerializers.JsonSerialize(saved));
+            Ui.Call(fMain.Form, "RunProject", json);
+            ProjectPage page = Page<ProjectPage>(fMain);
+            Assert.True(page.IsEditing(fMain.Form, json));
+            Assert.Equal("Galaxian board", page.GetTabText());
+            Assert.Equal("g1", Project(page).Roms.Single().RomName);
+            Assert.Contains(GlobalInfo.ProjectMruList, m => m.ToString().Contains("galaxian") || JsonConvert.SerializeObject(m).Contains("galaxian.project.json"));
+
+            saved.ProjectName = "Old board";
+            File.WriteAllText(xml, BaseSerializers.XMLSerialize(saved));
+            Ui.Call(fMain.Form, "RunProject", xml);
+            Assert.Equal("Old board", Page<ProjectPage>(fMain).GetTabText());
+        }
+
+        [Fact]
+        public void PickingAGame_AddsItsRomsAndMemoryMapsWhenTheSettingsAsk()
+        {
+            ProjectPage page = NewProject();
+
+            GlobalInfo.GameList.Add(new Game { GameID = 901, GameName = "Scramble", CpuType = "Z80" });
+            GlobalInfo.RomList.Add(new GameRom { GameID = 901, RomName = "s1" });
+            GlobalInfo.MemoryMap.Add(new GameMemoryMap { GameID = 901, Description = "RAM" });
+            GlobalInfo.ApplicationLocalSettings.AutoAddRomsToProject = true;
+            GlobalInfo.ApplicationLocalSettings.AutoAddMemoryMapsToProject = false;
+            page.PageCreated();
+
+            Ui.Get<DevExpress.XtraEditors.LookUpEdit>(page, "cbGameID").EditValue = 901;
+
+            Assert.Equal(901, Project(page).GameID);
+            Assert.Equal("s1", Project(page).Roms.Single().RomName);
+            Assert.Empty(Project(page).MemoryMap);
+            Assert.Contains("CPU = Z80", Ui.Get<Control>(page, "lblGameData").Text);
+        }
+
+        [Fact]
+        public void Roms_AddCopyDeleteListAndStartTest()
+        {
+            ProjectPage page = NewProject();
+            DevExpress.XtraGrid.Views.Grid.GridView roms = Ui.Get<DevExpress.XtraGrid.Views.Grid.GridView>(page, "gridViewRoms");
+            string list = Path.Combine(fMain.Folder, "roms.json");
+
+            Ui.Click(page, "btnAddRom");
+            GameRom rom = Project(page).Roms[0];
+            rom.RomSize = 256;
+            rom.RomSha1 = Sha1(TesterBoardFixture.Rom).ToLower();
+            roms.FocusedRowHandle = 0;
+            Ui.Click(page, "btnDuplicateRom");
+            Project(page).Roms[1].RomSha1 = "0000";
+            Assert.Equal(2, Project(page).Roms.Count);
+
+            roms.SelectAll();
+            Ui.Click(page, "btnStartTest");
+            Assert.Equal(new[] { "SUCCESS", "FAILURE" }, Project(page).Roms.Select(r => r.RomStatus));
+            Assert.StartsWith("Expected: 0000   Received: ", Project(page).Roms[1].TestResults);
+
+            Ui.Call(page, "SaveRomList", list);
+            Ui.Click(page, "btnDeleteRom");
+            Assert.Empty(Project(page).Roms);
+            Ui.Call(page, "LoadRomList", list);
+            Assert.Equal(new[] { 256, 256 }, Project(page).Roms.Select(r => r.RomSize));
+        }
+
+        [Fact]
+        public void MemoryMapAndMemoryTests_EditCopyRunAndShow()
+        {
+            ProjectPage page = NewProject();
+            DevExpress.XtraGrid.Views.Grid.GridView maps = Ui.Get<DevExpress.XtraGrid.Views.Grid.GridView>(page, "gridViewMemory");
+            DevExpress.XtraGrid.Views.Grid.GridView tests = Ui.Get<DevExpress.XtraGrid.Views.Grid.GridView>(page, "gridViewMemoryTests");
+
+            Ui.Click(page, "btnNewMemoryMap");
+            GameMemoryMap map = Project(page).MemoryMap[0];
+            map.StartAddress = 0x2000;
+            map.EndAddress = 0x200F;
+            map.AddressLength = 16;
+            maps.FocusedRowHandle = 0;
+            Ui.Click(page, "btnDuplicateMemory");
+            Project(page).MemoryMap[1].StartAddress = 0x3000;
+            maps.SelectAll();
+            Ui.Click(page, "btnAddMemory");
+            Assert.Equal(new long[] { 0x2000, 0x3000 }, Project(page).MemoryTests.Select(t => (long)t.StartAddress));
+            maps.ClearSelection();
+            maps.SelectRow(1);
+            maps.FocusedRowHandle = 1;
+            Ui.Click(page, "btnRemoveMemory");
+            Assert.Equal(0x2000, Project(page).MemoryMap.Single().StartAddress);
+
+            Assert.Equal("Memory Dump (00002000-0000200f)", Opened<MemoryDumpPage>(() => Ui.Click(page, "btnDownloadMemory")).GetTabText());
+
+            tests.SelectAll();
+            Ui.Click(page, "btnRunMemoryTests");
+            Assert.Equal("SUCCESS", Project(page).MemoryTests[0].TestStatus);
+            Assert.Equal("FAILURE", Project(page).MemoryTests[1].TestStatus);
+            Assert.Equal("Memory length is 0", Project(page).MemoryTests[1].TestResults);
+            Assert.Equal(new byte[16], GlobalInfo.DebuggerInterface.ReadMemory(0x2000, 16).Select(b => (byte)(b ^ 0xFF)).ToArray());
+
+            tests.ClearSelection();
+            tests.SelectRow(0);
+            Assert.Equal("Memory Dump (00002000-0000200f)", Opened<MemoryDumpPage>(() => Ui.Click(page, "btnShowMemoryTest")).GetTabText());
+        }
+    }
+}
