@@ -27,13 +27,14 @@ namespace ArcadePcbDebugger.Tests.Part003
         public readonly TesterBoardFixture Boards = new TesterBoardFixture();
         public readonly string Folder = Path.Combine(Path.GetTempPath(), "apd-ui-" + Guid.NewGuid().ToString("N"));
         public readonly MainForm Form;
+        private readonly Timer fAnswering;
 
         public MainWindowFixture()
         {
             Directory.CreateDirectory(Folder);
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", Folder);
             Form = new MainForm();
-            Ui.StartAnswering();
+            fAnswering = Ui.StartAnswering();
             Form.Show();
             Ui.Pump(400);
             GlobalInfo.DebuggerInterface = new FpgaCatBoxDebugger { ComPortName = Boards.PortName("fpga"), BaudRate = new ArduinoSettings().BaudRate };
@@ -43,6 +44,7 @@ namespace ArcadePcbDebugger.Tests.Part003
         public void Dispose()
         {
             GlobalInfo.DebuggerInterface?.Disconnect();
+            fAnswering.Dispose();
             Form.Dispose();
             Boards.Dispose();
         }
