@@ -91,8 +91,32 @@ namespace ArcadePcbDebugger.Tests.Part003
         }
 
         /// <summary>
-        /// Points the local settings (XDG_DATA_HOME) at a new temp folder, shows the main window with the Windows Forms
-        /// synchronization context that Application.Run would give it, and lets it finish loading.
+        /// Posts to the thread of the given window, as the Windows Forms synchronization context that Application.Run
+        /// gives a program does (mono's posts to the thread that made the first one, maybe another test's).
+        /// </summary>
+        private sealed class FormContext : SynchronizationContext
+        {
+            private readonly Control fControl;
+
+            public FormContext(Control p_control)
+            {
+                fControl = p_control;
+            }
+
+            public override void Post(SendOrPostCallback p_callback, object p_state)
+            {
+                fControl.BeginInvoke(p_callback, p_state);
+            }
+
+            public override void Send(SendOrPostCallback p_callback, object p_state)
+            {
+                fControl.Invoke(p_callback, p_state);
+            }
+        }
+
+        /// <summary>
+        /// Points the local settings (XDG_DATA_HOME) at a new temp folder, shows the main window with a synchronization
+        /// context posting to its thread, and lets it finish loading.
         /// </summary>
         public static MainForm Start()
         {
@@ -103,11 +127,12 @@ namespace ArcadePcbDebugger.Tests.Part003
             fTestHostArgs = Environment.GetCommandLineArgs();
             StartAs(new[] { Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ArcadePcbDebugger.exe") });
             fTestContext = SynchronizationContext.Current;
-            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", home);
             GlobalInfo.ApplicationLocalSettings.ScriptsPath = "";
             GlobalInfo.DebuggerInterface = null;
             form = new MainForm();
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            SynchronizationContext.SetSynchronizationContext(new FormContext(form));
             form.Show();
             Pump(() => Field<Control>(form, "xtraTabControl1").Visible);
             return form;
@@ -125,6 +150,7 @@ namespace ArcadePcbDebugger.Tests.Part003
             p_form.Dispose();
             StartAs(fTestHostArgs);
             SynchronizationContext.SetSynchronizationContext(fTestContext);
+            WindowsFormsSynchronizationContext.AutoInstall = true;
             if (home != null && home.Contains("apd-scripts-") && Directory.Exists(home))
                 Directory.Delete(home, true);
         }
