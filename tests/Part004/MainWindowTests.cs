@@ -192,7 +192,7 @@ namespace ArcadePcbDebugger.Tests.Part004
             RecordingPage page = MainWindow.Open<RecordingPage>(form);
             page.RaiseAlert("disconnect");
             AlertControl alerts = MainWindow.Field<AlertControl>(form, "newVersionAlertControl");
-            alerts.OnClick(alerts.AlertFormList.Single());
+            alerts.OnClick(Application.OpenForms.OfType<AlertForm>().Single());
             Assert.Equal("Connect", connect.Text);
             Assert.False(GlobalInfo.DebuggerInterface.IsConnected());
             form.Close();
