@@ -58,7 +58,7 @@ namespace ArcadePcbDebugger.Tests.Part004
         public static object Call(object p_object, string p_name, params object[] p_args)
         {
             MethodInfo method = p_object.GetType().GetMethod(p_name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public, null,
-                p_args.Select(a => a.GetType() == typeof(RuntimeTypeHandle) ? typeof(Type) : a is Type ? typeof(Type) : a.GetType()).ToArray(), null);
+                p_args.Select(a => a is Type ? typeof(Type) : a.GetType()).ToArray(), null);
             return method.Invoke(p_object, p_args);
         }
 

@@ -176,7 +176,7 @@ namespace ArcadePcbDebugger.Tests.Part004
         }
 
         [Fact]
-        public void Connect_OpensTheDevicePageAndAnAlertWithACommandDisconnects()
+        public void Connect_OpensTheDevicePageAndAlertCommandsDisconnectAndConnectAgain()
         {
             MainWindow.NewSettingsFolder();
             MainForm form = MainWindow.Start();
@@ -195,6 +195,10 @@ namespace ArcadePcbDebugger.Tests.Part004
             alerts.OnClick(Application.OpenForms.OfType<AlertForm>().Single());
             Assert.Equal("Connect", connect.Text);
             Assert.False(GlobalInfo.DebuggerInterface.IsConnected());
+
+            page.RaiseAlert("runscript");
+            alerts.OnClick(Application.OpenForms.OfType<AlertForm>().Single());
+            Assert.Equal("Disconnect", connect.Text);
             form.Close();
         }
     }

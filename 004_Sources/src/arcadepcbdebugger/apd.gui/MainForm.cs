@@ -771,7 +771,7 @@ namespace LorraTro.ArcadePcbDebugger {
         //Connect before we run the
         if (p_data != null) {
           GlobalInfo.CheckConnection();
-          parts = (string[])p_data;
+          parts = (p_data as string[]) ?? (p_data + "~~").Split(new char[] { '~' }); //an alert gives its parameters as one string
 
           PerformConnect(parts[0], parts[1], parts[2], true);
         } else {
