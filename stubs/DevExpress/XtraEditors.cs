@@ -1060,8 +1060,11 @@ namespace DevExpress.XtraEditors
         {
             Size = new Size(75, 19);
             var v_box = (CheckBox)m_inner;
-            v_box.CheckStateChanged += (s, e) =>
+            CheckState v_shown = v_box.CheckState;
+            EventHandler v_changed = (s, e) =>
             {
+                if (v_box.CheckState == v_shown) return;
+                v_shown = v_box.CheckState;
                 if (v_box.Checked && Properties.RadioGroupIndex >= 0 && Parent != null)
                 {
                     foreach (Control v_other in Parent.Controls)
@@ -1071,6 +1074,8 @@ namespace DevExpress.XtraEditors
                 CheckedChanged?.Invoke(this, EventArgs.Empty);
                 CheckStateChanged?.Invoke(this, EventArgs.Empty);
             };
+            v_box.CheckStateChanged += v_changed;
+            v_box.CheckedChanged += v_changed; // mono raises only CheckedChanged when Checked is set
             v_box.Click += (s, e) => { if (Properties.CheckStyle == CheckStyles.Radio && Properties.RadioGroupIndex >= 0 && !v_box.Checked) v_box.Checked = true; };
             m_editValue = false;
             OnPropertiesChanged();

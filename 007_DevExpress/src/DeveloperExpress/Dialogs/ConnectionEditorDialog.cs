@@ -33,6 +33,7 @@ namespace Weldetra.DeveloperExpress.Dialogs
         private void ConnectionEditor_Load(object sender, EventArgs e)
         {
             ConnectionBS.DataSource = m_editObject;
+            m_editObject.PropertyChanged += (s, pe) => SetControlStates(); // mono's BindingSource raises no CurrentItemChanged for a single object
             switch (m_editObject.ConnectionType)
             {
                 case Weldetra.Framework.BaseObjects.DataAccess.BaseDataAccessOptions.ConnectionTypes.DirectToDatabase:

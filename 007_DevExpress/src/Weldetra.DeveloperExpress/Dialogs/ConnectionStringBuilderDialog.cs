@@ -26,6 +26,7 @@ namespace Weldetra.DeveloperExpress.Dialogs
         private void ConnectionStringBuilderDialog_Load(object sender, EventArgs e)
         {
             ConnectionBS.DataSource = m_connection;
+            m_connection.PropertyChanged += Connection_PropertyChanged;
             SetControlStates();
         }
 
@@ -37,7 +38,7 @@ namespace Weldetra.DeveloperExpress.Dialogs
             cmdOKButton.Enabled = m_connection.IsValid();
         }
 
-        private void ConnectionBS_CurrentItemChanged(object sender, EventArgs e)
+        private void Connection_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
             SetControlStates();
         }
@@ -88,7 +89,6 @@ namespace Weldetra.DeveloperExpress.Dialogs
             // ConnectionBS
             // 
             ConnectionBS.DataSource = typeof(BaseConnectionString);
-            ConnectionBS.CurrentItemChanged += new EventHandler(ConnectionBS_CurrentItemChanged);
             // 
             // LabelControl1
             // 
