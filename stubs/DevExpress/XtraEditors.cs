@@ -140,11 +140,11 @@ namespace DevExpress.XtraEditors.Controls
     }
     public class CheckedListBoxItemCollection : NotifyList<CheckedListBoxItem>
     {
-        public int Add(object p_value) { Add(new CheckedListBoxItem(p_value)); return Count - 1; }
-        public int Add(object p_value, bool p_isChecked) { Add(new CheckedListBoxItem(p_value, null, p_isChecked ? CheckState.Checked : CheckState.Unchecked, true)); return Count - 1; }
-        public int Add(object p_value, CheckState p_state, bool p_enabled) { Add(new CheckedListBoxItem(p_value, null, p_state, p_enabled)); return Count - 1; }
-        public int Add(object p_value, string p_description) { Add(new CheckedListBoxItem(p_value, p_description, CheckState.Unchecked, true)); return Count - 1; }
-        public int Add(object p_value, string p_description, CheckState p_state, bool p_enabled) { Add(new CheckedListBoxItem(p_value, p_description, p_state, p_enabled)); return Count - 1; }
+        public int Add(object p_value) { base.Add(new CheckedListBoxItem(p_value)); return Count - 1; }
+        public int Add(object p_value, bool p_isChecked) { base.Add(new CheckedListBoxItem(p_value, null, p_isChecked ? CheckState.Checked : CheckState.Unchecked, true)); return Count - 1; }
+        public int Add(object p_value, CheckState p_state, bool p_enabled) { base.Add(new CheckedListBoxItem(p_value, null, p_state, p_enabled)); return Count - 1; }
+        public int Add(object p_value, string p_description) { base.Add(new CheckedListBoxItem(p_value, p_description, CheckState.Unchecked, true)); return Count - 1; }
+        public int Add(object p_value, string p_description, CheckState p_state, bool p_enabled) { base.Add(new CheckedListBoxItem(p_value, p_description, p_state, p_enabled)); return Count - 1; }
     }
 
     public class LookUpColumnInfo

@@ -650,7 +650,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         private PropertyDescriptorCollection ItemProperties()
         {
             if (m_dataSource == null) return null;
-            try { return ListBindingHelper.GetListItemProperties(m_dataSource, m_dataMember, null); } catch (Exception) { return null; }
+            try { return ListBindingHelper.GetListItemProperties(ListBindingHelper.GetList(m_dataSource, m_dataMember ?? "")); } catch (Exception) { return null; } // mono lacks the (source, member, accessors) form
         }
 
         /// <summary>Makes a visible column for each field of the data source.</summary>
