@@ -679,7 +679,7 @@ namespace Weldetra.DeveloperExpress.Controls.EditControls
                 {
                     if (v_styleMatch.Groups[1].Value.ToLower() == v_divMatches[i].Groups[2].Value.ToLower())
                     {
-                        v_result = v_result.Remove(v_divMatches[i].Groups[1].Index, v_divMatches[i].Groups[1].Length + v_divMatches[i].Groups[2].Length);
+                        v_result = v_result.Remove(v_divMatches[i].Groups[1].Index, v_divMatches[i].Groups[1].Length + v_divMatches[i].Groups[2].Length + 1);
                         v_result = v_result.Insert(v_divMatches[i].Groups[1].Index, string.Format("style=\"{0}\"", v_styleMatch.Groups[2].Value));
                     }
                 }
