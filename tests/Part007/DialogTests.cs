@@ -54,6 +54,19 @@ namespace ArcadePcbDebugger.Tests.Part007
                 Assert.Equal(DialogResult.Yes, first);
                 Assert.Equal(DialogResult.Yes, second);
                 Assert.Equal(1, shown);
+
+                // a message the user chose to ignore is not shown again and answers None
+                bool warningIcon = false;
+                Ui.WhenShown<MessageBoxDialog>(d =>
+                {
+                    warningIcon = Ui.Find<PictureEdit>(d, "PictureEdit1").Image != null;
+                    Ui.Find<CheckEdit>(d, "ActionCheckEdit").Checked = true;
+                    Ui.Find<SimpleButton>(d, "Button3").PerformClick();
+                });
+                Assert.Equal(DialogResult.OK, MessageBox.Show("no-tester", MessageBoxDialog.ActionCheckBoxTypes.IgnoreThisMessage, "", "No tester found.", "Connect", MessageBoxButtons.OK, MessageBoxIcon.Exclamation));
+                Assert.Equal(DialogResult.None, MessageBox.Show("no-tester", MessageBoxDialog.ActionCheckBoxTypes.IgnoreThisMessage, "", "No tester found.", "Connect", MessageBoxButtons.OK, MessageBoxIcon.Exclamation));
+                MessageBox.DialogActions.Remove("no-tester");
+                Assert.True(warningIcon);
             });
         }
 
