@@ -20,36 +20,30 @@ using Xunit;
 namespace ArcadePcbDebugger.Tests.Part003
 {
     /// <summary>
-    /// The main window, shown once with its settings in a temp folder and connected to the FPGA tester stand-in.
+    /// The main window (started as Part004's MainWindow does, settings in a temp folder) connected to the FPGA tester
+    /// stand-in as SetUiInterface and SetDesignations set it up; the modal dialogs it opens are answered.
     /// </summary>
-    public sealed class MainWindowFixture : IDisposable
+    public sealed class ProjectPageFixture : IDisposable
     {
         public readonly TesterBoardFixture Boards = new TesterBoardFixture();
-        public readonly string Folder = Path.Combine(Path.GetTempPath(), "apd-ui-" + Guid.NewGuid().ToString("N"));
-        public readonly MainForm Form;
+        public readonly string Folder = Part004.MainWindow.NewSettingsFolder();
+        public readonly Timer Answering = Ui.StartAnswering();
+        public readonly MainForm Form = Part004.MainWindow.Start();
 
-        public MainWindowFixture()
+        public ProjectPageFixture()
         {
-            Directory.CreateDirectory(Folder);
-            Environment.SetEnvironmentVariable("XDG_DATA_HOME", Folder);
-            Form = new MainForm();
-            Ui.StartAnswering();
-            Form.Show();
-            Ui.Pump(400);
             GlobalInfo.DebuggerInterface = new FpgaCatBoxDebugger { ComPortName = Boards.PortName("fpga"), BaudRate = new ArduinoSettings().BaudRate };
             Assert.True(GlobalInfo.DebuggerInterface.Connect(), GlobalInfo.DebuggerInterface.LastError);
         }
 
         public void Dispose()
         {
-            GlobalInfo.DebuggerInterface?.Disconnect();
+            GlobalInfo.DebuggerInterface.Disconnect();
+            Answering.Dispose();
             Form.Dispose();
             Boards.Dispose();
         }
     }
-
-    [CollectionDefinition("MainWindow")]
-    public class MainWindowCollection : ICollectionFixture<MainWindowFixture> { }
 
     /// <summary>Drives private members and answers the modal dialogs the program opens.</summary>
     public static class Ui
@@ -134,11 +128,11 @@ namespace ArcadePcbDebugger.Tests.Part003
     /// memory map, memory tests, test scripts, references, saving and closing.
     /// </summary>
     [Collection("MainWindow")]
-    public class ProjectPageTests
+    public class ProjectPageTests : IClassFixture<ProjectPageFixture>
     {
-        private readonly MainWindowFixture fMain;
+        private readonly ProjectPageFixture fMain;
 
-        public ProjectPageTests(MainWindowFixture p_main)
+        public ProjectPageTests(ProjectPageFixture p_main)
         {
             fMain = p_main;
             GlobalInfo.ApplicationLocalSettings.ConfirmRunningScripts = false;
@@ -161,7 +155,7 @@ namespace ArcadePcbDebugger.Tests.Part003
             return Ui.Get<DebugProject>(p_page, "project");
         }
 
-        private static T Page<T>(MainWindowFixture p_main) where T : BaseUserPage
+        private static T Page<T>(ProjectPageFixture p_main) where T : BaseUserPage
         {
             return (T)p_main.Form.FindPages(typeof(T)).Last();
         }
@@ -271,9 +265,8 @@ namespace ArcadePcbDebugger.Tests.Part003
             maps.SelectAll();
             Ui.Click(page, "btnAddMemory");
             Assert.Equal(new long[] { 0x2000, 0x3000 }, Project(page).MemoryTests.Select(t => (long)t.StartAddress));
-            maps.ClearSelection();
-            maps.SelectRow(1);
             maps.FocusedRowHandle = 1;
+            maps.ClearSelection();
             Ui.Click(page, "btnRemoveMemory");
             Assert.Equal(0x2000, Project(page).MemoryMap.Single().StartAddress);
 
@@ -286,8 +279,8 @@ namespace ArcadePcbDebugger.Tests.Part003
             Assert.Equal("Memory length is 0", Project(page).MemoryTests[1].TestResults);
             Assert.Equal(new byte[16], GlobalInfo.DebuggerInterface.ReadMemory(0x2000, 16).Select(b => (byte)(b ^ 0xFF)).ToArray());
 
+            tests.FocusedRowHandle = 0;
             tests.ClearSelection();
-            tests.SelectRow(0);
             Assert.Equal("Memory Dump (00002000-0000200f)", Opened<MemoryDumpPage>(() => Ui.Click(page, "btnShowMemoryTest")).GetTabText());
         }
     }
