@@ -15,6 +15,7 @@ using LorraTro.ArcadePcbDebugger.GUI.UserPages;
 using Newtonsoft.Json;
 using Weldetra.DeveloperExpress.Controls;
 using Weldetra.Framework.BaseObjects;
+using DevExpress.XtraBars.Docking;
 using Xunit;
 
 namespace ArcadePcbDebugger.Tests.Part003
@@ -86,6 +87,7 @@ namespace ArcadePcbDebugger.Tests.Part003
         /// <summary>The answer given to each message box from now on; an input box gets <see cref="Input"/>.</summary>
         public static DialogResult Reply = DialogResult.Yes;
         public static string Input = "";
+        public static Action<Form> Prepare = f => { };
 
         /// <summary>Answers the modal dialogs the program opens, as long as the main window lives.</summary>
         public static Timer StartAnswering()
@@ -98,6 +100,7 @@ namespace ArcadePcbDebugger.Tests.Part003
                     if (!form.Modal)
                         continue;
                     Shown.Add(form.GetType().Name + ": " + string.Join(" ", Texts(form)));
+                    Prepare(form);
                     if (form.GetType().Name == "InputBoxDialog")
                     {
                         form.GetType().GetProperty("InputValue").SetValue(form, Input);
@@ -137,6 +140,7 @@ namespace ArcadePcbDebugger.Tests.Part003
             fMain = p_main;
             GlobalInfo.ApplicationLocalSettings.ConfirmRunningScripts = false;
             Ui.Reply = DialogResult.Yes;
+            Ui.Prepare = f => { };
             Ui.Shown.Clear();
         }
 
@@ -282,6 +286,112 @@ namespace ArcadePcbDebugger.Tests.Part003
             tests.FocusedRowHandle = 0;
             tests.ClearSelection();
             Assert.Equal("Memory Dump (00002000-0000200f)", Opened<MemoryDumpPage>(() => Ui.Click(page, "btnShowMemoryTest")).GetTabText());
+        }
+        private const string Template = "using System;\nusing LorraTro.ArcadePcbDebugger.DebuggerInterfaces;\n" +
+            "public class TesterClass : BaseTesterClass\n{\n  public override void StartTest()\n  {\n<<Content Inserted Here!>>\n  }\n}\n";
+
+        [Fact]
+        public void TestScripts_AddMoveDuplicateDeleteInsertCompileRunAndCancel()
+        {
+            ProjectPage page = NewProject();
+            DevExpress.XtraGrid.Views.Grid.GridView tests = Ui.Get<DevExpress.XtraGrid.Views.Grid.GridView>(page, "gridViewTests");
+            string scripts = GlobalInfo.ApplicationLocalSettings.ScriptsPath;
+
+            File.WriteAllText(Path.Combine(scripts, "ScriptTemplate.cs"), Template);
+            File.WriteAllText(Path.Combine(scripts, "Fill.cs"), "Tester.WriteMemory(0x4000, 4, 0x5A);\nDumpMemory(0x4000, 4, false);");
+            foreach (string name in new[] { "Write", "Broken", "Loop", "After" })
+            {
+                Ui.Input = name;
+                Ui.Click(page, "btnAddTest");
+            }
+            List<ProjectTest> added = Project(page).Tests.ToList();
+            added[1].SourceCode = "int x = ;";
+            added[2].SourceCode = "DisplayStatusMessage(\"looping\");\nwhile (KeepProcessingTests()) { }";
+
+            tests.FocusedRowHandle = 0;
+            Ui.Prepare = f =>
+            {
+                DevExpress.XtraTreeList.TreeList tree = f.GetType().Name == "SelectLibraryScriptDialog" ? Ui.Get<DevExpress.XtraTreeList.TreeList>(f, "treeList1") : null;
+                if (tree != null)
+                    tree.FocusedNode = Nodes(tree.Nodes).First(n => (n.Tag ?? "").ToString().EndsWith("Fill.cs"));
+            };
+            Ui.Click(page, "btnInsertFragment");
+            Assert.Contains("DumpMemory(0x4000, 4, false);", added[0].SourceCode);
+
+            tests.FocusedRowHandle = 1;
+            Ui.Click(page, "btnRunTest");
+            Assert.NotEmpty(Ui.Get<BaseErrorMessageCollection>(page, "projectErrors"));
+            Assert.Equal(DevExpress.XtraLayout.Utils.LayoutVisibility.Always, Ui.Get<DevExpress.XtraLayout.LayoutControlItem>(page, "layoutControlItem11").Visibility);
+
+            Ui.Get<DevExpress.XtraEditors.ButtonEdit>(page, "moveUpButton").PerformClick(Ui.Get<DevExpress.XtraEditors.ButtonEdit>(page, "moveUpButton").Properties.Buttons.Last());
+            Assert.Equal(new[] { 2, 1 }, added.Take(2).Select(t => t.SortOrder));
+            tests.FocusedRowHandle = 0;
+            Ui.Click(page, "btnDuplicateTest");
+            tests.FocusedRowHandle = 4;
+            tests.ClearSelection();
+            Ui.Click(page, "btnDelTest");
+            Assert.Equal(added, Project(page).Tests);
+
+            tests.SelectAll();
+            page.DisplayStatusEvent += (s, e) => { if (e.StatusMessage == "looping") Ui.Click(page, "btnCancelScript"); };
+            MemoryDumpPage dump = Opened<MemoryDumpPage>(() => Ui.Click(page, "btnDisplayTest"));
+            Assert.Equal(new[] { "Success", "ERROR", "Success", "" }, added.Select(t => t.Status ?? ""));
+            Assert.Contains("Debugger Script Compilation", added[1].StatusDetails);
+            Assert.Equal("Memory Dump (00004000-00004003)", dump.GetTabText());
+            Assert.Equal(new byte[] { 0x5A, 0x5A, 0x5A, 0x5A }, GlobalInfo.DebuggerInterface.ReadMemory(0x4000, 4));
+        }
+
+        private static IEnumerable<DevExpress.XtraTreeList.Nodes.TreeListNode> Nodes(DevExpress.XtraTreeList.Nodes.TreeListNodes p_nodes)
+        {
+            foreach (DevExpress.XtraTreeList.Nodes.TreeListNode node in p_nodes)
+            {
+                yield return node;
+                foreach (DevExpress.XtraTreeList.Nodes.TreeListNode child in Nodes(node.Nodes))
+                    yield return child;
+            }
+        }
+
+        [Fact]
+        public void References_DroppedAndOpenedInTheFileDisplayPage()
+        {
+            ProjectPage page = NewProject();
+            string file = Path.Combine(fMain.Folder, "schematic.txt");
+
+            File.WriteAllText(file, "Z80 at 3MHz");
+            Ui.Call(Ui.Get<Control>(page, "gridControlReferences"), "OnDragDrop", new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { file }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+            Assert.Equal("schematic", Project(page).References.Single().Title);
+
+            GlobalInfo.ApplicationLocalSettings.ProjectReferencesViewer = ApplicationLocalSettings.ProjectReferenceViewers.InternalViewer;
+            Ui.Get<DevExpress.XtraGrid.Views.Grid.GridView>(page, "gridViewReferences").FocusedRowHandle = 0;
+            FileDisplayPage shown = Opened<FileDisplayPage>(() => Ui.Click(page, "btnViewReference"));
+            Assert.Equal(file, shown.Filename);
+            Assert.Equal("Z80 at 3MHz", Ui.Get<Control>(shown, "txtText").Text);
+        }
+
+        [Fact]
+        public void SavingAndClosing_FollowTheModifiedState()
+        {
+            string json = Path.Combine(fMain.Folder, "saved.project.json");
+            DockPanelCancelEventArgs closing;
+
+            File.WriteAllText(json, BaseSerializers.JsonSerialize(new DebugProject { ProjectName = "Frogger" }));
+            Ui.Call(fMain.Form, "RunProject", json);
+            ProjectPage page = fMain.Form.FindPages(typeof(ProjectPage)).Cast<ProjectPage>().Single(p => p.IsEditing(fMain.Form, json));
+            Assert.Equal("Frogger", page.GetTabText());
+
+            Project(page).ProjectName = "Frogger 2";
+            Assert.Equal("Frogger 2  *", page.GetTabText());
+            Ui.Reply = DialogResult.No;
+            closing = new DockPanelCancelEventArgs(page.ParentPanel);
+            Ui.Call(fMain.Form, "dockManager_ClosingPanel", null, closing);
+            Assert.True(closing.Cancel);
+
+            Ui.Click(page, "btnSaveProject");
+            Assert.Equal("Frogger 2", page.GetTabText());
+            Assert.Equal("Frogger 2", JsonConvert.DeserializeObject<DebugProject>(File.ReadAllText(json)).ProjectName);
+            closing = new DockPanelCancelEventArgs(page.ParentPanel);
+            Ui.Call(fMain.Form, "dockManager_ClosingPanel", null, closing);
+            Assert.False(closing.Cancel);
         }
     }
 }

@@ -52,10 +52,10 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
         codeExecuter.CompilerParameters.ReferencedAssemblies.Add("System.Core.dll");
         codeExecuter.CompilerParameters.ReferencedAssemblies.Add("System.Data.dll");
         codeExecuter.CompilerParameters.ReferencedAssemblies.Add("System.Data.DataSetExtensions.dll");
-        codeExecuter.CompilerParameters.ReferencedAssemblies.Add(Path.Combine(Application.StartupPath, "Weldetra.Framework.v5.dll"));
-        codeExecuter.CompilerParameters.ReferencedAssemblies.Add(Path.Combine(Application.StartupPath, "apdGUI.dll"));
-        codeExecuter.CompilerParameters.ReferencedAssemblies.Add(Path.Combine(Application.StartupPath, "apdBOL.dll"));
-        codeExecuter.CompilerParameters.ReferencedAssemblies.Add(Path.Combine(Application.StartupPath, "apdDebuggerInterface.dll"));
+        codeExecuter.CompilerParameters.ReferencedAssemblies.Add(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Weldetra.Framework.v5.dll"));
+        codeExecuter.CompilerParameters.ReferencedAssemblies.Add(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "apdGUI.dll"));
+        codeExecuter.CompilerParameters.ReferencedAssemblies.Add(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "apdBOL.dll"));
+        codeExecuter.CompilerParameters.ReferencedAssemblies.Add(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "apdDebuggerInterface.dll"));
         codeExecuter.CompilerParameters.IncludeDebugInformation = true;
         
         // Compile and run the script..
