@@ -1011,19 +1011,11 @@ namespace DevExpress.XtraEditors
         {
             Size = new Size(75, 19);
             var v_box = (CheckBox)m_inner;
-<<<<<<< ours
-            CheckState v_last = CheckState.Unchecked;
-            EventHandler v_changed = (s, e) =>
-            {
-                if (v_box.CheckState == v_last) return;
-                v_last = v_box.CheckState;
-=======
             CheckState v_shown = v_box.CheckState;
             EventHandler v_changed = (s, e) =>
             {
                 if (v_box.CheckState == v_shown) return;
                 v_shown = v_box.CheckState;
->>>>>>> theirs
                 if (v_box.Checked && Properties.RadioGroupIndex >= 0 && Parent != null)
                 {
                     foreach (Control v_other in Parent.Controls)
@@ -1032,13 +1024,8 @@ namespace DevExpress.XtraEditors
                 if (!SettingValue) SetValueFromInner(ValueOfState(v_box.CheckState));
                 CheckedChanged?.Invoke(this, EventArgs.Empty);
             };
-<<<<<<< ours
-            v_box.CheckedChanged += v_changed;
-            v_box.CheckStateChanged += v_changed;
-=======
             v_box.CheckStateChanged += v_changed;
             v_box.CheckedChanged += v_changed; // mono raises only CheckedChanged when Checked is set
->>>>>>> theirs
             v_box.Click += (s, e) => { if (Properties.CheckStyle == CheckStyles.Radio && Properties.RadioGroupIndex >= 0 && !v_box.Checked) v_box.Checked = true; };
             m_editValue = false;
             OnPropertiesChanged();
