@@ -249,6 +249,12 @@ namespace ArcadePcbDebugger.Tests.Part003
             Assert.Empty(Project(page).Roms);
             Ui.Call(page, "LoadRomList", list);
             Assert.Equal(new[] { 256, 256 }, Project(page).Roms.Select(r => r.RomSize));
+
+            page.DisplayStatusEvent += (s, e) => { if (e.StatusMessage.StartsWith("Version")) Ui.Click(page, "btnStartTest"); };
+            roms.SelectAll();
+            Ui.Click(page, "btnStartTest");
+            Assert.Equal(new[] { "", "" }, Project(page).Roms.Select(r => r.RomStatus));
+            Assert.Equal("Start Test", Ui.Get<Control>(page, "btnStartTest").Text);
         }
 
         [Fact]
@@ -392,6 +398,22 @@ namespace ArcadePcbDebugger.Tests.Part003
             closing = new DockPanelCancelEventArgs(page.ParentPanel);
             Ui.Call(fMain.Form, "dockManager_ClosingPanel", null, closing);
             Assert.False(closing.Cancel);
+        }
+        [Fact]
+        public void MemoryDump_SavedDumpIsListedAndShownAgain()
+        {
+            MemoryDumpPage page = Opened<MemoryDumpPage>(() => Ui.Call(fMain.Form, "btnShowDocuments_Click", null, EventArgs.Empty));
+            DevExpress.XtraEditors.ComboBoxEdit saved = Ui.Get<DevExpress.XtraEditors.ComboBoxEdit>(page, "comboSavedDumps");
+
+            page.DumpMemory(0x10, 16, null, "ROM head", true);
+            page.PageActivated();
+            page.DumpMemory(0x2000, 4, new byte[] { 1, 2, 3, 4 }, "", false);
+            Assert.Equal("Memory Dump (00002000-00002003)", page.GetTabText());
+
+            saved.SelectedIndex = saved.Properties.Items.Count - 1;
+            Assert.Equal("Memory Dump (00000010-0000001f)", page.GetTabText());
+            Assert.Equal(Sha1(TesterBoardFixture.Rom.Skip(0x10).Take(16).ToArray()), Ui.Get<Control>(page, "textSha1").Text, true);
+            Assert.Equal("ROM head", Ui.Get<Control>(page, "memoEditNotes").Text);
         }
     }
 }
