@@ -415,5 +415,17 @@ namespace ArcadePcbDebugger.Tests.Part003
             Assert.Equal(Sha1(TesterBoardFixture.Rom.Skip(0x10).Take(16).ToArray()), Ui.Get<Control>(page, "textSha1").Text, true);
             Assert.Equal("ROM head", Ui.Get<Control>(page, "memoEditNotes").Text);
         }
+        [Fact]
+        public void FailedScript_OpensTheScriptErrorPage()
+        {
+            string script = Path.Combine(GlobalInfo.ApplicationLocalSettings.ScriptsPath, "Broken.cs");
+
+            File.WriteAllText(script, "int x = ;");
+            ScriptErrorPage page = Opened<ScriptErrorPage>(() => Ui.Call(fMain.Form, "RunScript", script));
+            Assert.Equal(script, page.ScriptName);
+            Assert.Equal("Script Errors: Broken.cs", page.GetTabText());
+            Assert.Contains("int x = ;", Ui.Get<Control>(page, "rtbCode").Text);
+            Assert.NotEmpty(page.CompileErrors);
+        }
     }
 }
