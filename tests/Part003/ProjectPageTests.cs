@@ -243,6 +243,7 @@ namespace ArcadePcbDebugger.Tests.Part003
             Ui.Click(page, "btnStartTest");
             Assert.Equal(new[] { "SUCCESS", "FAILURE" }, Project(page).Roms.Select(r => r.RomStatus));
             Assert.StartsWith("Expected: 0000   Received: ", Project(page).Roms[1].TestResults);
+            Assert.True(Ui.Get<Control>(page, "btnAddRom").Enabled);
 
             Ui.Call(page, "SaveRomList", list);
             Ui.Click(page, "btnDeleteRom");
@@ -287,6 +288,7 @@ namespace ArcadePcbDebugger.Tests.Part003
             Assert.Equal("SUCCESS", Project(page).MemoryTests[0].TestStatus);
             Assert.Equal("FAILURE", Project(page).MemoryTests[1].TestStatus);
             Assert.Equal("Memory length is 0", Project(page).MemoryTests[1].TestResults);
+            Assert.True(Ui.Get<Control>(page, "btnAddMemoryTest").Enabled);
             Assert.Equal(new byte[16], GlobalInfo.DebuggerInterface.ReadMemory(0x2000, 16).Select(b => (byte)(b ^ 0xFF)).ToArray());
 
             tests.FocusedRowHandle = 0;

@@ -215,6 +215,18 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             btnAddMemory.Enabled = gridViewMemory.SelectedRowsCount > 0;
             btnDownloadMemory.Enabled = gridViewMemory.SelectedRowsCount > 0;
 
+            btnAddRom.Enabled = true;
+            btnLoadRomList.Enabled = true;
+            btnClearRoms.Enabled = true;
+            btnSaveRomList.Enabled = gridViewRoms.SelectedRowsCount > 0;
+            btnDumpRom.Enabled = gridViewRoms.SelectedRowsCount > 0;
+
+            btnAddMemoryTest.Enabled = true;
+            btnResetMemoryTests.Enabled = true;
+            btnDuplicateMemoryTest.Enabled = gridViewMemoryTests.SelectedRowsCount == 1;
+            btnDeleteMemoryTest.Enabled = gridViewMemoryTests.SelectedRowsCount > 0;
+            btnShowMemoryTest.Enabled = gridViewMemoryTests.SelectedRowsCount > 0;
+
             btnAddTest.Enabled = true;
             btnDuplicateTest.Enabled = gridViewTests.SelectedRowsCount == 1;
             btnDelTest.Enabled = gridViewTests.SelectedRowsCount > 0;
