@@ -416,6 +416,7 @@ namespace ArcadePcbDebugger.Tests.Part003
             Assert.Equal("Memory Dump (00000010-0000001f)", page.GetTabText());
             Assert.Equal(Sha1(TesterBoardFixture.Rom.Skip(0x10).Take(16).ToArray()), Ui.Get<Control>(page, "textSha1").Text, true);
             Assert.Equal("ROM head", Ui.Get<Control>(page, "memoEditNotes").Text);
+            Assert.Equal(TesterBoardFixture.Rom[0x1F].ToString("X2"), ((MemoryDumpLine)Ui.Get<DevExpress.XtraGrid.Views.Grid.GridView>(page, "gridViewDump").GetRow(0)).Byte16, true);
         }
         [Fact]
         public void FailedScript_OpensTheScriptErrorPage()

@@ -411,7 +411,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // 
             // btnAddRom
             // 
-            this.btnAddRom.Location = new System.Drawing.Point(2, 82);
+            this.btnAddRom.Location = new System.Drawing.Point(2, 2);
             this.btnAddRom.Name = "btnAddRom";
             this.btnAddRom.Size = new System.Drawing.Size(96, 22);
             this.btnAddRom.StyleController = this.layoutControlMain;
@@ -422,7 +422,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // layoutControlItem6
             // 
             this.layoutControlItem6.Control = this.btnAddRom;
-            this.layoutControlItem6.Location = new System.Drawing.Point(0, 80);
+            this.layoutControlItem6.Location = new System.Drawing.Point(0, 0);
             this.layoutControlItem6.Name = "layoutControlItem6";
             this.layoutControlItem6.Size = new System.Drawing.Size(100, 26);
             this.layoutControlItem6.TextSize = new System.Drawing.Size(0, 0);
@@ -430,7 +430,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // 
             // btnDuplicateRom
             // 
-            this.btnDuplicateRom.Location = new System.Drawing.Point(102, 82);
+            this.btnDuplicateRom.Location = new System.Drawing.Point(102, 2);
             this.btnDuplicateRom.Name = "btnDuplicateRom";
             this.btnDuplicateRom.Size = new System.Drawing.Size(96, 22);
             this.btnDuplicateRom.StyleController = this.layoutControlMain;
@@ -441,7 +441,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // layoutControlItem7
             // 
             this.layoutControlItem7.Control = this.btnDuplicateRom;
-            this.layoutControlItem7.Location = new System.Drawing.Point(100, 80);
+            this.layoutControlItem7.Location = new System.Drawing.Point(100, 0);
             this.layoutControlItem7.Name = "layoutControlItem7";
             this.layoutControlItem7.Size = new System.Drawing.Size(100, 26);
             this.layoutControlItem7.TextSize = new System.Drawing.Size(0, 0);
@@ -449,7 +449,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // 
             // btnDeleteRom
             // 
-            this.btnDeleteRom.Location = new System.Drawing.Point(202, 82);
+            this.btnDeleteRom.Location = new System.Drawing.Point(202, 2);
             this.btnDeleteRom.Name = "btnDeleteRom";
             this.btnDeleteRom.Size = new System.Drawing.Size(96, 22);
             this.btnDeleteRom.StyleController = this.layoutControlMain;
@@ -460,7 +460,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // layoutControlItem8
             // 
             this.layoutControlItem8.Control = this.btnDeleteRom;
-            this.layoutControlItem8.Location = new System.Drawing.Point(200, 80);
+            this.layoutControlItem8.Location = new System.Drawing.Point(200, 0);
             this.layoutControlItem8.Name = "layoutControlItem8";
             this.layoutControlItem8.Size = new System.Drawing.Size(100, 26);
             this.layoutControlItem8.TextSize = new System.Drawing.Size(0, 0);
@@ -468,7 +468,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // 
             // btnEditRom
             // 
-            this.btnEditRom.Location = new System.Drawing.Point(302, 82);
+            this.btnEditRom.Location = new System.Drawing.Point(302, 2);
             this.btnEditRom.Name = "btnEditRom";
             this.btnEditRom.Size = new System.Drawing.Size(96, 22);
             this.btnEditRom.StyleController = this.layoutControlMain;
@@ -478,7 +478,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // layoutControlItem9
             // 
             this.layoutControlItem9.Control = this.btnEditRom;
-            this.layoutControlItem9.Location = new System.Drawing.Point(300, 80);
+            this.layoutControlItem9.Location = new System.Drawing.Point(300, 0);
             this.layoutControlItem9.Name = "layoutControlItem9";
             this.layoutControlItem9.Size = new System.Drawing.Size(100, 26);
             this.layoutControlItem9.TextSize = new System.Drawing.Size(0, 0);
@@ -486,7 +486,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // 
             // btnSetRomOffset
             // 
-            this.btnSetRomOffset.Location = new System.Drawing.Point(402, 82);
+            this.btnSetRomOffset.Location = new System.Drawing.Point(402, 2);
             this.btnSetRomOffset.Name = "btnSetRomOffset";
             this.btnSetRomOffset.Size = new System.Drawing.Size(96, 22);
             this.btnSetRomOffset.StyleController = this.layoutControlMain;
@@ -496,7 +496,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // layoutControlItem10
             // 
             this.layoutControlItem10.Control = this.btnSetRomOffset;
-            this.layoutControlItem10.Location = new System.Drawing.Point(400, 80);
+            this.layoutControlItem10.Location = new System.Drawing.Point(400, 0);
             this.layoutControlItem10.Name = "layoutControlItem10";
             this.layoutControlItem10.Size = new System.Drawing.Size(100, 26);
             this.layoutControlItem10.TextSize = new System.Drawing.Size(0, 0);
@@ -504,7 +504,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // 
             // btnClearRoms
             // 
-            this.btnClearRoms.Location = new System.Drawing.Point(502, 82);
+            this.btnClearRoms.Location = new System.Drawing.Point(502, 2);
             this.btnClearRoms.Name = "btnClearRoms";
             this.btnClearRoms.Size = new System.Drawing.Size(96, 22);
             this.btnClearRoms.StyleController = this.layoutControlMain;
@@ -515,7 +515,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // layoutControlItem12
             // 
             this.layoutControlItem12.Control = this.btnClearRoms;
-            this.layoutControlItem12.Location = new System.Drawing.Point(500, 80);
+            this.layoutControlItem12.Location = new System.Drawing.Point(500, 0);
             this.layoutControlItem12.Name = "layoutControlItem12";
             this.layoutControlItem12.Size = new System.Drawing.Size(100, 26);
             this.layoutControlItem12.TextSize = new System.Drawing.Size(0, 0);
@@ -523,7 +523,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // 
             // btnSaveRomList
             // 
-            this.btnSaveRomList.Location = new System.Drawing.Point(602, 82);
+            this.btnSaveRomList.Location = new System.Drawing.Point(602, 2);
             this.btnSaveRomList.Name = "btnSaveRomList";
             this.btnSaveRomList.Size = new System.Drawing.Size(96, 22);
             this.btnSaveRomList.StyleController = this.layoutControlMain;
@@ -534,7 +534,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // layoutControlItem13
             // 
             this.layoutControlItem13.Control = this.btnSaveRomList;
-            this.layoutControlItem13.Location = new System.Drawing.Point(600, 80);
+            this.layoutControlItem13.Location = new System.Drawing.Point(600, 0);
             this.layoutControlItem13.Name = "layoutControlItem13";
             this.layoutControlItem13.Size = new System.Drawing.Size(100, 26);
             this.layoutControlItem13.TextSize = new System.Drawing.Size(0, 0);
@@ -542,7 +542,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // 
             // btnLoadRomList
             // 
-            this.btnLoadRomList.Location = new System.Drawing.Point(702, 82);
+            this.btnLoadRomList.Location = new System.Drawing.Point(702, 2);
             this.btnLoadRomList.Name = "btnLoadRomList";
             this.btnLoadRomList.Size = new System.Drawing.Size(96, 22);
             this.btnLoadRomList.StyleController = this.layoutControlMain;
@@ -553,7 +553,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // layoutControlItem14
             // 
             this.layoutControlItem14.Control = this.btnLoadRomList;
-            this.layoutControlItem14.Location = new System.Drawing.Point(700, 80);
+            this.layoutControlItem14.Location = new System.Drawing.Point(700, 0);
             this.layoutControlItem14.Name = "layoutControlItem14";
             this.layoutControlItem14.Size = new System.Drawing.Size(100, 26);
             this.layoutControlItem14.TextSize = new System.Drawing.Size(0, 0);
@@ -561,7 +561,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // 
             // btnDumpRom
             // 
-            this.btnDumpRom.Location = new System.Drawing.Point(802, 82);
+            this.btnDumpRom.Location = new System.Drawing.Point(802, 2);
             this.btnDumpRom.Name = "btnDumpRom";
             this.btnDumpRom.Size = new System.Drawing.Size(96, 22);
             this.btnDumpRom.StyleController = this.layoutControlMain;
@@ -572,7 +572,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // layoutControlItem15
             // 
             this.layoutControlItem15.Control = this.btnDumpRom;
-            this.layoutControlItem15.Location = new System.Drawing.Point(800, 80);
+            this.layoutControlItem15.Location = new System.Drawing.Point(800, 0);
             this.layoutControlItem15.Name = "layoutControlItem15";
             this.layoutControlItem15.Size = new System.Drawing.Size(100, 26);
             this.layoutControlItem15.TextSize = new System.Drawing.Size(0, 0);
@@ -580,7 +580,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // 
             // btnStartTest
             // 
-            this.btnStartTest.Location = new System.Drawing.Point(902, 82);
+            this.btnStartTest.Location = new System.Drawing.Point(902, 2);
             this.btnStartTest.Name = "btnStartTest";
             this.btnStartTest.Size = new System.Drawing.Size(76, 22);
             this.btnStartTest.StyleController = this.layoutControlMain;
@@ -591,7 +591,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // layoutControlItem16
             // 
             this.layoutControlItem16.Control = this.btnStartTest;
-            this.layoutControlItem16.Location = new System.Drawing.Point(900, 80);
+            this.layoutControlItem16.Location = new System.Drawing.Point(900, 0);
             this.layoutControlItem16.Name = "layoutControlItem16";
             this.layoutControlItem16.Size = new System.Drawing.Size(80, 26);
             this.layoutControlItem16.TextSize = new System.Drawing.Size(0, 0);
@@ -600,7 +600,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // gridControlRoms
             // 
             this.gridControlRoms.DataSource = this.project.Roms;
-            this.gridControlRoms.Location = new System.Drawing.Point(2, 108);
+            this.gridControlRoms.Location = new System.Drawing.Point(2, 28);
             this.gridControlRoms.MainView = this.gridViewRoms;
             this.gridControlRoms.Name = "gridControlRoms";
             this.gridControlRoms.Size = new System.Drawing.Size(976, 396);
@@ -677,7 +677,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // layoutControlItem17
             // 
             this.layoutControlItem17.Control = this.gridControlRoms;
-            this.layoutControlItem17.Location = new System.Drawing.Point(0, 106);
+            this.layoutControlItem17.Location = new System.Drawing.Point(0, 26);
             this.layoutControlItem17.Name = "layoutControlItem17";
             this.layoutControlItem17.Size = new System.Drawing.Size(980, 400);
             this.layoutControlItem17.TextSize = new System.Drawing.Size(0, 0);
@@ -686,7 +686,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // gridControlRomErrors
             // 
             this.gridControlRomErrors.DataSource = this.romErrors;
-            this.gridControlRomErrors.Location = new System.Drawing.Point(2, 508);
+            this.gridControlRomErrors.Location = new System.Drawing.Point(2, 428);
             this.gridControlRomErrors.MainView = this.gridViewRomErrors;
             this.gridControlRomErrors.Name = "gridControlRomErrors";
             this.gridControlRomErrors.Size = new System.Drawing.Size(976, 116);
@@ -723,7 +723,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // layoutRomErrors
             // 
             this.layoutRomErrors.Control = this.gridControlRomErrors;
-            this.layoutRomErrors.Location = new System.Drawing.Point(0, 506);
+            this.layoutRomErrors.Location = new System.Drawing.Point(0, 426);
             this.layoutRomErrors.Name = "layoutRomErrors";
             this.layoutRomErrors.Size = new System.Drawing.Size(980, 120);
             this.layoutRomErrors.TextSize = new System.Drawing.Size(0, 0);
@@ -731,7 +731,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // 
             // btnNewMemoryMap
             // 
-            this.btnNewMemoryMap.Location = new System.Drawing.Point(2, 82);
+            this.btnNewMemoryMap.Location = new System.Drawing.Point(2, 2);
             this.btnNewMemoryMap.Name = "btnNewMemoryMap";
             this.btnNewMemoryMap.Size = new System.Drawing.Size(106, 22);
             this.btnNewMemoryMap.StyleController = this.layoutControlMain;
@@ -742,7 +742,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // layoutControlItem18
             // 
             this.layoutControlItem18.Control = this.btnNewMemoryMap;
-            this.layoutControlItem18.Location = new System.Drawing.Point(0, 80);
+            this.layoutControlItem18.Location = new System.Drawing.Point(0, 0);
             this.layoutControlItem18.Name = "layoutControlItem18";
             this.layoutControlItem18.Size = new System.Drawing.Size(110, 26);
             this.layoutControlItem18.TextSize = new System.Drawing.Size(0, 0);
@@ -750,7 +750,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // 
             // btnDuplicateMemory
             // 
-            this.btnDuplicateMemory.Location = new System.Drawing.Point(112, 82);
+            this.btnDuplicateMemory.Location = new System.Drawing.Point(112, 2);
             this.btnDuplicateMemory.Name = "btnDuplicateMemory";
             this.btnDuplicateMemory.Size = new System.Drawing.Size(106, 22);
             this.btnDuplicateMemory.StyleController = this.layoutControlMain;
@@ -761,7 +761,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // layoutControlItem19
             // 
             this.layoutControlItem19.Control = this.btnDuplicateMemory;
-            this.layoutControlItem19.Location = new System.Drawing.Point(110, 80);
+            this.layoutControlItem19.Location = new System.Drawing.Point(110, 0);
             this.layoutControlItem19.Name = "layoutControlItem19";
             this.layoutControlItem19.Size = new System.Drawing.Size(110, 26);
             this.layoutControlItem19.TextSize = new System.Drawing.Size(0, 0);
@@ -769,7 +769,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // 
             // btnRemoveMemory
             // 
-            this.btnRemoveMemory.Location = new System.Drawing.Point(222, 82);
+            this.btnRemoveMemory.Location = new System.Drawing.Point(222, 2);
             this.btnRemoveMemory.Name = "btnRemoveMemory";
             this.btnRemoveMemory.Size = new System.Drawing.Size(106, 22);
             this.btnRemoveMemory.StyleController = this.layoutControlMain;
@@ -780,7 +780,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // layoutControlItem20
             // 
             this.layoutControlItem20.Control = this.btnRemoveMemory;
-            this.layoutControlItem20.Location = new System.Drawing.Point(220, 80);
+            this.layoutControlItem20.Location = new System.Drawing.Point(220, 0);
             this.layoutControlItem20.Name = "layoutControlItem20";
             this.layoutControlItem20.Size = new System.Drawing.Size(110, 26);
             this.layoutControlItem20.TextSize = new System.Drawing.Size(0, 0);
@@ -788,7 +788,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // 
             // btnClearMemoryMap
             // 
-            this.btnClearMemoryMap.Location = new System.Drawing.Point(332, 82);
+            this.btnClearMemoryMap.Location = new System.Drawing.Point(332, 2);
             this.btnClearMemoryMap.Name = "btnClearMemoryMap";
             this.btnClearMemoryMap.Size = new System.Drawing.Size(106, 22);
             this.btnClearMemoryMap.StyleController = this.layoutControlMain;
@@ -799,7 +799,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // layoutControlItem21
             // 
             this.layoutControlItem21.Control = this.btnClearMemoryMap;
-            this.layoutControlItem21.Location = new System.Drawing.Point(330, 80);
+            this.layoutControlItem21.Location = new System.Drawing.Point(330, 0);
             this.layoutControlItem21.Name = "layoutControlItem21";
             this.layoutControlItem21.Size = new System.Drawing.Size(110, 26);
             this.layoutControlItem21.TextSize = new System.Drawing.Size(0, 0);
@@ -807,7 +807,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // 
             // btnAddMemory
             // 
-            this.btnAddMemory.Location = new System.Drawing.Point(442, 82);
+            this.btnAddMemory.Location = new System.Drawing.Point(442, 2);
             this.btnAddMemory.Name = "btnAddMemory";
             this.btnAddMemory.Size = new System.Drawing.Size(106, 22);
             this.btnAddMemory.StyleController = this.layoutControlMain;
@@ -818,7 +818,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // layoutControlItem22
             // 
             this.layoutControlItem22.Control = this.btnAddMemory;
-            this.layoutControlItem22.Location = new System.Drawing.Point(440, 80);
+            this.layoutControlItem22.Location = new System.Drawing.Point(440, 0);
             this.layoutControlItem22.Name = "layoutControlItem22";
             this.layoutControlItem22.Size = new System.Drawing.Size(110, 26);
             this.layoutControlItem22.TextSize = new System.Drawing.Size(0, 0);
@@ -826,7 +826,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // 
             // btnDownloadMemory
             // 
-            this.btnDownloadMemory.Location = new System.Drawing.Point(552, 82);
+            this.btnDownloadMemory.Location = new System.Drawing.Point(552, 2);
             this.btnDownloadMemory.Name = "btnDownloadMemory";
             this.btnDownloadMemory.Size = new System.Drawing.Size(106, 22);
             this.btnDownloadMemory.StyleController = this.layoutControlMain;
@@ -837,7 +837,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // layoutControlItem23
             // 
             this.layoutControlItem23.Control = this.btnDownloadMemory;
-            this.layoutControlItem23.Location = new System.Drawing.Point(550, 80);
+            this.layoutControlItem23.Location = new System.Drawing.Point(550, 0);
             this.layoutControlItem23.Name = "layoutControlItem23";
             this.layoutControlItem23.Size = new System.Drawing.Size(110, 26);
             this.layoutControlItem23.TextSize = new System.Drawing.Size(0, 0);
@@ -845,7 +845,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // 
             // btnUploadMemory
             // 
-            this.btnUploadMemory.Location = new System.Drawing.Point(662, 82);
+            this.btnUploadMemory.Location = new System.Drawing.Point(662, 2);
             this.btnUploadMemory.Name = "btnUploadMemory";
             this.btnUploadMemory.Size = new System.Drawing.Size(106, 22);
             this.btnUploadMemory.StyleController = this.layoutControlMain;
@@ -855,7 +855,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // layoutControlItem24
             // 
             this.layoutControlItem24.Control = this.btnUploadMemory;
-            this.layoutControlItem24.Location = new System.Drawing.Point(660, 80);
+            this.layoutControlItem24.Location = new System.Drawing.Point(660, 0);
             this.layoutControlItem24.Name = "layoutControlItem24";
             this.layoutControlItem24.Size = new System.Drawing.Size(110, 26);
             this.layoutControlItem24.TextSize = new System.Drawing.Size(0, 0);
@@ -864,7 +864,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // gridControlMemory
             // 
             this.gridControlMemory.DataSource = this.project.MemoryMap;
-            this.gridControlMemory.Location = new System.Drawing.Point(2, 108);
+            this.gridControlMemory.Location = new System.Drawing.Point(2, 28);
             this.gridControlMemory.MainView = this.gridViewMemory;
             this.gridControlMemory.Name = "gridControlMemory";
             this.gridControlMemory.Size = new System.Drawing.Size(976, 516);
@@ -943,7 +943,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // layoutControlItem25
             // 
             this.layoutControlItem25.Control = this.gridControlMemory;
-            this.layoutControlItem25.Location = new System.Drawing.Point(0, 106);
+            this.layoutControlItem25.Location = new System.Drawing.Point(0, 26);
             this.layoutControlItem25.Name = "layoutControlItem25";
             this.layoutControlItem25.Size = new System.Drawing.Size(980, 520);
             this.layoutControlItem25.TextSize = new System.Drawing.Size(0, 0);
@@ -951,7 +951,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // 
             // btnAddMemoryTest
             // 
-            this.btnAddMemoryTest.Location = new System.Drawing.Point(2, 82);
+            this.btnAddMemoryTest.Location = new System.Drawing.Point(2, 2);
             this.btnAddMemoryTest.Name = "btnAddMemoryTest";
             this.btnAddMemoryTest.Size = new System.Drawing.Size(106, 22);
             this.btnAddMemoryTest.StyleController = this.layoutControlMain;
@@ -962,7 +962,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // layoutControlItem26
             // 
             this.layoutControlItem26.Control = this.btnAddMemoryTest;
-            this.layoutControlItem26.Location = new System.Drawing.Point(0, 80);
+            this.layoutControlItem26.Location = new System.Drawing.Point(0, 0);
             this.layoutControlItem26.Name = "layoutControlItem26";
             this.layoutControlItem26.Size = new System.Drawing.Size(110, 26);
             this.layoutControlItem26.TextSize = new System.Drawing.Size(0, 0);
@@ -970,7 +970,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // 
             // btnDuplicateMemoryTest
             // 
-            this.btnDuplicateMemoryTest.Location = new System.Drawing.Point(112, 82);
+            this.btnDuplicateMemoryTest.Location = new System.Drawing.Point(112, 2);
             this.btnDuplicateMemoryTest.Name = "btnDuplicateMemoryTest";
             this.btnDuplicateMemoryTest.Size = new System.Drawing.Size(106, 22);
             this.btnDuplicateMemoryTest.StyleController = this.layoutControlMain;
@@ -981,7 +981,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // layoutControlItem28
             // 
             this.layoutControlItem28.Control = this.btnDuplicateMemoryTest;
-            this.layoutControlItem28.Location = new System.Drawing.Point(110, 80);
+            this.layoutControlItem28.Location = new System.Drawing.Point(110, 0);
             this.layoutControlItem28.Name = "layoutControlItem28";
             this.layoutControlItem28.Size = new System.Drawing.Size(110, 26);
             this.layoutControlItem28.TextSize = new System.Drawing.Size(0, 0);
@@ -989,7 +989,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // 
             // btnDeleteMemoryTest
             // 
-            this.btnDeleteMemoryTest.Location = new System.Drawing.Point(222, 82);
+            this.btnDeleteMemoryTest.Location = new System.Drawing.Point(222, 2);
             this.btnDeleteMemoryTest.Name = "btnDeleteMemoryTest";
             this.btnDeleteMemoryTest.Size = new System.Drawing.Size(106, 22);
             this.btnDeleteMemoryTest.StyleController = this.layoutControlMain;
@@ -1000,7 +1000,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // layoutControlItem29
             // 
             this.layoutControlItem29.Control = this.btnDeleteMemoryTest;
-            this.layoutControlItem29.Location = new System.Drawing.Point(220, 80);
+            this.layoutControlItem29.Location = new System.Drawing.Point(220, 0);
             this.layoutControlItem29.Name = "layoutControlItem29";
             this.layoutControlItem29.Size = new System.Drawing.Size(110, 26);
             this.layoutControlItem29.TextSize = new System.Drawing.Size(0, 0);
@@ -1008,7 +1008,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // 
             // btnRunMemoryTests
             // 
-            this.btnRunMemoryTests.Location = new System.Drawing.Point(332, 82);
+            this.btnRunMemoryTests.Location = new System.Drawing.Point(332, 2);
             this.btnRunMemoryTests.Name = "btnRunMemoryTests";
             this.btnRunMemoryTests.Size = new System.Drawing.Size(106, 22);
             this.btnRunMemoryTests.StyleController = this.layoutControlMain;
@@ -1019,7 +1019,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // layoutControlItem30
             // 
             this.layoutControlItem30.Control = this.btnRunMemoryTests;
-            this.layoutControlItem30.Location = new System.Drawing.Point(330, 80);
+            this.layoutControlItem30.Location = new System.Drawing.Point(330, 0);
             this.layoutControlItem30.Name = "layoutControlItem30";
             this.layoutControlItem30.Size = new System.Drawing.Size(110, 26);
             this.layoutControlItem30.TextSize = new System.Drawing.Size(0, 0);
@@ -1027,7 +1027,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // 
             // btnShowMemoryTest
             // 
-            this.btnShowMemoryTest.Location = new System.Drawing.Point(442, 82);
+            this.btnShowMemoryTest.Location = new System.Drawing.Point(442, 2);
             this.btnShowMemoryTest.Name = "btnShowMemoryTest";
             this.btnShowMemoryTest.Size = new System.Drawing.Size(106, 22);
             this.btnShowMemoryTest.StyleController = this.layoutControlMain;
@@ -1038,7 +1038,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // layoutControlItem31
             // 
             this.layoutControlItem31.Control = this.btnShowMemoryTest;
-            this.layoutControlItem31.Location = new System.Drawing.Point(440, 80);
+            this.layoutControlItem31.Location = new System.Drawing.Point(440, 0);
             this.layoutControlItem31.Name = "layoutControlItem31";
             this.layoutControlItem31.Size = new System.Drawing.Size(110, 26);
             this.layoutControlItem31.TextSize = new System.Drawing.Size(0, 0);
@@ -1046,7 +1046,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // 
             // btnResetMemoryTests
             // 
-            this.btnResetMemoryTests.Location = new System.Drawing.Point(552, 82);
+            this.btnResetMemoryTests.Location = new System.Drawing.Point(552, 2);
             this.btnResetMemoryTests.Name = "btnResetMemoryTests";
             this.btnResetMemoryTests.Size = new System.Drawing.Size(106, 22);
             this.btnResetMemoryTests.StyleController = this.layoutControlMain;
@@ -1057,7 +1057,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // layoutControlItem32
             // 
             this.layoutControlItem32.Control = this.btnResetMemoryTests;
-            this.layoutControlItem32.Location = new System.Drawing.Point(550, 80);
+            this.layoutControlItem32.Location = new System.Drawing.Point(550, 0);
             this.layoutControlItem32.Name = "layoutControlItem32";
             this.layoutControlItem32.Size = new System.Drawing.Size(110, 26);
             this.layoutControlItem32.TextSize = new System.Drawing.Size(0, 0);
@@ -1066,7 +1066,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // gridControlMemoryTests
             // 
             this.gridControlMemoryTests.DataSource = this.project.MemoryTests;
-            this.gridControlMemoryTests.Location = new System.Drawing.Point(2, 108);
+            this.gridControlMemoryTests.Location = new System.Drawing.Point(2, 28);
             this.gridControlMemoryTests.MainView = this.gridViewMemoryTests;
             this.gridControlMemoryTests.Name = "gridControlMemoryTests";
             this.gridControlMemoryTests.Size = new System.Drawing.Size(976, 516);
@@ -1150,7 +1150,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // layoutControlItem33
             // 
             this.layoutControlItem33.Control = this.gridControlMemoryTests;
-            this.layoutControlItem33.Location = new System.Drawing.Point(0, 106);
+            this.layoutControlItem33.Location = new System.Drawing.Point(0, 26);
             this.layoutControlItem33.Name = "layoutControlItem33";
             this.layoutControlItem33.Size = new System.Drawing.Size(980, 520);
             this.layoutControlItem33.TextSize = new System.Drawing.Size(0, 0);
@@ -1158,7 +1158,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // 
             // btnAddTest
             // 
-            this.btnAddTest.Location = new System.Drawing.Point(2, 82);
+            this.btnAddTest.Location = new System.Drawing.Point(2, 2);
             this.btnAddTest.Name = "btnAddTest";
             this.btnAddTest.Size = new System.Drawing.Size(96, 22);
             this.btnAddTest.StyleController = this.layoutControlMain;
@@ -1169,7 +1169,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // layoutControlItem34
             // 
             this.layoutControlItem34.Control = this.btnAddTest;
-            this.layoutControlItem34.Location = new System.Drawing.Point(0, 80);
+            this.layoutControlItem34.Location = new System.Drawing.Point(0, 0);
             this.layoutControlItem34.Name = "layoutControlItem34";
             this.layoutControlItem34.Size = new System.Drawing.Size(100, 26);
             this.layoutControlItem34.TextSize = new System.Drawing.Size(0, 0);
@@ -1177,7 +1177,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // 
             // btnDuplicateTest
             // 
-            this.btnDuplicateTest.Location = new System.Drawing.Point(102, 82);
+            this.btnDuplicateTest.Location = new System.Drawing.Point(102, 2);
             this.btnDuplicateTest.Name = "btnDuplicateTest";
             this.btnDuplicateTest.Size = new System.Drawing.Size(96, 22);
             this.btnDuplicateTest.StyleController = this.layoutControlMain;
@@ -1188,7 +1188,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // layoutControlItem35
             // 
             this.layoutControlItem35.Control = this.btnDuplicateTest;
-            this.layoutControlItem35.Location = new System.Drawing.Point(100, 80);
+            this.layoutControlItem35.Location = new System.Drawing.Point(100, 0);
             this.layoutControlItem35.Name = "layoutControlItem35";
             this.layoutControlItem35.Size = new System.Drawing.Size(100, 26);
             this.layoutControlItem35.TextSize = new System.Drawing.Size(0, 0);
@@ -1196,7 +1196,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // 
             // btnDelTest
             // 
-            this.btnDelTest.Location = new System.Drawing.Point(202, 82);
+            this.btnDelTest.Location = new System.Drawing.Point(202, 2);
             this.btnDelTest.Name = "btnDelTest";
             this.btnDelTest.Size = new System.Drawing.Size(96, 22);
             this.btnDelTest.StyleController = this.layoutControlMain;
@@ -1207,7 +1207,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // layoutControlItem36
             // 
             this.layoutControlItem36.Control = this.btnDelTest;
-            this.layoutControlItem36.Location = new System.Drawing.Point(200, 80);
+            this.layoutControlItem36.Location = new System.Drawing.Point(200, 0);
             this.layoutControlItem36.Name = "layoutControlItem36";
             this.layoutControlItem36.Size = new System.Drawing.Size(100, 26);
             this.layoutControlItem36.TextSize = new System.Drawing.Size(0, 0);
@@ -1215,7 +1215,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // 
             // btnDeleteTest
             // 
-            this.btnDeleteTest.Location = new System.Drawing.Point(302, 82);
+            this.btnDeleteTest.Location = new System.Drawing.Point(302, 2);
             this.btnDeleteTest.Name = "btnDeleteTest";
             this.btnDeleteTest.Size = new System.Drawing.Size(96, 22);
             this.btnDeleteTest.StyleController = this.layoutControlMain;
@@ -1225,7 +1225,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // layoutControlItem37
             // 
             this.layoutControlItem37.Control = this.btnDeleteTest;
-            this.layoutControlItem37.Location = new System.Drawing.Point(300, 80);
+            this.layoutControlItem37.Location = new System.Drawing.Point(300, 0);
             this.layoutControlItem37.Name = "layoutControlItem37";
             this.layoutControlItem37.Size = new System.Drawing.Size(100, 26);
             this.layoutControlItem37.TextSize = new System.Drawing.Size(0, 0);
@@ -1233,7 +1233,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // 
             // btnRunTest
             // 
-            this.btnRunTest.Location = new System.Drawing.Point(402, 82);
+            this.btnRunTest.Location = new System.Drawing.Point(402, 2);
             this.btnRunTest.Name = "btnRunTest";
             this.btnRunTest.Size = new System.Drawing.Size(96, 22);
             this.btnRunTest.StyleController = this.layoutControlMain;
@@ -1244,7 +1244,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // layoutControlItem38
             // 
             this.layoutControlItem38.Control = this.btnRunTest;
-            this.layoutControlItem38.Location = new System.Drawing.Point(400, 80);
+            this.layoutControlItem38.Location = new System.Drawing.Point(400, 0);
             this.layoutControlItem38.Name = "layoutControlItem38";
             this.layoutControlItem38.Size = new System.Drawing.Size(100, 26);
             this.layoutControlItem38.TextSize = new System.Drawing.Size(0, 0);
@@ -1252,7 +1252,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // 
             // btnDisplayTest
             // 
-            this.btnDisplayTest.Location = new System.Drawing.Point(502, 82);
+            this.btnDisplayTest.Location = new System.Drawing.Point(502, 2);
             this.btnDisplayTest.Name = "btnDisplayTest";
             this.btnDisplayTest.Size = new System.Drawing.Size(96, 22);
             this.btnDisplayTest.StyleController = this.layoutControlMain;
@@ -1263,7 +1263,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // layoutControlItem39
             // 
             this.layoutControlItem39.Control = this.btnDisplayTest;
-            this.layoutControlItem39.Location = new System.Drawing.Point(500, 80);
+            this.layoutControlItem39.Location = new System.Drawing.Point(500, 0);
             this.layoutControlItem39.Name = "layoutControlItem39";
             this.layoutControlItem39.Size = new System.Drawing.Size(100, 26);
             this.layoutControlItem39.TextSize = new System.Drawing.Size(0, 0);
@@ -1271,7 +1271,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // 
             // btnCancelScript
             // 
-            this.btnCancelScript.Location = new System.Drawing.Point(602, 82);
+            this.btnCancelScript.Location = new System.Drawing.Point(602, 2);
             this.btnCancelScript.Name = "btnCancelScript";
             this.btnCancelScript.Size = new System.Drawing.Size(96, 22);
             this.btnCancelScript.StyleController = this.layoutControlMain;
@@ -1282,7 +1282,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // layoutControlItem40
             // 
             this.layoutControlItem40.Control = this.btnCancelScript;
-            this.layoutControlItem40.Location = new System.Drawing.Point(600, 80);
+            this.layoutControlItem40.Location = new System.Drawing.Point(600, 0);
             this.layoutControlItem40.Name = "layoutControlItem40";
             this.layoutControlItem40.Size = new System.Drawing.Size(100, 26);
             this.layoutControlItem40.TextSize = new System.Drawing.Size(0, 0);
@@ -1290,7 +1290,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // 
             // btnUploadTests
             // 
-            this.btnUploadTests.Location = new System.Drawing.Point(702, 82);
+            this.btnUploadTests.Location = new System.Drawing.Point(702, 2);
             this.btnUploadTests.Name = "btnUploadTests";
             this.btnUploadTests.Size = new System.Drawing.Size(96, 22);
             this.btnUploadTests.StyleController = this.layoutControlMain;
@@ -1300,7 +1300,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // layoutControlItem41
             // 
             this.layoutControlItem41.Control = this.btnUploadTests;
-            this.layoutControlItem41.Location = new System.Drawing.Point(700, 80);
+            this.layoutControlItem41.Location = new System.Drawing.Point(700, 0);
             this.layoutControlItem41.Name = "layoutControlItem41";
             this.layoutControlItem41.Size = new System.Drawing.Size(100, 26);
             this.layoutControlItem41.TextSize = new System.Drawing.Size(0, 0);
@@ -1308,7 +1308,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // 
             // moveUpButton
             // 
-            this.moveUpButton.Location = new System.Drawing.Point(802, 82);
+            this.moveUpButton.Location = new System.Drawing.Point(802, 2);
             this.moveUpButton.Name = "moveUpButton";
             this.moveUpButton.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Up)});
@@ -1321,7 +1321,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // layoutControlItem42
             // 
             this.layoutControlItem42.Control = this.moveUpButton;
-            this.layoutControlItem42.Location = new System.Drawing.Point(800, 80);
+            this.layoutControlItem42.Location = new System.Drawing.Point(800, 0);
             this.layoutControlItem42.Name = "layoutControlItem42";
             this.layoutControlItem42.Size = new System.Drawing.Size(40, 26);
             this.layoutControlItem42.TextSize = new System.Drawing.Size(0, 0);
@@ -1329,7 +1329,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // 
             // moveDownButton
             // 
-            this.moveDownButton.Location = new System.Drawing.Point(842, 82);
+            this.moveDownButton.Location = new System.Drawing.Point(842, 2);
             this.moveDownButton.Name = "moveDownButton";
             this.moveDownButton.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Down)});
@@ -1342,7 +1342,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // layoutControlItem43
             // 
             this.layoutControlItem43.Control = this.moveDownButton;
-            this.layoutControlItem43.Location = new System.Drawing.Point(840, 80);
+            this.layoutControlItem43.Location = new System.Drawing.Point(840, 0);
             this.layoutControlItem43.Name = "layoutControlItem43";
             this.layoutControlItem43.Size = new System.Drawing.Size(40, 26);
             this.layoutControlItem43.TextSize = new System.Drawing.Size(0, 0);
@@ -1351,7 +1351,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // gridControlTests
             // 
             this.gridControlTests.DataSource = this.project.Tests;
-            this.gridControlTests.Location = new System.Drawing.Point(2, 108);
+            this.gridControlTests.Location = new System.Drawing.Point(2, 28);
             this.gridControlTests.MainView = this.gridViewTests;
             this.gridControlTests.Name = "gridControlTests";
             this.gridControlTests.Size = new System.Drawing.Size(476, 296);
@@ -1417,7 +1417,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // layoutControlItem44
             // 
             this.layoutControlItem44.Control = this.gridControlTests;
-            this.layoutControlItem44.Location = new System.Drawing.Point(0, 106);
+            this.layoutControlItem44.Location = new System.Drawing.Point(0, 26);
             this.layoutControlItem44.Name = "layoutControlItem44";
             this.layoutControlItem44.Size = new System.Drawing.Size(480, 300);
             this.layoutControlItem44.TextSize = new System.Drawing.Size(0, 0);
@@ -1425,7 +1425,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // 
             // btnLibrary
             // 
-            this.btnLibrary.Location = new System.Drawing.Point(482, 108);
+            this.btnLibrary.Location = new System.Drawing.Point(482, 28);
             this.btnLibrary.Name = "btnLibrary";
             this.btnLibrary.Size = new System.Drawing.Size(162, 22);
             this.btnLibrary.StyleController = this.layoutControlMain;
@@ -1436,7 +1436,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // layoutControlItem45
             // 
             this.layoutControlItem45.Control = this.btnLibrary;
-            this.layoutControlItem45.Location = new System.Drawing.Point(480, 106);
+            this.layoutControlItem45.Location = new System.Drawing.Point(480, 26);
             this.layoutControlItem45.Name = "layoutControlItem45";
             this.layoutControlItem45.Size = new System.Drawing.Size(166, 26);
             this.layoutControlItem45.TextSize = new System.Drawing.Size(0, 0);
@@ -1444,7 +1444,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // 
             // btnInsertFragment
             // 
-            this.btnInsertFragment.Location = new System.Drawing.Point(648, 108);
+            this.btnInsertFragment.Location = new System.Drawing.Point(648, 28);
             this.btnInsertFragment.Name = "btnInsertFragment";
             this.btnInsertFragment.Size = new System.Drawing.Size(162, 22);
             this.btnInsertFragment.StyleController = this.layoutControlMain;
@@ -1455,7 +1455,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // layoutControlItem46
             // 
             this.layoutControlItem46.Control = this.btnInsertFragment;
-            this.layoutControlItem46.Location = new System.Drawing.Point(646, 106);
+            this.layoutControlItem46.Location = new System.Drawing.Point(646, 26);
             this.layoutControlItem46.Name = "layoutControlItem46";
             this.layoutControlItem46.Size = new System.Drawing.Size(166, 26);
             this.layoutControlItem46.TextSize = new System.Drawing.Size(0, 0);
@@ -1463,7 +1463,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // 
             // btnScanKeyboard
             // 
-            this.btnScanKeyboard.Location = new System.Drawing.Point(814, 108);
+            this.btnScanKeyboard.Location = new System.Drawing.Point(814, 28);
             this.btnScanKeyboard.Name = "btnScanKeyboard";
             this.btnScanKeyboard.Size = new System.Drawing.Size(162, 22);
             this.btnScanKeyboard.StyleController = this.layoutControlMain;
@@ -1474,7 +1474,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // layoutControlItem47
             // 
             this.layoutControlItem47.Control = this.btnScanKeyboard;
-            this.layoutControlItem47.Location = new System.Drawing.Point(812, 106);
+            this.layoutControlItem47.Location = new System.Drawing.Point(812, 26);
             this.layoutControlItem47.Name = "layoutControlItem47";
             this.layoutControlItem47.Size = new System.Drawing.Size(166, 26);
             this.layoutControlItem47.TextSize = new System.Drawing.Size(0, 0);
@@ -1484,7 +1484,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // 
             this.rtbFinalProgram.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.project.Tests, "SourceCode", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.rtbFinalProgram.Lexer = ScintillaNET.Lexer.Cpp;
-            this.rtbFinalProgram.Location = new System.Drawing.Point(482, 134);
+            this.rtbFinalProgram.Location = new System.Drawing.Point(482, 54);
             this.rtbFinalProgram.Name = "rtbFinalProgram";
             this.rtbFinalProgram.Size = new System.Drawing.Size(496, 270);
             this.rtbFinalProgram.TabIndex = 44;
@@ -1493,7 +1493,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // layoutControlItem48
             // 
             this.layoutControlItem48.Control = this.rtbFinalProgram;
-            this.layoutControlItem48.Location = new System.Drawing.Point(480, 132);
+            this.layoutControlItem48.Location = new System.Drawing.Point(480, 52);
             this.layoutControlItem48.Name = "layoutControlItem48";
             this.layoutControlItem48.Size = new System.Drawing.Size(500, 274);
             this.layoutControlItem48.TextSize = new System.Drawing.Size(0, 0);
@@ -1502,7 +1502,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // gridControlErrors
             // 
             this.gridControlErrors.DataSource = this.projectErrors;
-            this.gridControlErrors.Location = new System.Drawing.Point(2, 408);
+            this.gridControlErrors.Location = new System.Drawing.Point(2, 328);
             this.gridControlErrors.MainView = this.gridViewErrors;
             this.gridControlErrors.Name = "gridControlErrors";
             this.gridControlErrors.Size = new System.Drawing.Size(476, 116);
@@ -1539,7 +1539,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // layoutControlItem11
             // 
             this.layoutControlItem11.Control = this.gridControlErrors;
-            this.layoutControlItem11.Location = new System.Drawing.Point(0, 406);
+            this.layoutControlItem11.Location = new System.Drawing.Point(0, 326);
             this.layoutControlItem11.Name = "layoutControlItem11";
             this.layoutControlItem11.Size = new System.Drawing.Size(480, 120);
             this.layoutControlItem11.TextSize = new System.Drawing.Size(0, 0);
@@ -1548,7 +1548,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // rtbGeneratedCode
             // 
             this.rtbGeneratedCode.Lexer = ScintillaNET.Lexer.Cpp;
-            this.rtbGeneratedCode.Location = new System.Drawing.Point(482, 408);
+            this.rtbGeneratedCode.Location = new System.Drawing.Point(482, 328);
             this.rtbGeneratedCode.Name = "rtbGeneratedCode";
             this.rtbGeneratedCode.Size = new System.Drawing.Size(496, 116);
             this.rtbGeneratedCode.TabIndex = 46;
@@ -1556,7 +1556,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // layoutControlItem27
             // 
             this.layoutControlItem27.Control = this.rtbGeneratedCode;
-            this.layoutControlItem27.Location = new System.Drawing.Point(480, 406);
+            this.layoutControlItem27.Location = new System.Drawing.Point(480, 326);
             this.layoutControlItem27.Name = "layoutControlItem27";
             this.layoutControlItem27.Size = new System.Drawing.Size(500, 120);
             this.layoutControlItem27.TextSize = new System.Drawing.Size(0, 0);
@@ -1565,7 +1565,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // gridControlExecutionLog
             // 
             this.gridControlExecutionLog.DataSource = executionLog;
-            this.gridControlExecutionLog.Location = new System.Drawing.Point(2, 528);
+            this.gridControlExecutionLog.Location = new System.Drawing.Point(2, 448);
             this.gridControlExecutionLog.MainView = this.gridViewExecutionLog;
             this.gridControlExecutionLog.Name = "gridControlExecutionLog";
             this.gridControlExecutionLog.Size = new System.Drawing.Size(756, 96);
@@ -1611,7 +1611,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // layoutControlItem49
             // 
             this.layoutControlItem49.Control = this.gridControlExecutionLog;
-            this.layoutControlItem49.Location = new System.Drawing.Point(0, 526);
+            this.layoutControlItem49.Location = new System.Drawing.Point(0, 446);
             this.layoutControlItem49.Name = "layoutControlItem49";
             this.layoutControlItem49.Size = new System.Drawing.Size(760, 100);
             this.layoutControlItem49.TextSize = new System.Drawing.Size(0, 0);
@@ -1619,7 +1619,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // 
             // btnCompilationErrorsSave
             // 
-            this.btnCompilationErrorsSave.Location = new System.Drawing.Point(762, 528);
+            this.btnCompilationErrorsSave.Location = new System.Drawing.Point(762, 448);
             this.btnCompilationErrorsSave.Name = "btnCompilationErrorsSave";
             this.btnCompilationErrorsSave.Size = new System.Drawing.Size(106, 22);
             this.btnCompilationErrorsSave.StyleController = this.layoutControlMain;
@@ -1630,7 +1630,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // layoutControlItem50
             // 
             this.layoutControlItem50.Control = this.btnCompilationErrorsSave;
-            this.layoutControlItem50.Location = new System.Drawing.Point(760, 526);
+            this.layoutControlItem50.Location = new System.Drawing.Point(760, 446);
             this.layoutControlItem50.Name = "layoutControlItem50";
             this.layoutControlItem50.Size = new System.Drawing.Size(110, 26);
             this.layoutControlItem50.TextSize = new System.Drawing.Size(0, 0);
@@ -1638,7 +1638,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // 
             // btnCompilationErrorsClear
             // 
-            this.btnCompilationErrorsClear.Location = new System.Drawing.Point(872, 528);
+            this.btnCompilationErrorsClear.Location = new System.Drawing.Point(872, 448);
             this.btnCompilationErrorsClear.Name = "btnCompilationErrorsClear";
             this.btnCompilationErrorsClear.Size = new System.Drawing.Size(106, 22);
             this.btnCompilationErrorsClear.StyleController = this.layoutControlMain;
@@ -1649,7 +1649,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // layoutControlItem51
             // 
             this.layoutControlItem51.Control = this.btnCompilationErrorsClear;
-            this.layoutControlItem51.Location = new System.Drawing.Point(870, 526);
+            this.layoutControlItem51.Location = new System.Drawing.Point(870, 446);
             this.layoutControlItem51.Name = "layoutControlItem51";
             this.layoutControlItem51.Size = new System.Drawing.Size(110, 26);
             this.layoutControlItem51.TextSize = new System.Drawing.Size(0, 0);
@@ -1657,7 +1657,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // 
             // btnAddWatch
             // 
-            this.btnAddWatch.Location = new System.Drawing.Point(2, 82);
+            this.btnAddWatch.Location = new System.Drawing.Point(2, 2);
             this.btnAddWatch.Name = "btnAddWatch";
             this.btnAddWatch.Size = new System.Drawing.Size(106, 22);
             this.btnAddWatch.StyleController = this.layoutControlMain;
@@ -1667,7 +1667,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // layoutControlItem52
             // 
             this.layoutControlItem52.Control = this.btnAddWatch;
-            this.layoutControlItem52.Location = new System.Drawing.Point(0, 80);
+            this.layoutControlItem52.Location = new System.Drawing.Point(0, 0);
             this.layoutControlItem52.Name = "layoutControlItem52";
             this.layoutControlItem52.Size = new System.Drawing.Size(110, 26);
             this.layoutControlItem52.TextSize = new System.Drawing.Size(0, 0);
@@ -1675,7 +1675,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // 
             // btnDeleteWatch
             // 
-            this.btnDeleteWatch.Location = new System.Drawing.Point(112, 82);
+            this.btnDeleteWatch.Location = new System.Drawing.Point(112, 2);
             this.btnDeleteWatch.Name = "btnDeleteWatch";
             this.btnDeleteWatch.Size = new System.Drawing.Size(106, 22);
             this.btnDeleteWatch.StyleController = this.layoutControlMain;
@@ -1685,7 +1685,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // layoutControlItem53
             // 
             this.layoutControlItem53.Control = this.btnDeleteWatch;
-            this.layoutControlItem53.Location = new System.Drawing.Point(110, 80);
+            this.layoutControlItem53.Location = new System.Drawing.Point(110, 0);
             this.layoutControlItem53.Name = "layoutControlItem53";
             this.layoutControlItem53.Size = new System.Drawing.Size(110, 26);
             this.layoutControlItem53.TextSize = new System.Drawing.Size(0, 0);
@@ -1693,7 +1693,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // 
             // btnDuplicateWatchpoints
             // 
-            this.btnDuplicateWatchpoints.Location = new System.Drawing.Point(222, 82);
+            this.btnDuplicateWatchpoints.Location = new System.Drawing.Point(222, 2);
             this.btnDuplicateWatchpoints.Name = "btnDuplicateWatchpoints";
             this.btnDuplicateWatchpoints.Size = new System.Drawing.Size(106, 22);
             this.btnDuplicateWatchpoints.StyleController = this.layoutControlMain;
@@ -1703,7 +1703,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // layoutControlItem54
             // 
             this.layoutControlItem54.Control = this.btnDuplicateWatchpoints;
-            this.layoutControlItem54.Location = new System.Drawing.Point(220, 80);
+            this.layoutControlItem54.Location = new System.Drawing.Point(220, 0);
             this.layoutControlItem54.Name = "layoutControlItem54";
             this.layoutControlItem54.Size = new System.Drawing.Size(110, 26);
             this.layoutControlItem54.TextSize = new System.Drawing.Size(0, 0);
@@ -1711,7 +1711,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // 
             // btnRemoveWatchpoints
             // 
-            this.btnRemoveWatchpoints.Location = new System.Drawing.Point(332, 82);
+            this.btnRemoveWatchpoints.Location = new System.Drawing.Point(332, 2);
             this.btnRemoveWatchpoints.Name = "btnRemoveWatchpoints";
             this.btnRemoveWatchpoints.Size = new System.Drawing.Size(106, 22);
             this.btnRemoveWatchpoints.StyleController = this.layoutControlMain;
@@ -1721,7 +1721,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // layoutControlItem55
             // 
             this.layoutControlItem55.Control = this.btnRemoveWatchpoints;
-            this.layoutControlItem55.Location = new System.Drawing.Point(330, 80);
+            this.layoutControlItem55.Location = new System.Drawing.Point(330, 0);
             this.layoutControlItem55.Name = "layoutControlItem55";
             this.layoutControlItem55.Size = new System.Drawing.Size(110, 26);
             this.layoutControlItem55.TextSize = new System.Drawing.Size(0, 0);
@@ -1729,7 +1729,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // 
             // btnUploadWatchpoints
             // 
-            this.btnUploadWatchpoints.Location = new System.Drawing.Point(442, 82);
+            this.btnUploadWatchpoints.Location = new System.Drawing.Point(442, 2);
             this.btnUploadWatchpoints.Name = "btnUploadWatchpoints";
             this.btnUploadWatchpoints.Size = new System.Drawing.Size(106, 22);
             this.btnUploadWatchpoints.StyleController = this.layoutControlMain;
@@ -1739,7 +1739,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // layoutControlItem56
             // 
             this.layoutControlItem56.Control = this.btnUploadWatchpoints;
-            this.layoutControlItem56.Location = new System.Drawing.Point(440, 80);
+            this.layoutControlItem56.Location = new System.Drawing.Point(440, 0);
             this.layoutControlItem56.Name = "layoutControlItem56";
             this.layoutControlItem56.Size = new System.Drawing.Size(110, 26);
             this.layoutControlItem56.TextSize = new System.Drawing.Size(0, 0);
@@ -1747,7 +1747,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // 
             // btnRobotScript
             // 
-            this.btnRobotScript.Location = new System.Drawing.Point(552, 82);
+            this.btnRobotScript.Location = new System.Drawing.Point(552, 2);
             this.btnRobotScript.Name = "btnRobotScript";
             this.btnRobotScript.Size = new System.Drawing.Size(106, 22);
             this.btnRobotScript.StyleController = this.layoutControlMain;
@@ -1757,7 +1757,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // layoutControlItem57
             // 
             this.layoutControlItem57.Control = this.btnRobotScript;
-            this.layoutControlItem57.Location = new System.Drawing.Point(550, 80);
+            this.layoutControlItem57.Location = new System.Drawing.Point(550, 0);
             this.layoutControlItem57.Name = "layoutControlItem57";
             this.layoutControlItem57.Size = new System.Drawing.Size(110, 26);
             this.layoutControlItem57.TextSize = new System.Drawing.Size(0, 0);
@@ -1765,7 +1765,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // 
             // btnLabelView
             // 
-            this.btnLabelView.Location = new System.Drawing.Point(662, 82);
+            this.btnLabelView.Location = new System.Drawing.Point(662, 2);
             this.btnLabelView.Name = "btnLabelView";
             this.btnLabelView.Size = new System.Drawing.Size(106, 22);
             this.btnLabelView.StyleController = this.layoutControlMain;
@@ -1775,7 +1775,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // layoutControlItem58
             // 
             this.layoutControlItem58.Control = this.btnLabelView;
-            this.layoutControlItem58.Location = new System.Drawing.Point(660, 80);
+            this.layoutControlItem58.Location = new System.Drawing.Point(660, 0);
             this.layoutControlItem58.Name = "layoutControlItem58";
             this.layoutControlItem58.Size = new System.Drawing.Size(110, 26);
             this.layoutControlItem58.TextSize = new System.Drawing.Size(0, 0);
@@ -1784,7 +1784,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // gridControlWatch
             // 
             this.gridControlWatch.DataSource = null;
-            this.gridControlWatch.Location = new System.Drawing.Point(2, 108);
+            this.gridControlWatch.Location = new System.Drawing.Point(2, 28);
             this.gridControlWatch.MainView = this.gridViewWatch;
             this.gridControlWatch.Name = "gridControlWatch";
             this.gridControlWatch.Size = new System.Drawing.Size(976, 516);
@@ -1812,7 +1812,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // layoutControlItem59
             // 
             this.layoutControlItem59.Control = this.gridControlWatch;
-            this.layoutControlItem59.Location = new System.Drawing.Point(0, 106);
+            this.layoutControlItem59.Location = new System.Drawing.Point(0, 26);
             this.layoutControlItem59.Name = "layoutControlItem59";
             this.layoutControlItem59.Size = new System.Drawing.Size(980, 520);
             this.layoutControlItem59.TextSize = new System.Drawing.Size(0, 0);
@@ -1820,7 +1820,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // 
             // btnViewReference
             // 
-            this.btnViewReference.Location = new System.Drawing.Point(2, 82);
+            this.btnViewReference.Location = new System.Drawing.Point(2, 2);
             this.btnViewReference.Name = "btnViewReference";
             this.btnViewReference.Size = new System.Drawing.Size(106, 22);
             this.btnViewReference.StyleController = this.layoutControlMain;
@@ -1831,7 +1831,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // layoutControlItem60
             // 
             this.layoutControlItem60.Control = this.btnViewReference;
-            this.layoutControlItem60.Location = new System.Drawing.Point(0, 80);
+            this.layoutControlItem60.Location = new System.Drawing.Point(0, 0);
             this.layoutControlItem60.Name = "layoutControlItem60";
             this.layoutControlItem60.Size = new System.Drawing.Size(110, 26);
             this.layoutControlItem60.TextSize = new System.Drawing.Size(0, 0);
@@ -1857,7 +1857,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // 
             this.gridControlReferences.DataSource = this.project.References;
             this.gridControlReferences.AllowDrop = true;
-            this.gridControlReferences.Location = new System.Drawing.Point(2, 108);
+            this.gridControlReferences.Location = new System.Drawing.Point(2, 28);
             this.gridControlReferences.MainView = this.gridViewReferences;
             this.gridControlReferences.Name = "gridControlReferences";
             this.gridControlReferences.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
@@ -1901,7 +1901,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // layoutControlItem61
             // 
             this.layoutControlItem61.Control = this.gridControlReferences;
-            this.layoutControlItem61.Location = new System.Drawing.Point(0, 106);
+            this.layoutControlItem61.Location = new System.Drawing.Point(0, 26);
             this.layoutControlItem61.Name = "layoutControlItem61";
             this.layoutControlItem61.Size = new System.Drawing.Size(980, 520);
             this.layoutControlItem61.TextSize = new System.Drawing.Size(0, 0);

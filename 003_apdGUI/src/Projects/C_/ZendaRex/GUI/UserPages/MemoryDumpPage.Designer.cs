@@ -69,8 +69,6 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
 			((System.ComponentModel.ISupportInitialize)(this.layoutControlMain)).BeginInit();
 			this.layoutControlMain.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.layoutControlGroupRoot)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(this.bindingSourceMemoryDump)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(this.bindingSourceDumpDetails)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.textStartAddress.Properties)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.textLength.Properties)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.comboSavedDumps.Properties)).BeginInit();
@@ -337,8 +335,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
 			// 
 			// bindingSourceDumpDetails
 			// 
-			this.bindingSourceDumpDetails.DataMember = "DumpDetails";
-			this.bindingSourceDumpDetails.DataSource = this.bindingSourceMemoryDump;
+			this.bindingSourceDumpDetails.DataSource = typeof(LorraTro.ArcadePcbDebugger.BusinessObjects.MemoryDumpLine);
 			// 
 			// gridControlDump
 			// 
@@ -605,8 +602,6 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
 			((System.ComponentModel.ISupportInitialize)(this.layoutControlMain)).EndInit();
 			this.layoutControlMain.ResumeLayout(false);
 			((System.ComponentModel.ISupportInitialize)(this.layoutControlGroupRoot)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(this.bindingSourceMemoryDump)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(this.bindingSourceDumpDetails)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.textStartAddress.Properties)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.textLength.Properties)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.comboSavedDumps.Properties)).EndInit();

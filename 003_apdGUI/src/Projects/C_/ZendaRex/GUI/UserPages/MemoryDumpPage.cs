@@ -236,6 +236,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             SecurityDefinition.SetUsedSecurityFlags(true, false, false, false, true, true, false);
             base.PageCreated();
 			bindingSourceMemoryDump.DataSource = m_memoryDump;
+			gridControlDump.DataSource = m_memoryDump.DumpDetails;
 			SetStatusPanels();
 			gridViewDump.OptionsBehavior.Editable = checkEditGrid.Checked;
         }
@@ -806,7 +807,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
 				
 				//Refresh
 				bindingSourceMemoryDump.ResetBindings(false);
-				bindingSourceDumpDetails.ResetBindings(false);
+				gridControlDump.DataSource = m_memoryDump.DumpDetails;
 				LoadPageValues();
 				DisplayValidationValues(null, m_memoryDump);
 				OnSetTabText();
