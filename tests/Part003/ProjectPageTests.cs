@@ -195,7 +195,10 @@ namespace ArcadePcbDebugger.Tests.Part003
             Assert.True(page.IsEditing(fMain.Form, json));
             Assert.Equal("Galaxian board", page.GetTabText());
             Assert.Equal("g1", Project(page).Roms.Single().RomName);
-            Assert.Contains(GlobalInfo.ProjectMruList, m => m.ToString().Contains("galaxian") || JsonConvert.SerializeObject(m).Contains("galaxian.project.json"));
+            Assert.Contains(GlobalInfo.ProjectMruList, m => m.Filename == json);
+            int pages = fMain.Form.FindPages(typeof(ProjectPage)).Count;
+            Part004.MainWindow.Click(fMain.Form, "btnRecentProjects", "Galaxian board");
+            Assert.Equal(pages, fMain.Form.FindPages(typeof(ProjectPage)).Count);
 
             saved.ProjectName = "Old board";
             File.WriteAllText(xml, BaseSerializers.XMLSerialize(saved));
