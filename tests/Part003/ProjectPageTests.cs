@@ -328,6 +328,8 @@ namespace ArcadePcbDebugger.Tests.Part003
             };
             Ui.Click(page, "btnInsertFragment");
             Assert.Contains("DumpMemory(0x4000, 4, false);", added[0].SourceCode);
+            Ui.Click(page, "btnLibrary");
+            Assert.Contains("//Insert library script: " + Path.DirectorySeparatorChar + "Fill", added[0].SourceCode);
 
             tests.FocusedRowHandle = 1;
             Ui.Click(page, "btnRunTest");
