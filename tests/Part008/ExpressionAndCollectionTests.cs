@@ -57,6 +57,12 @@ namespace ArcadePcbDebugger.Tests.Part008
             list.LockObject();
             Assert.True(list[4].ObjectLocked);
             Assert.True(list.IsObjectLocked());
+
+            // a BindingSource removes a filter by setting it to null; the list still clears
+            var cleared = Games();
+            cleared.Filter = null;
+            cleared.Clear();
+            Assert.Empty(cleared);
         }
     }
 }

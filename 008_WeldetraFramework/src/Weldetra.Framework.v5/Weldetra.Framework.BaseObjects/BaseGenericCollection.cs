@@ -821,7 +821,7 @@ namespace Weldetra.Framework.BaseObjects
                     return;
                 }
 
-                this.m_filterValue = value;
+                this.m_filterValue = value ?? "";
 
                 if (this.m_originalListValue.Count == 0)
                 {
