@@ -3,7 +3,8 @@
 // from stdin and writing each reply to stdout in one write. Run it on a pty with socat, e.g.
 //   socat pty,raw,echo=0,link=/tmp/apd-tester EXEC:"mono TesterBoard.exe --board fpga"
 // and name that pty in the COM port setting (ArduinoSettings.ComPortName). --image FILE puts the contents of the board's
-// ROM (FILE) into its memory from address 0 at start.
+// ROM (FILE) into its memory from address 0 at start; --status HEX sets the FPGA Cat Box's 16 status lines (the word
+// AT+STATUS answers, e.g. 8080 for Q and SICRP high).
 using System;
 using System.Globalization;
 using System.IO;
@@ -29,6 +30,7 @@ namespace LorraTro.ArcadePcbDebugger.TesterBoard
     {
       string strBoard = "";
       string strImage = "";
+      string strStatus = "0";
       string strResult = "";
       TesterBoard objBoard = null;
 
@@ -37,14 +39,21 @@ namespace LorraTro.ArcadePcbDebugger.TesterBoard
           strBoard = p_args[idx + 1].ToLower();
         else if (p_args[idx] == "--image")
           strImage = p_args[idx + 1];
+        else if (p_args[idx] == "--status")
+          strStatus = p_args[idx + 1];
 
       if ((strBoard != "arduino") && (strBoard != "fpga"))
       {
-        Console.Error.WriteLine("Usage: TesterBoard.exe --board arduino|fpga [--image FILE]");
+        Console.Error.WriteLine("Usage: TesterBoard.exe --board arduino|fpga [--image FILE] [--status HEX]");
         return 2;
       }
 
       objBoard = new TesterBoard(strBoard == "fpga");
+      if (!TryParseHex(strStatus, out objBoard.fStatus) || (objBoard.fStatus > 0xFFFF))
+      {
+        Console.Error.WriteLine("--status takes a 16-bit hexadecimal value");
+        return 2;
+      }
       if (strImage != "")
       {
         strResult = objBoard.LoadProgram(strImage);

@@ -194,7 +194,7 @@ namespace LorraTro.ArcadePcbDebugger.DebuggerInterfaces
 
     public override bool SupportsStatus()
     {
-      return false;
+      return true;
     }
 
     public override string SendCommand(string p_source, string p_command, bool p_saveCommandToHistory)

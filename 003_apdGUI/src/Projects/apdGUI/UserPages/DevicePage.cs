@@ -459,7 +459,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
 			{
 				response = GlobalInfo.DebuggerInterface.SendCommand("DevicePage", "AT+STATUS", false);
 				
-				statusByte = GlobalInfo.DebuggerInterface.ConvertStringToInt16(response);
+				statusByte = GlobalInfo.DebuggerInterface.ConvertStringToInt16(new FpgaCatBoxResponse(response).ExtendedData);
 				
 				ResponseLabel.Text = string.Format("Command Received: {0}, Int16 Value: {1}, 16-bit Value: {2}, Refreshed: {3}", response, statusByte, Convert.ToString(statusByte, 2), DateTime.Now);
 				
