@@ -583,6 +583,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
 
 		private void InitializeComponent()
 		{
+			this.components = new System.ComponentModel.Container();
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(DevicePage));
 			this.lcMain = new Weldetra.DeveloperExpress.Controls.XtraLayout.LayoutControl();
 			this.ResponseLabel = new DevExpress.XtraEditors.LabelControl();
@@ -676,7 +677,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
 			this.lciResponseLabel = new DevExpress.XtraLayout.LayoutControlItem();
 			this.SaveDeviceCommandHistoryDialog = new System.Windows.Forms.SaveFileDialog();
 			this.OpenCommandScriptDialog = new System.Windows.Forms.OpenFileDialog();
-			this.StatusServiceTimer = new System.Windows.Forms.Timer();
+			this.StatusServiceTimer = new System.Windows.Forms.Timer(this.components);
 			((System.ComponentModel.ISupportInitialize)(this.lcMain)).BeginInit();
 			this.lcMain.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.Q.Properties)).BeginInit();
