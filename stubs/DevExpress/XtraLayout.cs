@@ -307,8 +307,14 @@ namespace DevExpress.XtraLayout
     {
         private TabControl m_tabs;
         private int m_selectedIndex;
+        private LayoutControlGroup m_pendingPage;
 
-        public TabbedControlGroup() { TabPages = new LayoutGroupCollection { Owner = this }; TabPages.Changed += (s, e) => Owner?.RequestArrange(); }
+        public TabbedControlGroup()
+        {
+            TabPages = new LayoutGroupCollection { Owner = this };
+            // a designer may select a page before adding it to TabPages
+            TabPages.Changed += (s, e) => { if (m_pendingPage != null && TabPages.Contains(m_pendingPage)) SelectedTabPage = m_pendingPage; Owner?.RequestArrange(); };
+        }
         public LayoutGroupCollection TabPages { get; }
         public event LayoutTabPageChangedEventHandler SelectedPageChanged;
         public event LayoutTabPageChangingEventHandler SelectedPageChanging;
@@ -318,7 +324,7 @@ namespace DevExpress.XtraLayout
         public LayoutControlGroup SelectedTabPage
         {
             get { return m_selectedIndex >= 0 && m_selectedIndex < TabPages.Count ? TabPages[m_selectedIndex] : null; }
-            set { SelectedTabPageIndex = TabPages.IndexOf(value); }
+            set { m_pendingPage = TabPages.Contains(value) ? null : value; if (m_pendingPage == null) SelectedTabPageIndex = TabPages.IndexOf(value); }
         }
 
         public int SelectedTabPageIndex
