@@ -243,12 +243,19 @@ namespace ArcadePcbDebugger.Tests.Part003
             Ui.Click(page, "btnStartTest");
             Assert.Equal(new[] { "SUCCESS", "FAILURE" }, Project(page).Roms.Select(r => r.RomStatus));
             Assert.StartsWith("Expected: 0000   Received: ", Project(page).Roms[1].TestResults);
+            Assert.True(Ui.Get<Control>(page, "btnAddRom").Enabled);
 
             Ui.Call(page, "SaveRomList", list);
             Ui.Click(page, "btnDeleteRom");
             Assert.Empty(Project(page).Roms);
             Ui.Call(page, "LoadRomList", list);
             Assert.Equal(new[] { 256, 256 }, Project(page).Roms.Select(r => r.RomSize));
+
+            page.DisplayStatusEvent += (s, e) => { if (e.StatusMessage.StartsWith("Version")) Ui.Click(page, "btnStartTest"); };
+            roms.SelectAll();
+            Ui.Click(page, "btnStartTest");
+            Assert.Equal(new[] { "", "" }, Project(page).Roms.Select(r => r.RomStatus));
+            Assert.Equal("Start Test", Ui.Get<Control>(page, "btnStartTest").Text);
         }
 
         [Fact]
@@ -281,6 +288,7 @@ namespace ArcadePcbDebugger.Tests.Part003
             Assert.Equal("SUCCESS", Project(page).MemoryTests[0].TestStatus);
             Assert.Equal("FAILURE", Project(page).MemoryTests[1].TestStatus);
             Assert.Equal("Memory length is 0", Project(page).MemoryTests[1].TestResults);
+            Assert.True(Ui.Get<Control>(page, "btnAddMemoryTest").Enabled);
             Assert.Equal(new byte[16], GlobalInfo.DebuggerInterface.ReadMemory(0x2000, 16).Select(b => (byte)(b ^ 0xFF)).ToArray());
 
             tests.FocusedRowHandle = 0;
@@ -392,6 +400,35 @@ namespace ArcadePcbDebugger.Tests.Part003
             closing = new DockPanelCancelEventArgs(page.ParentPanel);
             Ui.Call(fMain.Form, "dockManager_ClosingPanel", null, closing);
             Assert.False(closing.Cancel);
+        }
+        [Fact]
+        public void MemoryDump_SavedDumpIsListedAndShownAgain()
+        {
+            MemoryDumpPage page = Opened<MemoryDumpPage>(() => Ui.Call(fMain.Form, "btnShowDocuments_Click", null, EventArgs.Empty));
+            DevExpress.XtraEditors.ComboBoxEdit saved = Ui.Get<DevExpress.XtraEditors.ComboBoxEdit>(page, "comboSavedDumps");
+
+            page.DumpMemory(0x10, 16, null, "ROM head", true);
+            page.PageActivated();
+            page.DumpMemory(0x2000, 4, new byte[] { 1, 2, 3, 4 }, "", false);
+            Assert.Equal("Memory Dump (00002000-00002003)", page.GetTabText());
+
+            saved.SelectedIndex = saved.Properties.Items.Count - 1;
+            Assert.Equal("Memory Dump (00000010-0000001f)", page.GetTabText());
+            Assert.Equal(Sha1(TesterBoardFixture.Rom.Skip(0x10).Take(16).ToArray()), Ui.Get<Control>(page, "textSha1").Text, true);
+            Assert.Equal("ROM head", Ui.Get<Control>(page, "memoEditNotes").Text);
+            Assert.Equal(TesterBoardFixture.Rom[0x1F].ToString("X2"), ((MemoryDumpLine)Ui.Get<DevExpress.XtraGrid.Views.Grid.GridView>(page, "gridViewDump").GetRow(0)).Byte16, true);
+        }
+        [Fact]
+        public void FailedScript_OpensTheScriptErrorPage()
+        {
+            string script = Path.Combine(GlobalInfo.ApplicationLocalSettings.ScriptsPath, "Broken.cs");
+
+            File.WriteAllText(script, "int x = ;");
+            ScriptErrorPage page = Opened<ScriptErrorPage>(() => Ui.Call(fMain.Form, "RunScript", script));
+            Assert.Equal(script, page.ScriptName);
+            Assert.Equal("Script Errors: Broken.cs", page.GetTabText());
+            Assert.Contains("int x = ;", Ui.Get<Control>(page, "rtbCode").Text);
+            Assert.NotEmpty(page.CompileErrors);
         }
     }
 }
