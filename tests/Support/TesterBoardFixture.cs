@@ -17,6 +17,9 @@ namespace ArcadePcbDebugger.Tests.Support
         /// <summary>The board's ROM contents, 256 bytes from address 0.</summary>
         public static readonly byte[] Rom = MakeRom();
 
+        /// <summary>The board's status lines, the word the FPGA Cat Box answers AT+STATUS with.</summary>
+        public const int Status = 0xC880;
+
         private readonly string fFolder = Path.Combine(Path.GetTempPath(), "apd-tester-" + Guid.NewGuid().ToString("N"));
         private readonly List<Process> fProcesses = new List<Process>();
 
@@ -45,8 +48,8 @@ namespace ArcadePcbDebugger.Tests.Support
         private void Start(string p_board)
         {
             ProcessStartInfo start = new ProcessStartInfo("socat",
-                string.Format("pty,raw,echo=0,link={0} \"EXEC:mono TesterBoard.exe --board {1} --image {2}\"",
-                    PortName(p_board), p_board, Path.Combine(fFolder, "rom.bin")))
+                string.Format("pty,raw,echo=0,link={0} \"EXEC:mono TesterBoard.exe --board {1} --image {2} --status {3:X4}\"",
+                    PortName(p_board), p_board, Path.Combine(fFolder, "rom.bin"), Status))
             {
                 WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory,
                 UseShellExecute = false
