@@ -32,6 +32,10 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
 			this.layoutControlItem7 = new DevExpress.XtraLayout.LayoutControlItem();
 			this.labelLastDump = new DevExpress.XtraEditors.LabelControl();
 			this.layoutControlItem8 = new DevExpress.XtraLayout.LayoutControlItem();
+			this.textEdit1 = new DevExpress.XtraEditors.TextEdit();
+			this.layoutControlItem14 = new DevExpress.XtraLayout.LayoutControlItem();
+			this.simpleButton4 = new DevExpress.XtraEditors.SimpleButton();
+			this.layoutControlItem15 = new DevExpress.XtraLayout.LayoutControlItem();
 			this.textSha1 = new DevExpress.XtraEditors.TextEdit();
 			this.layoutControlItem9 = new DevExpress.XtraLayout.LayoutControlItem();
 			this.textCrc = new DevExpress.XtraEditors.TextEdit();
@@ -243,7 +247,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
 			// 
 			this.labelLastDump.Location = new System.Drawing.Point(2, 28);
 			this.labelLastDump.Name = "labelLastDump";
-			this.labelLastDump.Size = new System.Drawing.Size(356, 22);
+			this.labelLastDump.Size = new System.Drawing.Size(196, 22);
 			this.labelLastDump.StyleController = this.layoutControlMain;
 			this.labelLastDump.TabIndex = 8;
 			this.labelLastDump.Text = "";
@@ -253,9 +257,45 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
 			this.layoutControlItem8.Control = this.labelLastDump;
 			this.layoutControlItem8.Location = new System.Drawing.Point(0, 26);
 			this.layoutControlItem8.Name = "layoutControlItem8";
-			this.layoutControlItem8.Size = new System.Drawing.Size(360, 26);
+			this.layoutControlItem8.Size = new System.Drawing.Size(200, 26);
 			this.layoutControlItem8.TextSize = new System.Drawing.Size(0, 0);
 			this.layoutControlItem8.TextVisible = false;
+			// 
+			// textEdit1
+			// 
+			this.textEdit1.Location = new System.Drawing.Point(236, 28);
+			this.textEdit1.Name = "textEdit1";
+			this.textEdit1.Size = new System.Drawing.Size(52, 20);
+			this.textEdit1.StyleController = this.layoutControlMain;
+			this.textEdit1.TabIndex = 13;
+			// 
+			// layoutControlItem14
+			// 
+			this.layoutControlItem14.Control = this.textEdit1;
+			this.layoutControlItem14.Location = new System.Drawing.Point(200, 26);
+			this.layoutControlItem14.Name = "layoutControlItem14";
+			this.layoutControlItem14.Size = new System.Drawing.Size(90, 26);
+			this.layoutControlItem14.Text = "Value";
+			this.layoutControlItem14.TextSize = new System.Drawing.Size(30, 13);
+			// 
+			// simpleButton4
+			// 
+			this.simpleButton4.Click += new System.EventHandler(this.WriteButton_Click);
+			this.simpleButton4.Location = new System.Drawing.Point(292, 28);
+			this.simpleButton4.Name = "simpleButton4";
+			this.simpleButton4.Size = new System.Drawing.Size(66, 22);
+			this.simpleButton4.StyleController = this.layoutControlMain;
+			this.simpleButton4.TabIndex = 14;
+			this.simpleButton4.Text = "Write";
+			// 
+			// layoutControlItem15
+			// 
+			this.layoutControlItem15.Control = this.simpleButton4;
+			this.layoutControlItem15.Location = new System.Drawing.Point(290, 26);
+			this.layoutControlItem15.Name = "layoutControlItem15";
+			this.layoutControlItem15.Size = new System.Drawing.Size(70, 26);
+			this.layoutControlItem15.TextSize = new System.Drawing.Size(0, 0);
+			this.layoutControlItem15.TextVisible = false;
 			// 
 			// textSha1
 			// 
@@ -582,6 +622,8 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
 			this.layoutControlItem6,
 			this.layoutControlItem7,
 			this.layoutControlItem8,
+			this.layoutControlItem14,
+			this.layoutControlItem15,
 			this.layoutControlItem9,
 			this.layoutControlItem10,
 			this.layoutControlItem11,

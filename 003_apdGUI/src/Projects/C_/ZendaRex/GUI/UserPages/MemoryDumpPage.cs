@@ -628,6 +628,16 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
 		}
 		
 		/// <summary>
+		/// Write the value to every byte of the range
+		/// </summary>
+		/// <param name="sender">The sender.</param>
+		/// <param name="e">The <see cref="System.EventArgs" /> instance containing the event data.</param>
+		private void WriteButton_Click(object sender, System.EventArgs e)
+		{
+			Write_Memory(Convert.ToByte(Convert_ToInt32(textEdit1.Text)));
+		}
+		
+		/// <summary>
 		/// Display the validation values
 		/// </summary>
 		/// <param name="p_buffer">The p_buffer.</param>
