@@ -206,7 +206,7 @@ namespace Weldetra.Framework.BaseObjects
         {
             base.Clear();
 
-			if ((this.Filter ?? "").Trim() != "" && !m_locked)
+			if (this.Filter.Trim() != "" && !m_locked)
 			{
 				this.m_sortItemCollection.Clear();
 				this.Filter = "";
