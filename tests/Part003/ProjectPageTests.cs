@@ -15,43 +15,36 @@ using LorraTro.ArcadePcbDebugger.GUI.UserPages;
 using Newtonsoft.Json;
 using Weldetra.DeveloperExpress.Controls;
 using Weldetra.Framework.BaseObjects;
+using DevExpress.XtraBars.Docking;
 using Xunit;
 
 namespace ArcadePcbDebugger.Tests.Part003
 {
     /// <summary>
-    /// The main window, shown once with its settings in a temp folder and connected to the FPGA tester stand-in.
+    /// The main window (started as Part004's MainWindow does, settings in a temp folder) connected to the FPGA tester
+    /// stand-in as SetUiInterface and SetDesignations set it up; the modal dialogs it opens are answered.
     /// </summary>
-    public sealed class MainWindowFixture : IDisposable
+    public sealed class ProjectPageFixture : IDisposable
     {
         public readonly TesterBoardFixture Boards = new TesterBoardFixture();
-        public readonly string Folder = Path.Combine(Path.GetTempPath(), "apd-ui-" + Guid.NewGuid().ToString("N"));
-        public readonly MainForm Form;
-        private readonly Timer fAnswering;
+        public readonly string Folder = Part004.MainWindow.NewSettingsFolder();
+        public readonly Timer Answering = Ui.StartAnswering();
+        public readonly MainForm Form = Part004.MainWindow.Start();
 
-        public MainWindowFixture()
+        public ProjectPageFixture()
         {
-            Directory.CreateDirectory(Folder);
-            Environment.SetEnvironmentVariable("XDG_DATA_HOME", Folder);
-            Form = new MainForm();
-            fAnswering = Ui.StartAnswering();
-            Form.Show();
-            Ui.Pump(400);
             GlobalInfo.DebuggerInterface = new FpgaCatBoxDebugger { ComPortName = Boards.PortName("fpga"), BaudRate = new ArduinoSettings().BaudRate };
             Assert.True(GlobalInfo.DebuggerInterface.Connect(), GlobalInfo.DebuggerInterface.LastError);
         }
 
         public void Dispose()
         {
-            GlobalInfo.DebuggerInterface?.Disconnect();
-            fAnswering.Dispose();
+            GlobalInfo.DebuggerInterface.Disconnect();
+            Answering.Dispose();
             Form.Dispose();
             Boards.Dispose();
         }
     }
-
-    [CollectionDefinition("MainWindow")]
-    public class MainWindowCollection : ICollectionFixture<MainWindowFixture> { }
 
     /// <summary>Drives private members and answers the modal dialogs the program opens.</summary>
     public static class Ui
@@ -94,6 +87,7 @@ namespace ArcadePcbDebugger.Tests.Part003
         /// <summary>The answer given to each message box from now on; an input box gets <see cref="Input"/>.</summary>
         public static DialogResult Reply = DialogResult.Yes;
         public static string Input = "";
+        public static Action<Form> Prepare = f => { };
 
         /// <summary>Answers the modal dialogs the program opens, as long as the main window lives.</summary>
         public static Timer StartAnswering()
@@ -106,6 +100,7 @@ namespace ArcadePcbDebugger.Tests.Part003
                     if (!form.Modal)
                         continue;
                     Shown.Add(form.GetType().Name + ": " + string.Join(" ", Texts(form)));
+                    Prepare(form);
                     if (form.GetType().Name == "InputBoxDialog")
                     {
                         form.GetType().GetProperty("InputValue").SetValue(form, Input);
@@ -136,15 +131,16 @@ namespace ArcadePcbDebugger.Tests.Part003
     /// memory map, memory tests, test scripts, references, saving and closing.
     /// </summary>
     [Collection("MainWindow")]
-    public class ProjectPageTests
+    public class ProjectPageTests : IClassFixture<ProjectPageFixture>
     {
-        private readonly MainWindowFixture fMain;
+        private readonly ProjectPageFixture fMain;
 
-        public ProjectPageTests(MainWindowFixture p_main)
+        public ProjectPageTests(ProjectPageFixture p_main)
         {
             fMain = p_main;
             GlobalInfo.ApplicationLocalSettings.ConfirmRunningScripts = false;
             Ui.Reply = DialogResult.Yes;
+            Ui.Prepare = f => { };
             Ui.Shown.Clear();
         }
 
@@ -163,7 +159,7 @@ namespace ArcadePcbDebugger.Tests.Part003
             return Ui.Get<DebugProject>(p_page, "project");
         }
 
-        private static T Page<T>(MainWindowFixture p_main) where T : BaseUserPage
+        private static T Page<T>(ProjectPageFixture p_main) where T : BaseUserPage
         {
             return (T)p_main.Form.FindPages(typeof(T)).Last();
         }
@@ -199,7 +195,10 @@ namespace ArcadePcbDebugger.Tests.Part003
             Assert.True(page.IsEditing(fMain.Form, json));
             Assert.Equal("Galaxian board", page.GetTabText());
             Assert.Equal("g1", Project(page).Roms.Single().RomName);
-            Assert.Contains(GlobalInfo.ProjectMruList, m => m.ToString().Contains("galaxian") || JsonConvert.SerializeObject(m).Contains("galaxian.project.json"));
+            Assert.Contains(GlobalInfo.ProjectMruList, m => m.Filename == json);
+            int pages = fMain.Form.FindPages(typeof(ProjectPage)).Count;
+            Part004.MainWindow.Click(fMain.Form, "btnRecentProjects", "Galaxian board");
+            Assert.Equal(pages, fMain.Form.FindPages(typeof(ProjectPage)).Count);
 
             saved.ProjectName = "Old board";
             File.WriteAllText(xml, BaseSerializers.XMLSerialize(saved));
@@ -247,12 +246,19 @@ namespace ArcadePcbDebugger.Tests.Part003
             Ui.Click(page, "btnStartTest");
             Assert.Equal(new[] { "SUCCESS", "FAILURE" }, Project(page).Roms.Select(r => r.RomStatus));
             Assert.StartsWith("Expected: 0000   Received: ", Project(page).Roms[1].TestResults);
+            Assert.True(Ui.Get<Control>(page, "btnAddRom").Enabled);
 
             Ui.Call(page, "SaveRomList", list);
             Ui.Click(page, "btnDeleteRom");
             Assert.Empty(Project(page).Roms);
             Ui.Call(page, "LoadRomList", list);
             Assert.Equal(new[] { 256, 256 }, Project(page).Roms.Select(r => r.RomSize));
+
+            page.DisplayStatusEvent += (s, e) => { if (e.StatusMessage.StartsWith("Version")) Ui.Click(page, "btnStartTest"); };
+            roms.SelectAll();
+            Ui.Click(page, "btnStartTest");
+            Assert.Equal(new[] { "", "" }, Project(page).Roms.Select(r => r.RomStatus));
+            Assert.Equal("Start Test", Ui.Get<Control>(page, "btnStartTest").Text);
         }
 
         [Fact]
@@ -273,9 +279,8 @@ namespace ArcadePcbDebugger.Tests.Part003
             maps.SelectAll();
             Ui.Click(page, "btnAddMemory");
             Assert.Equal(new long[] { 0x2000, 0x3000 }, Project(page).MemoryTests.Select(t => (long)t.StartAddress));
-            maps.ClearSelection();
-            maps.SelectRow(1);
             maps.FocusedRowHandle = 1;
+            maps.ClearSelection();
             Ui.Click(page, "btnRemoveMemory");
             Assert.Equal(0x2000, Project(page).MemoryMap.Single().StartAddress);
 
@@ -286,11 +291,149 @@ namespace ArcadePcbDebugger.Tests.Part003
             Assert.Equal("SUCCESS", Project(page).MemoryTests[0].TestStatus);
             Assert.Equal("FAILURE", Project(page).MemoryTests[1].TestStatus);
             Assert.Equal("Memory length is 0", Project(page).MemoryTests[1].TestResults);
+            Assert.True(Ui.Get<Control>(page, "btnAddMemoryTest").Enabled);
             Assert.Equal(new byte[16], GlobalInfo.DebuggerInterface.ReadMemory(0x2000, 16).Select(b => (byte)(b ^ 0xFF)).ToArray());
 
+            tests.FocusedRowHandle = 0;
             tests.ClearSelection();
-            tests.SelectRow(0);
             Assert.Equal("Memory Dump (00002000-0000200f)", Opened<MemoryDumpPage>(() => Ui.Click(page, "btnShowMemoryTest")).GetTabText());
+        }
+        private const string Template = "using System;\nusing LorraTro.ArcadePcbDebugger.DebuggerInterfaces;\n" +
+            "public class TesterClass : BaseTesterClass\n{\n  public override void StartTest()\n  {\n<<Content Inserted Here!>>\n  }\n}\n";
+
+        [Fact]
+        public void TestScripts_AddMoveDuplicateDeleteInsertCompileRunAndCancel()
+        {
+            ProjectPage page = NewProject();
+            DevExpress.XtraGrid.Views.Grid.GridView tests = Ui.Get<DevExpress.XtraGrid.Views.Grid.GridView>(page, "gridViewTests");
+            string scripts = GlobalInfo.ApplicationLocalSettings.ScriptsPath;
+
+            File.WriteAllText(Path.Combine(scripts, "ScriptTemplate.cs"), Template);
+            File.WriteAllText(Path.Combine(scripts, "Fill.cs"), "Tester.WriteMemory(0x4000, 4, 0x5A);\nDumpMemory(0x4000, 4, false);");
+            foreach (string name in new[] { "Write", "Broken", "Loop", "After" })
+            {
+                Ui.Input = name;
+                Ui.Click(page, "btnAddTest");
+            }
+            List<ProjectTest> added = Project(page).Tests.ToList();
+            added[1].SourceCode = "int x = ;";
+            added[2].SourceCode = "DisplayStatusMessage(\"looping\");\nwhile (KeepProcessingTests()) { }";
+
+            tests.FocusedRowHandle = 0;
+            Ui.Prepare = f =>
+            {
+                DevExpress.XtraTreeList.TreeList tree = f.GetType().Name == "SelectLibraryScriptDialog" ? Ui.Get<DevExpress.XtraTreeList.TreeList>(f, "treeList1") : null;
+                if (tree != null)
+                    tree.FocusedNode = Nodes(tree.Nodes).First(n => (n.Tag ?? "").ToString().EndsWith("Fill.cs"));
+            };
+            Ui.Click(page, "btnInsertFragment");
+            Assert.Contains("DumpMemory(0x4000, 4, false);", added[0].SourceCode);
+            Ui.Click(page, "btnLibrary");
+            Assert.Contains("//Insert library script: " + Path.DirectorySeparatorChar + "Fill", added[0].SourceCode);
+
+            tests.FocusedRowHandle = 1;
+            Ui.Click(page, "btnRunTest");
+            Assert.NotEmpty(Ui.Get<BaseErrorMessageCollection>(page, "projectErrors"));
+            Assert.Equal(DevExpress.XtraLayout.Utils.LayoutVisibility.Always, Ui.Get<DevExpress.XtraLayout.LayoutControlItem>(page, "layoutControlItem11").Visibility);
+
+            Ui.Get<DevExpress.XtraEditors.ButtonEdit>(page, "moveUpButton").PerformClick(Ui.Get<DevExpress.XtraEditors.ButtonEdit>(page, "moveUpButton").Properties.Buttons.Last());
+            Assert.Equal(new[] { 2, 1 }, added.Take(2).Select(t => t.SortOrder));
+            tests.FocusedRowHandle = 0;
+            Ui.Click(page, "btnDuplicateTest");
+            tests.FocusedRowHandle = 4;
+            tests.ClearSelection();
+            Ui.Click(page, "btnDelTest");
+            Assert.Equal(added, Project(page).Tests);
+
+            tests.SelectAll();
+            page.DisplayStatusEvent += (s, e) => { if (e.StatusMessage == "looping") Ui.Click(page, "btnCancelScript"); };
+            MemoryDumpPage dump = Opened<MemoryDumpPage>(() => Ui.Click(page, "btnDisplayTest"));
+            Assert.Equal(new[] { "Success", "ERROR", "Success", "" }, added.Select(t => t.Status ?? ""));
+            Assert.Contains("Debugger Script Compilation", added[1].StatusDetails);
+            Assert.Equal("Memory Dump (00004000-00004003)", dump.GetTabText());
+            Assert.Equal(new byte[] { 0x5A, 0x5A, 0x5A, 0x5A }, GlobalInfo.DebuggerInterface.ReadMemory(0x4000, 4));
+        }
+
+        private static IEnumerable<DevExpress.XtraTreeList.Nodes.TreeListNode> Nodes(DevExpress.XtraTreeList.Nodes.TreeListNodes p_nodes)
+        {
+            foreach (DevExpress.XtraTreeList.Nodes.TreeListNode node in p_nodes)
+            {
+                yield return node;
+                foreach (DevExpress.XtraTreeList.Nodes.TreeListNode child in Nodes(node.Nodes))
+                    yield return child;
+            }
+        }
+
+        [Fact]
+        public void References_DroppedAndOpenedInTheFileDisplayPage()
+        {
+            ProjectPage page = NewProject();
+            string file = Path.Combine(fMain.Folder, "schematic.txt");
+
+            File.WriteAllText(file, "Z80 at 3MHz");
+            Ui.Call(Ui.Get<Control>(page, "gridControlReferences"), "OnDragDrop", new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { file }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+            Assert.Equal("schematic", Project(page).References.Single().Title);
+
+            GlobalInfo.ApplicationLocalSettings.ProjectReferencesViewer = ApplicationLocalSettings.ProjectReferenceViewers.InternalViewer;
+            Ui.Get<DevExpress.XtraGrid.Views.Grid.GridView>(page, "gridViewReferences").FocusedRowHandle = 0;
+            FileDisplayPage shown = Opened<FileDisplayPage>(() => Ui.Click(page, "btnViewReference"));
+            Assert.Equal(file, shown.Filename);
+            Assert.Equal("Z80 at 3MHz", Ui.Get<Control>(shown, "txtText").Text);
+        }
+
+        [Fact]
+        public void SavingAndClosing_FollowTheModifiedState()
+        {
+            string json = Path.Combine(fMain.Folder, "saved.project.json");
+            DockPanelCancelEventArgs closing;
+
+            File.WriteAllText(json, BaseSerializers.JsonSerialize(new DebugProject { ProjectName = "Frogger" }));
+            Ui.Call(fMain.Form, "RunProject", json);
+            ProjectPage page = fMain.Form.FindPages(typeof(ProjectPage)).Cast<ProjectPage>().Single(p => p.IsEditing(fMain.Form, json));
+            Assert.Equal("Frogger", page.GetTabText());
+
+            Project(page).ProjectName = "Frogger 2";
+            Assert.Equal("Frogger 2  *", page.GetTabText());
+            Ui.Reply = DialogResult.No;
+            closing = new DockPanelCancelEventArgs(page.ParentPanel);
+            Ui.Call(fMain.Form, "dockManager_ClosingPanel", null, closing);
+            Assert.True(closing.Cancel);
+
+            Ui.Click(page, "btnSaveProject");
+            Assert.Equal("Frogger 2", page.GetTabText());
+            Assert.Equal("Frogger 2", JsonConvert.DeserializeObject<DebugProject>(File.ReadAllText(json)).ProjectName);
+            closing = new DockPanelCancelEventArgs(page.ParentPanel);
+            Ui.Call(fMain.Form, "dockManager_ClosingPanel", null, closing);
+            Assert.False(closing.Cancel);
+        }
+        [Fact]
+        public void MemoryDump_SavedDumpIsListedAndShownAgain()
+        {
+            MemoryDumpPage page = Opened<MemoryDumpPage>(() => Ui.Call(fMain.Form, "btnShowDocuments_Click", null, EventArgs.Empty));
+            DevExpress.XtraEditors.ComboBoxEdit saved = Ui.Get<DevExpress.XtraEditors.ComboBoxEdit>(page, "comboSavedDumps");
+
+            page.DumpMemory(0x10, 16, null, "ROM head", true);
+            page.PageActivated();
+            page.DumpMemory(0x2000, 4, new byte[] { 1, 2, 3, 4 }, "", false);
+            Assert.Equal("Memory Dump (00002000-00002003)", page.GetTabText());
+
+            saved.SelectedIndex = saved.Properties.Items.Count - 1;
+            Assert.Equal("Memory Dump (00000010-0000001f)", page.GetTabText());
+            Assert.Equal(Sha1(TesterBoardFixture.Rom.Skip(0x10).Take(16).ToArray()), Ui.Get<Control>(page, "textSha1").Text, true);
+            Assert.Equal("ROM head", Ui.Get<Control>(page, "memoEditNotes").Text);
+            Assert.Equal(TesterBoardFixture.Rom[0x1F].ToString("X2"), ((MemoryDumpLine)Ui.Get<DevExpress.XtraGrid.Views.Grid.GridView>(page, "gridViewDump").GetRow(0)).Byte16, true);
+        }
+        [Fact]
+        public void FailedScript_OpensTheScriptErrorPage()
+        {
+            string script = Path.Combine(GlobalInfo.ApplicationLocalSettings.ScriptsPath, "Broken.cs");
+
+            File.WriteAllText(script, "int x = ;");
+            ScriptErrorPage page = Opened<ScriptErrorPage>(() => Ui.Call(fMain.Form, "RunScript", script));
+            Assert.Equal(script, page.ScriptName);
+            Assert.Equal("Script Errors: Broken.cs", page.GetTabText());
+            Assert.Contains("int x = ;", Ui.Get<Control>(page, "rtbCode").Text);
+            Assert.NotEmpty(page.CompileErrors);
         }
     }
 }

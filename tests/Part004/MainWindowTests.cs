@@ -36,6 +36,13 @@ namespace ArcadePcbDebugger.Tests.Part004
                 Assert.True(Directory.Exists(Path.Combine(settings, folder)), folder);
             Assert.Equal(Path.Combine(settings, "scripts"), GlobalInfo.ApplicationLocalSettings.ScriptsPath);
             Assert.Contains(GlobalInfo.ActionLog, a => a.Message.Contains(Path.Combine(Application.StartupPath, "JSONFiles", "MemoryMapList.json")));
+            // the test host is not the program's folder: the lists shipped beside the program load as the start loads them
+            string lists = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "JSONFiles");
+            GlobalInfo.LoadGameList(Path.Combine(lists, "GameList.json"));
+            GlobalInfo.LoadRomList(Path.Combine(lists, "RomList.json"));
+            GlobalInfo.LoadMemoryMapList(Path.Combine(lists, "MemoryMapList.json"));
+            Assert.Equal(1, GlobalInfo.GameList.FindItem("GameID", 1).GameID);
+            Assert.Equal(new[] { 1, 1 }, new[] { GlobalInfo.RomList[0].GameID, GlobalInfo.MemoryMap[0].GameID });
             Assert.Equal(BarItemVisibility.Never, MainWindow.Field<BarButtonItem>(form, "helpToolbarButton").Visibility);
             form.Size = new Size(620, 420);
             form.Location = new Point(12, 8);
@@ -176,7 +183,7 @@ namespace ArcadePcbDebugger.Tests.Part004
         }
 
         [Fact]
-        public void Connect_OpensTheDevicePageAndAnAlertWithACommandDisconnects()
+        public void Connect_OpensTheDevicePageAndAlertCommandsDisconnectAndConnectAgain()
         {
             MainWindow.NewSettingsFolder();
             MainForm form = MainWindow.Start();
@@ -192,9 +199,13 @@ namespace ArcadePcbDebugger.Tests.Part004
             RecordingPage page = MainWindow.Open<RecordingPage>(form);
             page.RaiseAlert("disconnect");
             AlertControl alerts = MainWindow.Field<AlertControl>(form, "newVersionAlertControl");
-            alerts.OnClick(alerts.AlertFormList.Single());
+            alerts.OnClick(Application.OpenForms.OfType<AlertForm>().Single());
             Assert.Equal("Connect", connect.Text);
             Assert.False(GlobalInfo.DebuggerInterface.IsConnected());
+
+            page.RaiseAlert("runscript");
+            alerts.OnClick(Application.OpenForms.OfType<AlertForm>().Single());
+            Assert.Equal("Disconnect", connect.Text);
             form.Close();
         }
     }

@@ -459,7 +459,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
 			{
 				response = GlobalInfo.DebuggerInterface.SendCommand("DevicePage", "AT+STATUS", false);
 				
-				statusByte = GlobalInfo.DebuggerInterface.ConvertStringToInt16(response);
+				statusByte = GlobalInfo.DebuggerInterface.ConvertStringToInt16(new FpgaCatBoxResponse(response).ExtendedData);
 				
 				ResponseLabel.Text = string.Format("Command Received: {0}, Int16 Value: {1}, 16-bit Value: {2}, Refreshed: {3}", response, statusByte, Convert.ToString(statusByte, 2), DateTime.Now);
 				
@@ -583,6 +583,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
 
 		private void InitializeComponent()
 		{
+			this.components = new System.ComponentModel.Container();
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(DevicePage));
 			this.lcMain = new Weldetra.DeveloperExpress.Controls.XtraLayout.LayoutControl();
 			this.ResponseLabel = new DevExpress.XtraEditors.LabelControl();
@@ -676,7 +677,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
 			this.lciResponseLabel = new DevExpress.XtraLayout.LayoutControlItem();
 			this.SaveDeviceCommandHistoryDialog = new System.Windows.Forms.SaveFileDialog();
 			this.OpenCommandScriptDialog = new System.Windows.Forms.OpenFileDialog();
-			this.StatusServiceTimer = new System.Windows.Forms.Timer();
+			this.StatusServiceTimer = new System.Windows.Forms.Timer(this.components);
 			((System.ComponentModel.ISupportInitialize)(this.lcMain)).BeginInit();
 			this.lcMain.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.Q.Properties)).BeginInit();

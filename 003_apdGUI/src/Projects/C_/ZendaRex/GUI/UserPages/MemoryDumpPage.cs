@@ -236,6 +236,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             SecurityDefinition.SetUsedSecurityFlags(true, false, false, false, true, true, false);
             base.PageCreated();
 			bindingSourceMemoryDump.DataSource = m_memoryDump;
+			gridControlDump.DataSource = m_memoryDump.DumpDetails;
 			SetStatusPanels();
 			gridViewDump.OptionsBehavior.Editable = checkEditGrid.Checked;
         }
@@ -627,6 +628,16 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
 		}
 		
 		/// <summary>
+		/// Write the value to every byte of the range
+		/// </summary>
+		/// <param name="sender">The sender.</param>
+		/// <param name="e">The <see cref="System.EventArgs" /> instance containing the event data.</param>
+		private void WriteButton_Click(object sender, System.EventArgs e)
+		{
+			Write_Memory(Convert.ToByte(Convert_ToInt32(textEdit1.Text)));
+		}
+		
+		/// <summary>
 		/// Display the validation values
 		/// </summary>
 		/// <param name="p_buffer">The p_buffer.</param>
@@ -806,7 +817,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
 				
 				//Refresh
 				bindingSourceMemoryDump.ResetBindings(false);
-				bindingSourceDumpDetails.ResetBindings(false);
+				gridControlDump.DataSource = m_memoryDump.DumpDetails;
 				LoadPageValues();
 				DisplayValidationValues(null, m_memoryDump);
 				OnSetTabText();
