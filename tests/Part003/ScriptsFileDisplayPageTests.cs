@@ -22,26 +22,26 @@ namespace ArcadePcbDebugger.Tests.Part003
 
         public ScriptsFileDisplayPageTests()
         {
-            fForm = MainWindow.Start();
+            fForm = ScriptWindow.Start();
         }
 
         private FileDisplayPage Display(string p_filename)
         {
             fForm.GetType().GetMethod("Command_DisplayFileEvent", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(fForm, new object[] { p_filename, false });
-            FileDisplayPage page = MainWindow.Pages<FileDisplayPage>(fForm).Single(p => p.Filename == p_filename);
+            FileDisplayPage page = ScriptWindow.Pages<FileDisplayPage>(fForm).Single(p => p.Filename == p_filename);
             Assert.True(page.IsEditing(fForm, p_filename));
             return page;
         }
 
         private static T Control<T>(FileDisplayPage p_page, string p_name)
         {
-            return MainWindow.Field<T>(p_page, p_name);
+            return ScriptWindow.Field<T>(p_page, p_name);
         }
 
         [Fact]
         public void FileDisplay_ShowsTextWithWordWrapFontAndSize()
         {
-            FileDisplayPage page = Display(MainWindow.WriteScript("Notes.txt", "Check the supply.\nThen the clock."));
+            FileDisplayPage page = Display(ScriptWindow.WriteScript("Notes.txt", "Check the supply.\nThen the clock."));
             MemoEdit text = Control<MemoEdit>(page, "txtText");
 
             Assert.Equal(0, Control<DevExpress.XtraTab.XtraTabControl>(page, "tabTabs").SelectedTabPageIndex);
@@ -61,13 +61,13 @@ namespace ArcadePcbDebugger.Tests.Part003
         [Fact]
         public void FileDisplay_ShowsAnImageInItsAspectRatioOrSqueezed()
         {
-            string filename = Path.Combine(Path.GetDirectoryName(MainWindow.WriteScript("Board.txt", "")), "Board.bmp");
+            string filename = Path.Combine(Path.GetDirectoryName(ScriptWindow.WriteScript("Board.txt", "")), "Board.bmp");
             using (Bitmap bitmap = new Bitmap(40, 20))
                 bitmap.Save(filename, System.Drawing.Imaging.ImageFormat.Bmp);
 
             FileDisplayPage page = Display(filename);
             PictureEdit image = Control<PictureEdit>(page, "imgImage");
-            MainWindow.Pump(() => image.Image != null && image.Image.Width == 40);
+            ScriptWindow.Pump(() => image.Image != null && image.Image.Width == 40);
 
             Assert.Equal(1, Control<DevExpress.XtraTab.XtraTabControl>(page, "tabTabs").SelectedTabPageIndex);
             Control<CheckEdit>(page, "chkKeepAspectRatio").Checked = true;
@@ -82,7 +82,7 @@ namespace ArcadePcbDebugger.Tests.Part003
         [Fact]
         public void FileDisplay_ShowsAPdfDocument()
         {
-            string filename = MainWindow.WriteScript("Schematic.pdf", "%PDF-1.4\n%%EOF\n");
+            string filename = ScriptWindow.WriteScript("Schematic.pdf", "%PDF-1.4\n%%EOF\n");
 
             FileDisplayPage page = Display(filename);
             DevExpress.XtraPdfViewer.PdfViewer viewer = Control<DevExpress.XtraPdfViewer.PdfViewer>(page, "pdfDocument");
@@ -95,7 +95,7 @@ namespace ArcadePcbDebugger.Tests.Part003
 
         public void Dispose()
         {
-            MainWindow.Stop(fForm);
+            ScriptWindow.Stop(fForm);
         }
     }
 }

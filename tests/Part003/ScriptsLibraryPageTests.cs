@@ -27,17 +27,17 @@ namespace ArcadePcbDebugger.Tests.Part003
 
         public ScriptsLibraryPageTests()
         {
-            fForm = MainWindow.Start();
-            fFirst = MainWindow.WriteScript("Blink.cs", "// blinks the LED\n");
-            fSecond = MainWindow.WriteScript(Path.Combine("Tools", "Fill.cs"), "// fills the RAM\n");
-            MainWindow.WriteScript("ScriptTemplate.cs", "<<Content Inserted Here!>>\n");
+            fForm = ScriptWindow.Start();
+            fFirst = ScriptWindow.WriteScript("Blink.cs", "// blinks the LED\n");
+            fSecond = ScriptWindow.WriteScript(Path.Combine("Tools", "Fill.cs"), "// fills the RAM\n");
+            ScriptWindow.WriteScript("ScriptTemplate.cs", "<<Content Inserted Here!>>\n");
         }
 
         private void Open()
         {
-            MainWindow.Click(fForm, "btnScriptLibrary");
-            fPage = MainWindow.Pages<ScriptLibraryPage>(fForm).Single();
-            fTree = MainWindow.Field<TreeList>(fPage, "treeView");
+            ScriptWindow.Click(fForm, "btnScriptLibrary");
+            fPage = ScriptWindow.Pages<ScriptLibraryPage>(fForm).Single();
+            fTree = ScriptWindow.Field<TreeList>(fPage, "treeView");
         }
 
         private TreeListNode Node(string p_filename)
@@ -47,13 +47,13 @@ namespace ArcadePcbDebugger.Tests.Part003
 
         private string Code
         {
-            get { return MainWindow.Field<ScintillaNET.Scintilla>(fPage, "_Code").Text; }
-            set { MainWindow.Field<ScintillaNET.Scintilla>(fPage, "_Code").Text = value; }
+            get { return ScriptWindow.Field<ScintillaNET.Scintilla>(fPage, "_Code").Text; }
+            set { ScriptWindow.Field<ScintillaNET.Scintilla>(fPage, "_Code").Text = value; }
         }
 
         private void Press(string p_button)
         {
-            Button button = MainWindow.Field<Button>(fPage, p_button);
+            Button button = ScriptWindow.Field<Button>(fPage, p_button);
             Assert.True(button.Enabled, p_button + " is disabled");
             button.PerformClick();
         }
@@ -154,9 +154,9 @@ namespace ArcadePcbDebugger.Tests.Part003
                 Press("compileButton");
                 Assert.Equal(new[] { "Compile Error; Check Compile Errors Tab" }, answerer.Shown);
             }
-            BaseErrorMessageCollection errors = MainWindow.Field<BaseErrorMessageCollection>(fPage, "_messages");
+            BaseErrorMessageCollection errors = ScriptWindow.Field<BaseErrorMessageCollection>(fPage, "_messages");
             Assert.Contains(errors, e => e.Description.StartsWith("Line:6 "));
-            Assert.StartsWith("using System;\nnamespace CustomerClass", MainWindow.Field<ScintillaNET.Scintilla>(fPage, "_generatedCode").Text);
+            Assert.StartsWith("using System;\nnamespace CustomerClass", ScriptWindow.Field<ScintillaNET.Scintilla>(fPage, "_generatedCode").Text);
 
             Code = Code.Replace("\"one\"", "1");
             using (DialogAnswerer answerer = new DialogAnswerer(form => DialogResult.OK))
@@ -169,7 +169,7 @@ namespace ArcadePcbDebugger.Tests.Part003
 
         public void Dispose()
         {
-            MainWindow.Stop(fForm);
+            ScriptWindow.Stop(fForm);
         }
     }
 }

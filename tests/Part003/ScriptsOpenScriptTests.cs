@@ -48,10 +48,10 @@ namespace CustomerClass
         public ScriptsOpenScriptTests(TesterBoardFixture p_boards)
         {
             fBoards = p_boards;
-            fForm = MainWindow.Start();
+            fForm = ScriptWindow.Start();
             GlobalInfo.ApplicationLocalSettings.ArduinoSettings.ComPortName = fBoards.PortName("fpga");
-            MainWindow.WriteScript("ScriptTemplate.cs", "<<Content Inserted Here!>>\nnamespace CustomerClass\n{\n    public static class Board\n    {\n<<BoardHelpers>>\n    }\n}\n");
-            MainWindow.WriteScript("BoardHelpers.cs", "        public static byte[] Complement(byte[] p_bytes)\n        {\n            byte[] result = new byte[p_bytes.Length];\n            for (int i = 0; i < p_bytes.Length; i++)\n                result[i] = (byte)~p_bytes[i];\n            return result;\n        }\n");
+            ScriptWindow.WriteScript("ScriptTemplate.cs", "<<Content Inserted Here!>>\nnamespace CustomerClass\n{\n    public static class Board\n    {\n<<BoardHelpers>>\n    }\n}\n");
+            ScriptWindow.WriteScript("BoardHelpers.cs", "        public static byte[] Complement(byte[] p_bytes)\n        {\n            byte[] result = new byte[p_bytes.Length];\n            for (int i = 0; i < p_bytes.Length; i++)\n                result[i] = (byte)~p_bytes[i];\n            return result;\n        }\n");
         }
 
         /// <summary>A script running the body as its test; with a result, MyMethod returns it (a failure unless "").</summary>
@@ -68,19 +68,19 @@ namespace CustomerClass
             {
                 if (!(form is SelectLibraryScriptDialog))
                     return p_answer(form);
-                TreeList tree = MainWindow.Field<TreeList>(form, "treeList1");
+                TreeList tree = ScriptWindow.Field<TreeList>(form, "treeList1");
                 tree.FocusedNode = tree.FindNodeByKeyID(p_filename);
-                Assert.Equal(File.ReadAllText(p_filename), MainWindow.Field<ScintillaNET.Scintilla>(form, "scintilla_script_source").Text);
+                Assert.Equal(File.ReadAllText(p_filename), ScriptWindow.Field<ScintillaNET.Scintilla>(form, "scintilla_script_source").Text);
                 return DialogResult.OK;
             });
-            MainWindow.Click(fForm, "btnScriptsFromDisk");
+            ScriptWindow.Click(fForm, "btnScriptsFromDisk");
             return answerer;
         }
 
         [Fact]
         public void OpenScript_RunsTheScriptAgainstTheTesterAndDumpsItsMemory()
         {
-            string script = MainWindow.WriteScript("CopyRom.cs", Script(@"
+            string script = ScriptWindow.WriteScript("CopyRom.cs", Script(@"
             ConnectToTester("""", """");
             Tester.WriteMemory(0x4000, 16, Board.Complement(Tester.ReadMemory(0x10, 16)));
             DisplayProgress(1, 4);
@@ -94,18 +94,18 @@ namespace CustomerClass
                 Assert.Equal(new[] { "Select Library Script" }, answerer.Shown);
             }
 
-            MemoryDump dump = MainWindow.Field<MemoryDump>(MainWindow.Pages<MemoryDumpPage>(fForm).Single(), "m_memoryDump");
+            MemoryDump dump = ScriptWindow.Field<MemoryDump>(ScriptWindow.Pages<MemoryDumpPage>(fForm).Single(), "m_memoryDump");
             MemoryDumpLine line = dump.DumpDetails.Single();
             Assert.Equal("4000", line.Address);
             Assert.Equal(TesterBoardFixture.Rom.Skip(0x10).Take(16).Select(b => ((byte)~b).ToString("X")),
                 Enumerable.Range(1, 16).Select(i => (string)typeof(MemoryDumpLine).GetProperty("Byte" + i).GetValue(line)));
-            Assert.Single(MainWindow.Pages<DevicePage>(fForm));
+            Assert.Single(ScriptWindow.Pages<DevicePage>(fForm));
             Assert.False(GlobalInfo.DebuggerInterface.IsConnected());
-            Assert.Equal(25, MainWindow.Field<DevExpress.XtraBars.BarEditItem>(fForm, "barEditItem1").EditValue);
+            Assert.Equal(25, ScriptWindow.Field<DevExpress.XtraBars.BarEditItem>(fForm, "barEditItem1").EditValue);
             Assert.Contains(GlobalInfo.ActionLog, m => m.Message == "ROM copied");
-            Assert.Empty(MainWindow.Pages<ScriptErrorPage>(fForm));
+            Assert.Empty(ScriptWindow.Pages<ScriptErrorPage>(fForm));
 
-            DXPopupMenu recent = (DXPopupMenu)MainWindow.Field<DropDownButton>(fForm, "btnScriptsFromDisk").DropDownControl;
+            DXPopupMenu recent = (DXPopupMenu)ScriptWindow.Field<DropDownButton>(fForm, "btnScriptsFromDisk").DropDownControl;
             Assert.Equal(script, GlobalInfo.ScriptMruList.Single().Filename);
             recent.Items.Single(i => i.Caption == "CopyRom.cs").PerformClick();
             Assert.Equal(2, GlobalInfo.ActionLog.Count(m => m.Message == "ROM copied"));
@@ -114,7 +114,7 @@ namespace CustomerClass
         [Fact]
         public void OpenScript_WithACompileError_OpensTheScriptErrorPage()
         {
-            string script = MainWindow.WriteScript("Broken.cs", Script(@"
+            string script = ScriptWindow.WriteScript("Broken.cs", Script(@"
             DisplayStatusMessage(""missing semicolon"")
 "));
             int line = File.ReadAllLines(script).ToList().FindIndex(l => l.Contains("missing semicolon")) + 2;
@@ -124,18 +124,18 @@ namespace CustomerClass
                 Assert.StartsWith("Error executing " + script, answerer.Shown[1]);
             }
 
-            ScriptErrorPage page = MainWindow.Pages<ScriptErrorPage>(fForm).Single();
+            ScriptErrorPage page = ScriptWindow.Pages<ScriptErrorPage>(fForm).Single();
             Assert.Equal(script, page.ScriptName);
             Assert.Contains("public static byte[] Complement", page.Code);
             Assert.Contains(page.CompileErrors, e => e.Description.StartsWith("Line: " + line + " "));
             Assert.Empty(GlobalInfo.ScriptMruList);
 
-            script = MainWindow.WriteScript("Failing.cs", Script("            LogMessage(\"Reading the ROM\");\n", "ROM check failed"));
+            script = ScriptWindow.WriteScript("Failing.cs", Script("            LogMessage(\"Reading the ROM\");\n", "ROM check failed"));
             using (DialogAnswerer answerer = OpenScript(script, form => DialogResult.OK))
             {
                 Assert.Equal("Error executing " + script + " Errors: ROM check failed", answerer.Shown[1]);
             }
-            page = MainWindow.Pages<ScriptErrorPage>(fForm).Single(p => p.ScriptName == script);
+            page = ScriptWindow.Pages<ScriptErrorPage>(fForm).Single(p => p.ScriptName == script);
             Assert.Equal("Reading the ROM", page.ExecutionLog.Single().Message);
             Assert.Empty(page.CompileErrors);
         }
@@ -143,8 +143,8 @@ namespace CustomerClass
         [Fact]
         public void OpenScript_AsksTheUserAndHandsOnAlertsErrorsFilesPauseAndAbort()
         {
-            string document = MainWindow.WriteScript("Board.txt", "Check the power supply first.");
-            string script = MainWindow.WriteScript("Ask.cs", Script(@"
+            string document = ScriptWindow.WriteScript("Board.txt", "Check the power supply first.");
+            string script = ScriptWindow.WriteScript("Ask.cs", Script(@"
             if (!KeepProcessingTests())
                 return;
             if (AskUser(""Board check"", ""Is the board powered?""))
@@ -160,7 +160,7 @@ namespace CustomerClass
 "));
             // A paused script waits until fPause is cleared, which nothing in the main window does: the test resumes it.
             System.Windows.Forms.Timer resume = new System.Windows.Forms.Timer { Interval = 20 };
-            resume.Tick += (s, e) => { if (MainWindow.Status(fForm).StartsWith("Process has been paused")) MainWindow.SetField(fForm, "fPause", false); };
+            resume.Tick += (s, e) => { if (ScriptWindow.Status(fForm).StartsWith("Process has been paused")) ScriptWindow.SetField(fForm, "fPause", false); };
             resume.Start();
 
             for (int run = 0; run < 2; run++)
@@ -175,16 +175,16 @@ namespace CustomerClass
             Assert.Equal(2, GlobalInfo.ActionLog.Count(m => m.Message == "Aborted"));
             Assert.Contains(GlobalInfo.ActionLog, m => m.Message.Contains("Display a new alert:  - Powered board"));
             Assert.Contains(GlobalInfo.ErrorLog, m => m.Message == "Checked by the script");
-            Assert.Equal(document, MainWindow.Pages<FileDisplayPage>(fForm).Single().Filename);
+            Assert.Equal(document, ScriptWindow.Pages<FileDisplayPage>(fForm).Single().Filename);
             Assert.Equal(script, GlobalInfo.ScriptMruList.Single().Filename);
         }
 
         [Fact]
         public void OpenScript_WithoutUsings_GetsTheMainWindowsUsingsAndClosesTheTemplatesNamespace()
         {
-            MainWindow.WriteScript("ScriptTemplate.cs", "namespace CustomerClass\n{\n<<Content Inserted Here!>>");
+            ScriptWindow.WriteScript("ScriptTemplate.cs", "namespace CustomerClass\n{\n<<Content Inserted Here!>>");
             string code = Script("            DisplayStatusMessage(\"Bare script ran\");\n");
-            string script = MainWindow.WriteScript("Bare.cs", code.Substring(code.IndexOf("    public class"), code.LastIndexOf('}') - code.IndexOf("    public class")));
+            string script = ScriptWindow.WriteScript("Bare.cs", code.Substring(code.IndexOf("    public class"), code.LastIndexOf('}') - code.IndexOf("    public class")));
 
             using (DialogAnswerer answerer = OpenScript(script, form => DialogResult.OK))
             {
@@ -195,7 +195,7 @@ namespace CustomerClass
 
         public void Dispose()
         {
-            MainWindow.Stop(fForm);
+            ScriptWindow.Stop(fForm);
         }
     }
 }

@@ -69,7 +69,7 @@ namespace ArcadePcbDebugger.Tests.Part003
     }
 
     /// <summary>Starting the main window on its own settings folder, and reaching into it as a user would.</summary>
-    internal static class MainWindow
+    internal static class ScriptWindow
     {
         private static string[] fTestHostArgs;
         private static SynchronizationContext fTestContext;
