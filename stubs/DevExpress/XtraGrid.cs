@@ -1,7 +1,8 @@
 // Stand-in for the DevExpress WinForms suite (commercial, not served by any registry here), written from the
 // project's callers on plain System.Windows.Forms: DevExpress.XtraGrid — a GridControl hosting a DataGridView that
 // shows its DataSource's rows and its GridView's columns by FieldName, with focused row, selected rows, GetRow, the
-// row and cell events the project handles, and layout save/restore to a stream.
+// row and cell events the project handles, an in-place ButtonEdit for button-edit columns, and layout save/restore
+// to a stream.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -517,6 +518,8 @@ namespace DevExpress.XtraGrid.Views.Grid
                         foreach (object v_item in ((RepositoryItemComboBox)v_column.ColumnEdit).Items) v_combo.Items.Add(v_item);
                         v_gridColumn = v_combo;
                     }
+                    else if (v_column.ColumnEdit != null && v_column.ColumnEdit.GetType() == typeof(RepositoryItemButtonEdit))
+                        v_gridColumn = new DataGridViewTextBoxColumn { CellTemplate = new GridButtonEditCell() };
                     else v_gridColumn = new DataGridViewTextBoxColumn();
                     v_gridColumn.Name = string.IsNullOrEmpty(v_column.Name) ? v_column.FieldName : v_column.Name;
                     v_gridColumn.DataPropertyName = v_column.FieldName;
@@ -866,5 +869,66 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public override void EndInit() { base.EndInit(); RebuildColumns(); ApplyOptions(); }
         public override void LayoutChanged() { RebuildColumns(); ApplyOptions(); }
+    }
+
+    /// <summary>Cell of a column edited with a RepositoryItemButtonEdit: its in-place editor is a ButtonEdit with the column's buttons.</summary>
+    internal class GridButtonEditCell : DataGridViewTextBoxCell
+    {
+        public override Type EditType { get { return typeof(GridButtonEditingControl); } }
+
+        public override void InitializeEditingControl(int p_rowIndex, object p_initialFormattedValue, DataGridViewCellStyle p_cellStyle)
+        {
+            var v_editor = (GridButtonEditingControl)DataGridView.EditingControl;
+            v_editor.Edit((RepositoryItemButtonEdit)((GridColumn)OwningColumn.Tag).ColumnEdit, Convert.ToString(p_initialFormattedValue));
+        }
+
+        public override void PositionEditingControl(bool p_setLocation, bool p_setSize, Rectangle p_cellBounds, Rectangle p_cellClip, DataGridViewCellStyle p_cellStyle, bool p_singleVerticalBorderAdded, bool p_singleHorizontalBorderAdded, bool p_isFirstDisplayedColumn, bool p_isFirstDisplayedRow)
+        {
+            if (p_setLocation) DataGridView.EditingControl.Location = p_cellBounds.Location;
+            if (p_setSize) DataGridView.EditingControl.Size = p_cellBounds.Size;
+        }
+
+        public override void DetachEditingControl() { }
+    }
+
+    /// <summary>In-place ButtonEdit of a grid cell: a button click raises the column editor's ButtonClick with this editor as sender; its text is the cell's value.</summary>
+    internal class GridButtonEditingControl : DevExpress.XtraEditors.ButtonEdit, IDataGridViewEditingControl
+    {
+        private RepositoryItemButtonEdit m_columnEdit;
+        private bool m_loading;
+
+        public GridButtonEditingControl()
+        {
+            ButtonClick += (s, e) => m_columnEdit?.RaiseButtonClick(this, e);
+            TextChanged += (s, e) =>
+            {
+                if (m_loading || EditingControlDataGridView == null) return;
+                EditingControlValueChanged = true;
+                EditingControlDataGridView.NotifyCurrentCellDirty(true);
+            };
+        }
+
+        internal void Edit(RepositoryItemButtonEdit p_columnEdit, string p_text)
+        {
+            m_columnEdit = p_columnEdit;
+            m_loading = true;
+            Properties.Buttons.Clear();
+            foreach (DevExpress.XtraEditors.Controls.EditorButton v_button in p_columnEdit.Buttons)
+                Properties.Buttons.Add(new DevExpress.XtraEditors.Controls.EditorButton(v_button.Kind, v_button.Caption));
+            Text = p_text;
+            m_loading = false;
+            EditingControlValueChanged = false;
+        }
+
+        public DataGridView EditingControlDataGridView { get; set; }
+        public object EditingControlFormattedValue { get { return Text; } set { m_loading = true; Text = Convert.ToString(value); m_loading = false; } }
+        public int EditingControlRowIndex { get; set; }
+        public bool EditingControlValueChanged { get; set; }
+        public Cursor EditingPanelCursor { get { return Cursors.Default; } }
+        public bool RepositionEditingControlOnValueChange { get { return false; } }
+        public void ApplyCellStyleToEditingControl(DataGridViewCellStyle p_cellStyle) { Font = p_cellStyle.Font; }
+        public bool EditingControlWantsInputKey(Keys p_keyData, bool p_dataGridViewWantsInputKey) { return (p_keyData & Keys.KeyCode) != Keys.Enter && (p_keyData & Keys.KeyCode) != Keys.Escape && (p_keyData & Keys.KeyCode) != Keys.Tab; }
+        public object GetEditingControlFormattedValue(DataGridViewDataErrorContexts p_context) { return Text; }
+        public void PrepareEditingControlForEdit(bool p_selectAll) { if (p_selectAll) SelectAll(); }
     }
 }

@@ -298,7 +298,7 @@ namespace ArcadePcbDebugger.Tests.Part003
             tests.ClearSelection();
             Assert.Equal("Memory Dump (00002000-0000200f)", Opened<MemoryDumpPage>(() => Ui.Click(page, "btnShowMemoryTest")).GetTabText());
         }
-        private const string Template = "using System;\nusing LorraTro.ArcadePcbDebugger.DebuggerInterfaces;\n" +
+        internal const string Template = "using System;\nusing LorraTro.ArcadePcbDebugger.DebuggerInterfaces;\n" +
             "public class TesterClass : BaseTesterClass\n{\n  public override void StartTest()\n  {\n<<Content Inserted Here!>>\n  }\n}\n";
 
         [Fact]

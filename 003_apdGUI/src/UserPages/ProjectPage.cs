@@ -456,6 +456,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
     private void btnCancel_Click(object sender, EventArgs e)
     {
       cancelRun = true;
+      pauseRun = false;
       btnCancelScript.Enabled = false;
       System.Windows.Forms.Application.DoEvents();
     }
