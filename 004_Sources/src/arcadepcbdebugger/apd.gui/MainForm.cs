@@ -2481,7 +2481,7 @@ namespace LorraTro.ArcadePcbDebugger {
 
       //Files requested for an external program and web addresses are handed to the shell
       if (!(!p_useExternalProgram && !fileToDisplay.StartsWith("WWW-")) || fileToDisplay.StartsWith("VIEW-")) {
-        System.Diagnostics.Process.Start(fileToDisplay);
+        System.Diagnostics.Process.Start(fileToDisplay.StartsWith("WWW-") || fileToDisplay.StartsWith("VIEW-") ? fileToDisplay.Substring(fileToDisplay.IndexOf('-') + 1) : fileToDisplay);
         return;
       }
 
