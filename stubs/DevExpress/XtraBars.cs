@@ -763,7 +763,6 @@ namespace DevExpress.XtraBars.Alerter
         public bool AllowHotTrack { get; set; } = true;
         public bool AllowHtmlText { get; set; }
         public AlertFormLocation FormLocation { get; set; }
-        public List<AlertForm> AlertFormList => m_open;
         public bool ShowCloseButton { get; set; } = true;
 
         public AlertForm Show(Form p_owner, string p_caption, string p_text) { return Show(p_owner, new AlertInfo(p_caption, p_text)); }

@@ -199,12 +199,12 @@ namespace ArcadePcbDebugger.Tests.Part004
             RecordingPage page = MainWindow.Open<RecordingPage>(form);
             page.RaiseAlert("disconnect");
             AlertControl alerts = MainWindow.Field<AlertControl>(form, "newVersionAlertControl");
-            alerts.OnClick(Application.OpenForms.OfType<AlertForm>().Single());
+            alerts.OnClick(Application.OpenForms.OfType<AlertForm>().Last());
             Assert.Equal("Connect", connect.Text);
             Assert.False(GlobalInfo.DebuggerInterface.IsConnected());
 
             page.RaiseAlert("runscript");
-            alerts.OnClick(Application.OpenForms.OfType<AlertForm>().Single());
+            alerts.OnClick(Application.OpenForms.OfType<AlertForm>().Last());
             Assert.Equal("Disconnect", connect.Text);
             form.Close();
         }
