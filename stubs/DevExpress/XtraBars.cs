@@ -101,8 +101,7 @@ namespace DevExpress.XtraBars
             p_item.Text = m_caption;
             p_item.Image = m_enabled || ImageOptions.DisabledImage == null ? ImageOptions.Image : ImageOptions.DisabledImage;
             p_item.DisplayStyle = p_item.Image == null ? ToolStripItemDisplayStyle.Text : PaintStyle == BarItemPaintStyle.Standard && m_caption.Length > 0 && !(this is BarStaticItem) ? ToolStripItemDisplayStyle.ImageAndText : PaintStyle == BarItemPaintStyle.Caption ? ToolStripItemDisplayStyle.Text : ToolStripItemDisplayStyle.ImageAndText;
-            p_item.Visible = m_visibility == BarItemVisibility.Always || m_visibility == BarItemVisibility.OnlyInRuntime;
-            p_item.Available = p_item.Visible;
+            p_item.Visible = p_item.Available = m_visibility == BarItemVisibility.Always || m_visibility == BarItemVisibility.OnlyInRuntime;
             p_item.Enabled = m_enabled;
             p_item.ToolTipText = Hint ?? SuperTip?.ToString() ?? "";
             if (!ItemAppearance.Normal.ForeColor.IsEmpty) p_item.ForeColor = ItemAppearance.Normal.ForeColor;

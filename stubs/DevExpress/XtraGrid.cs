@@ -381,6 +381,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         private bool m_rebuilding;
         private int m_dirtyRow = -1;
         private int m_updateCount;
+        private BindingSource m_boundSource;
 
         public GridView()
         {
@@ -432,6 +433,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             m_dataSource = p_dataSource;
             m_dataMember = p_dataMember ?? "";
             if (Grid == null) return;
+            // mono's DataGridView binds no column while the BindingSource holds only a list type: bind again when it gets the list
+            if (p_dataSource is BindingSource && p_dataSource != m_boundSource) { m_boundSource = (BindingSource)p_dataSource; m_boundSource.DataSourceChanged += (s, e) => { if (s == m_dataSource) Bind(m_dataSource, m_dataMember); }; }
             if (Columns.Count == 0 && p_dataSource != null && OptionsBehavior.AutoPopulateColumns) PopulateColumns();
             Grid.DataSource = null;
             RebuildColumns();
