@@ -94,7 +94,10 @@ namespace DevExpress.XtraEditors.Controls
 
     public class EditorButtonCollection : NotifyList<EditorButton>
     {
+        internal bool HoldsDefault;
         protected override void OnItemAdded(EditorButton p_item) { p_item.Index = IndexOf(p_item); }
+        /// <summary>Adds the designer's buttons; they take the place of the editor's default button.</summary>
+        public void AddRange(EditorButton[] p_buttons) { if (HoldsDefault) Clear(); HoldsDefault = false; base.AddRange(p_buttons); }
     }
 
     public class ButtonPressedEventArgs : EventArgs
@@ -1271,7 +1274,7 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemButtonEdit : RepositoryItemTextEdit
     {
         private TextEditStyles m_textEditStyle;
-        public RepositoryItemButtonEdit() { Buttons.Add(new EditorButton()); }
+        public RepositoryItemButtonEdit() { Buttons.Add(new EditorButton()); Buttons.HoldsDefault = true; }
         public event ButtonPressedEventHandler ButtonClick;
         public event ButtonPressedEventHandler ButtonPressed;
         internal event ButtonPressedEventHandler ButtonClickInternal;
@@ -1293,7 +1296,7 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemPopupBase : RepositoryItemButtonEdit
     {
-        public RepositoryItemPopupBase() { Buttons.Clear(); Buttons.Add(new EditorButton(ButtonPredefines.Combo)); }
+        public RepositoryItemPopupBase() { Buttons.Clear(); Buttons.Add(new EditorButton(ButtonPredefines.Combo)); Buttons.HoldsDefault = true; }
         public bool PopupSizeable { get; set; } = true;
     }
 

@@ -53,6 +53,7 @@ namespace DevExpress.XtraGrid
         private object m_dataSource;
         private string m_dataMember = "";
         private BaseView m_mainView;
+        private bool m_initializing;
         internal readonly DataGridView Grid = new DataGridView();
 
         public GridControl()
@@ -98,7 +99,7 @@ namespace DevExpress.XtraGrid
 
         private void BindData()
         {
-            if (m_mainView is GridView) ((GridView)m_mainView).Bind(m_dataSource, m_dataMember);
+            if (!m_initializing && m_mainView is GridView) ((GridView)m_mainView).Bind(m_dataSource, m_dataMember);
         }
 
         public void RefreshDataSource() { Grid.Refresh(); (m_dataSource as BindingSource)?.ResetBindings(false); }
@@ -108,8 +109,9 @@ namespace DevExpress.XtraGrid
 
         public void ExportToXlsx(string p_path) { (m_mainView as GridView)?.ExportToXlsx(p_path); }
 
-        public void BeginInit() { }
-        public void EndInit() { BindData(); }
+        // the designer sets the data source before the view's columns: bind (and populate an empty view) once it is done
+        public void BeginInit() { m_initializing = true; }
+        public void EndInit() { m_initializing = false; BindData(); }
     }
 }
 
