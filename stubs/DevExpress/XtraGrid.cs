@@ -384,6 +384,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         private int m_dirtyRow = -1;
         private int m_updateCount;
         private BindingSource m_boundSource;
+        private IBindingList m_focusList;
 
         public GridView()
         {
@@ -443,6 +444,9 @@ namespace DevExpress.XtraGrid.Views.Grid
             Grid.DataMember = m_dataMember;
             Grid.DataSource = p_dataSource;
             Hook();
+            // as the real grid does, the first row takes the focus once there are rows and none is focused
+            if (p_dataSource is IBindingList && p_dataSource != m_focusList) { m_focusList = (IBindingList)p_dataSource; m_focusList.ListChanged += (s, e) => { if (s == m_dataSource && Grid != null && Grid.CurrentCell == null && RowCount > 0) FocusedRowHandle = 0; }; }
+            if (Grid.CurrentCell == null && RowCount > 0) FocusedRowHandle = 0;
             ApplyOptions();
             ApplySort();
             RaiseFocusedRowChanged();
