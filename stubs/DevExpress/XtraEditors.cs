@@ -343,8 +343,9 @@ namespace DevExpress.XtraEditors
 
         protected override void OnSizeChanged(EventArgs e) { base.OnSizeChanged(e); ApplyPosition(); }
         protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); ApplyPosition(); }
-        public void BeginInit() { }
-        public void EndInit() { ApplyPosition(); }
+        // the panels lay out their controls once the designer has sized everything, as the suite's own panels do
+        public void BeginInit() { Panel1.SuspendLayout(); Panel2.SuspendLayout(); }
+        public void EndInit() { m_split.Size = ClientSize; Panel1.ResumeLayout(); Panel2.ResumeLayout(); ApplyPosition(); }
     }
 
     /// <summary>Label with the suite's appearance options.</summary>
