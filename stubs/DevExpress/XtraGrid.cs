@@ -762,7 +762,13 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void BeginUpdate() { m_updateCount++; }
         public void EndUpdate() { m_updateCount = Math.Max(0, m_updateCount - 1); if (m_updateCount == 0) RebuildColumns(); }
         public void CollapseAllGroups() { }
-        public void BestFitColumns() { Grid?.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells); }
+        /// <summary>Sizes the columns to their contents; with ColumnAutoWidth they keep filling the view in those proportions.</summary>
+        public void BestFitColumns()
+        {
+            if (Grid == null) return;
+            if (Grid.AutoSizeColumnsMode != DataGridViewAutoSizeColumnsMode.Fill) { Grid.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells); return; }
+            foreach (DataGridViewColumn v_column in Grid.Columns) v_column.FillWeight = Math.Max(1, v_column.GetPreferredWidth(DataGridViewAutoSizeColumnMode.AllCells, true));
+        }
         public void MakeRowVisible(int p_rowHandle) { if (IsDataRow(p_rowHandle)) Grid.FirstDisplayedScrollingRowIndex = p_rowHandle; }
         public void Focus() { Grid?.Focus(); }
 
