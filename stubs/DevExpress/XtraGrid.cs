@@ -437,7 +437,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             m_dataMember = p_dataMember ?? "";
             if (Grid == null) return;
             // mono's DataGridView binds no column while the BindingSource holds only a list type: bind again when it gets the list
-            if (p_dataSource is BindingSource && p_dataSource != m_boundSource) { m_boundSource = (BindingSource)p_dataSource; m_boundSource.DataSourceChanged += (s, e) => { if (s == m_dataSource) Bind(m_dataSource, m_dataMember); }; }
+            if (p_dataSource is BindingSource && p_dataSource != m_boundSource) { m_boundSource = (BindingSource)p_dataSource; m_boundSource.DataSourceChanged += (s, e) => { if (s == m_dataSource && !Grid.IsDisposed) Bind(m_dataSource, m_dataMember); }; }
             if (Columns.Count == 0 && p_dataSource != null && OptionsBehavior.AutoPopulateColumns) PopulateColumns();
             Grid.DataSource = null;
             RebuildColumns();
@@ -445,7 +445,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             Grid.DataSource = p_dataSource;
             Hook();
             // as the real grid does, the first row takes the focus once there are rows and none is focused
-            if (p_dataSource is IBindingList && p_dataSource != m_focusList) { m_focusList = (IBindingList)p_dataSource; m_focusList.ListChanged += (s, e) => { if (s == m_dataSource && Grid != null && Grid.CurrentCell == null && RowCount > 0) FocusedRowHandle = 0; }; }
+            if (p_dataSource is IBindingList && p_dataSource != m_focusList) { m_focusList = (IBindingList)p_dataSource; m_focusList.ListChanged += (s, e) => { if (s == m_dataSource && Grid != null && !Grid.IsDisposed && Grid.CurrentCell == null && RowCount > 0) FocusedRowHandle = 0; }; }
             if (Grid.CurrentCell == null && RowCount > 0) FocusedRowHandle = 0;
             ApplyOptions();
             ApplySort();
