@@ -95,9 +95,9 @@ namespace DevExpress.XtraEditors.Controls
     public class EditorButtonCollection : NotifyList<EditorButton>
     {
         internal bool HoldsDefault;
-        protected override void OnItemAdded(EditorButton p_item) { p_item.Index = IndexOf(p_item); }
+        protected override void OnItemAdded(EditorButton p_item) { p_item.Index = IndexOf(p_item); HoldsDefault = false; }
         /// <summary>Adds the designer's buttons; they take the place of the editor's default button.</summary>
-        public void AddRange(EditorButton[] p_buttons) { if (HoldsDefault) Clear(); HoldsDefault = false; base.AddRange(p_buttons); }
+        public void AddRange(EditorButton[] p_buttons) { if (HoldsDefault) Clear(); base.AddRange(p_buttons); }
     }
 
     public class ButtonPressedEventArgs : EventArgs
