@@ -94,7 +94,10 @@ namespace DevExpress.XtraEditors.Controls
 
     public class EditorButtonCollection : NotifyList<EditorButton>
     {
-        protected override void OnItemAdded(EditorButton p_item) { p_item.Index = IndexOf(p_item); }
+        internal bool HoldsDefault;
+        protected override void OnItemAdded(EditorButton p_item) { p_item.Index = IndexOf(p_item); HoldsDefault = false; }
+        /// <summary>Adds the designer's buttons; they take the place of the editor's default button.</summary>
+        public void AddRange(EditorButton[] p_buttons) { if (HoldsDefault) Clear(); base.AddRange(p_buttons); }
     }
 
     public class ButtonPressedEventArgs : EventArgs
@@ -340,8 +343,9 @@ namespace DevExpress.XtraEditors
 
         protected override void OnSizeChanged(EventArgs e) { base.OnSizeChanged(e); ApplyPosition(); }
         protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); ApplyPosition(); }
-        public void BeginInit() { }
-        public void EndInit() { ApplyPosition(); }
+        // the panels lay out their controls once the designer has sized everything, as the suite's own panels do
+        public void BeginInit() { Panel1.SuspendLayout(); Panel2.SuspendLayout(); }
+        public void EndInit() { m_split.Size = ClientSize; Panel1.ResumeLayout(); Panel2.ResumeLayout(); ApplyPosition(); }
     }
 
     /// <summary>Label with the suite's appearance options.</summary>
@@ -1271,7 +1275,7 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemButtonEdit : RepositoryItemTextEdit
     {
         private TextEditStyles m_textEditStyle;
-        public RepositoryItemButtonEdit() { Buttons.Add(new EditorButton()); }
+        public RepositoryItemButtonEdit() { Buttons.Add(new EditorButton()); Buttons.HoldsDefault = true; }
         public event ButtonPressedEventHandler ButtonClick;
         public event ButtonPressedEventHandler ButtonPressed;
         internal event ButtonPressedEventHandler ButtonClickInternal;
@@ -1293,7 +1297,7 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemPopupBase : RepositoryItemButtonEdit
     {
-        public RepositoryItemPopupBase() { Buttons.Clear(); Buttons.Add(new EditorButton(ButtonPredefines.Combo)); }
+        public RepositoryItemPopupBase() { Buttons.Clear(); Buttons.Add(new EditorButton(ButtonPredefines.Combo)); Buttons.HoldsDefault = true; }
         public bool PopupSizeable { get; set; } = true;
     }
 

@@ -54,6 +54,7 @@ namespace DevExpress.XtraGrid
         private object m_dataSource;
         private string m_dataMember = "";
         private BaseView m_mainView;
+        private bool m_initializing;
         internal readonly DataGridView Grid = new DataGridView();
 
         public GridControl()
@@ -99,7 +100,7 @@ namespace DevExpress.XtraGrid
 
         private void BindData()
         {
-            if (m_mainView is GridView) ((GridView)m_mainView).Bind(m_dataSource, m_dataMember);
+            if (!m_initializing && m_mainView is GridView) ((GridView)m_mainView).Bind(m_dataSource, m_dataMember);
         }
 
         public void RefreshDataSource() { Grid.Refresh(); (m_dataSource as BindingSource)?.ResetBindings(false); }
@@ -109,8 +110,9 @@ namespace DevExpress.XtraGrid
 
         public void ExportToXlsx(string p_path) { (m_mainView as GridView)?.ExportToXlsx(p_path); }
 
-        public void BeginInit() { }
-        public void EndInit() { BindData(); }
+        // the designer sets the data source before the view's columns: bind (and populate an empty view) once it is done
+        public void BeginInit() { m_initializing = true; }
+        public void EndInit() { m_initializing = false; BindData(); }
     }
 }
 
@@ -382,6 +384,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         private bool m_rebuilding;
         private int m_dirtyRow = -1;
         private int m_updateCount;
+        private BindingSource m_boundSource;
+        private IBindingList m_focusList;
 
         public GridView()
         {
@@ -433,12 +437,17 @@ namespace DevExpress.XtraGrid.Views.Grid
             m_dataSource = p_dataSource;
             m_dataMember = p_dataMember ?? "";
             if (Grid == null) return;
+            // mono's DataGridView binds no column while the BindingSource holds only a list type: bind again when it gets the list
+            if (p_dataSource is BindingSource && p_dataSource != m_boundSource) { m_boundSource = (BindingSource)p_dataSource; m_boundSource.DataSourceChanged += (s, e) => { if (s == m_dataSource && !Grid.IsDisposed) Bind(m_dataSource, m_dataMember); }; }
             if (Columns.Count == 0 && p_dataSource != null && OptionsBehavior.AutoPopulateColumns) PopulateColumns();
             Grid.DataSource = null;
             RebuildColumns();
             Grid.DataMember = m_dataMember;
             Grid.DataSource = p_dataSource;
             Hook();
+            // as the real grid does, the first row takes the focus once there are rows and none is focused
+            if (p_dataSource is IBindingList && p_dataSource != m_focusList) { m_focusList = (IBindingList)p_dataSource; m_focusList.ListChanged += (s, e) => { if (s == m_dataSource && Grid != null && !Grid.IsDisposed && Grid.CurrentCell == null && RowCount > 0) FocusedRowHandle = 0; }; }
+            if (Grid.CurrentCell == null && RowCount > 0) FocusedRowHandle = 0;
             ApplyOptions();
             ApplySort();
             RaiseFocusedRowChanged();
@@ -756,7 +765,13 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void BeginUpdate() { m_updateCount++; }
         public void EndUpdate() { m_updateCount = Math.Max(0, m_updateCount - 1); if (m_updateCount == 0) RebuildColumns(); }
         public void CollapseAllGroups() { }
-        public void BestFitColumns() { Grid?.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells); }
+        /// <summary>Sizes the columns to their contents; with ColumnAutoWidth they keep filling the view in those proportions.</summary>
+        public void BestFitColumns()
+        {
+            if (Grid == null) return;
+            if (Grid.AutoSizeColumnsMode != DataGridViewAutoSizeColumnsMode.Fill) { Grid.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells); return; }
+            foreach (DataGridViewColumn v_column in Grid.Columns) v_column.FillWeight = Math.Max(1, v_column.GetPreferredWidth(DataGridViewAutoSizeColumnMode.AllCells, true));
+        }
         public void MakeRowVisible(int p_rowHandle) { if (IsDataRow(p_rowHandle)) Grid.FirstDisplayedScrollingRowIndex = p_rowHandle; }
         public void Focus() { Grid?.Focus(); }
 
