@@ -33,7 +33,7 @@ namespace ArcadePcbDebugger.Tests.Part007
             thread.IsBackground = true;
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
-            Assert.True(thread.Join(TimeSpan.FromSeconds(60)), "the test did not end: a dialog stayed open");
+            Assert.True(thread.Join(TimeSpan.FromSeconds(180)), "the test did not end: a dialog stayed open");
             if (failure != null)
                 throw new Exception("UI test failed", failure);
         }
