@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using LorraTro.ArcadePcbDebugger;
+using LorraTro.ArcadePcbDebugger.Global;
 using LorraTro.ArcadePcbDebugger.GUI.UserPages;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
@@ -91,6 +92,21 @@ namespace ArcadePcbDebugger.Tests.Part003
             Assert.Equal(filename, viewer.DocumentFilePath);
             Control<CheckEdit>(page, "chkMaximizeDocument").Checked = true;
             Assert.Equal(DevExpress.XtraPdfViewer.PdfZoomMode.ActualSize, viewer.ZoomMode);
+        }
+
+        [Fact]
+        public void FileDisplay_HandsAViewTargetToTheShellWithoutItsPrefix()
+        {
+            string opened = Path.Combine(GlobalInfo.ApplicationLocalSettings.ScriptsPath, "opened.txt");
+            string viewer = ScriptWindow.WriteScript("view.sh", "#!/bin/sh\necho \"$0\" > '" + opened + "'\n");
+            System.Diagnostics.Process.Start("chmod", "+x \"" + viewer + "\"").WaitForExit();
+            int shown = ScriptWindow.Pages<FileDisplayPage>(fForm).Count();
+
+            fForm.GetType().GetMethod("Command_DisplayFileEvent", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(fForm, new object[] { "VIEW-" + viewer, false });
+
+            Part004.MainWindow.PumpUntil(() => File.Exists(opened) && File.ReadAllText(opened) != "");
+            Assert.Equal(viewer, File.ReadAllText(opened).Trim());
+            Assert.Equal(shown, ScriptWindow.Pages<FileDisplayPage>(fForm).Count());
         }
 
         public void Dispose()
