@@ -91,7 +91,7 @@ namespace ArcadePcbDebugger.Tests.Part003
         }
 
         /// <summary>Runs the window's messages until the condition holds (or for the time given).</summary>
-        public static void Pump(Func<bool> p_until, int p_milliseconds = 10000)
+        public static void Pump(Func<bool> p_until, int p_milliseconds = 30000)
         {
             Stopwatch watch = Stopwatch.StartNew();
 

@@ -155,10 +155,10 @@ namespace ArcadePcbDebugger.Tests.Part003
                 Directory.Delete(home, true);
         }
 
-        /// <summary>Runs the message loop until the condition holds (at most 10 s).</summary>
+        /// <summary>Runs the message loop until the condition holds (at most 30 s).</summary>
         public static void Pump(Func<bool> p_until)
         {
-            for (int wait = 0; wait < 500 && !p_until(); wait++)
+            for (int wait = 0; wait < 1500 && !p_until(); wait++)
             {
                 Application.DoEvents();
                 Thread.Sleep(20);

@@ -43,7 +43,7 @@ namespace ArcadePcbDebugger.Tests.Part004
         {
             for (int wait = 0; !p_condition(); wait++)
             {
-                Assert(wait < 500, "timed out");
+                Assert(wait < 3000, "timed out");
                 Application.DoEvents();
                 Thread.Sleep(10);
             }

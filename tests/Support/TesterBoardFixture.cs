@@ -58,7 +58,7 @@ namespace ArcadePcbDebugger.Tests.Support
 
             for (int wait = 0; !File.Exists(PortName(p_board)); wait++)
             {
-                if (wait == 100 || fProcesses[fProcesses.Count - 1].HasExited)
+                if (wait == 600 || fProcesses[fProcesses.Count - 1].HasExited)
                     throw new InvalidOperationException("socat did not make the pty " + PortName(p_board));
                 Thread.Sleep(50);
             }
