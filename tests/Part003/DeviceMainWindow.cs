@@ -21,7 +21,6 @@ namespace ArcadePcbDebugger.Tests.Part003
     /// </summary>
     internal sealed class MainWindow : IDisposable
     {
-        private const BindingFlags c_members = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
 
         private readonly string fFolder = Path.Combine(Path.GetTempPath(), "apd-ui-" + Guid.NewGuid().ToString("N"));
 
@@ -70,24 +69,12 @@ namespace ArcadePcbDebugger.Tests.Part003
 
         public static T Get<T>(object p_owner, string p_field)
         {
-            for (Type type = p_owner.GetType(); type != null; type = type.BaseType)
-            {
-                FieldInfo field = type.GetField(p_field, c_members);
-                if (field != null)
-                    return (T)field.GetValue(p_owner);
-            }
-            throw new MissingFieldException(p_owner.GetType().Name, p_field);
+            return Ui.Get<T>(p_owner, p_field);
         }
 
         public static object Call(object p_owner, string p_method, params object[] p_arguments)
         {
-            for (Type type = p_owner.GetType(); type != null; type = type.BaseType)
-            {
-                MethodInfo method = type.GetMethods(c_members).FirstOrDefault(m => m.Name == p_method && m.GetParameters().Length == p_arguments.Length);
-                if (method != null)
-                    return method.Invoke(p_owner, p_arguments);
-            }
-            throw new MissingMethodException(p_owner.GetType().Name, p_method);
+            return Ui.Call(p_owner, p_method, p_arguments);
         }
 
         /// <summary>Runs the window's messages until the condition holds (or for the time given).</summary>

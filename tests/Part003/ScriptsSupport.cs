@@ -168,7 +168,7 @@ namespace ArcadePcbDebugger.Tests.Part003
 
         public static T Field<T>(object p_owner, string p_name)
         {
-            return (T)p_owner.GetType().GetField(p_name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(p_owner);
+            return Ui.Get<T>(p_owner, p_name);
         }
 
         public static void SetField(object p_owner, string p_name, object p_value)

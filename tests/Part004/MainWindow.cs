@@ -52,7 +52,7 @@ namespace ArcadePcbDebugger.Tests.Part004
 
         public static T Field<T>(object p_object, string p_name)
         {
-            return (T)p_object.GetType().GetField(p_name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(p_object);
+            return Part003.Ui.Get<T>(p_object, p_name);
         }
 
         public static object Call(object p_object, string p_name, params object[] p_args)

@@ -61,13 +61,7 @@ namespace ArcadePcbDebugger.Tests.Part007
         /// </summary>
         public static T Field<T>(object p_object, string p_name)
         {
-            for (Type type = p_object.GetType(); type != null; type = type.BaseType)
-            {
-                var field = type.GetField(p_name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic);
-                if (field != null)
-                    return (T)field.GetValue(p_object);
-            }
-            throw new ArgumentException(p_name);
+            return Part003.Ui.Get<T>(p_object, p_name);
         }
 
         /// <summary>
