@@ -21,7 +21,6 @@ namespace ArcadePcbDebugger.Tests.Part003
     /// </summary>
     internal sealed class MainWindow : IDisposable
     {
-
         private readonly string fFolder = Path.Combine(Path.GetTempPath(), "apd-ui-" + Guid.NewGuid().ToString("N"));
 
         public MainForm Form { get; }
