@@ -32,7 +32,7 @@ namespace ArcadePcbDebugger.Tests.Part003
             GlobalInfo.DebuggerInterface = null;
 
             Form = new MainForm();
-            Form.Show();
+            Part004.MainWindow.AsStartedProgram(() => Form.Show());
             Pump(() => !Get<System.Windows.Forms.Timer>(Form, "timer1").Enabled);
 
             GlobalInfo.ApplicationLocalSettings.ArduinoSettings.ComPortName = p_boards.PortName(p_board);

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using LorraTro.ArcadePcbDebugger.BusinessObjects;
 using LorraTro.ArcadePcbDebugger.BusinessObjects.Settings;
@@ -83,38 +82,13 @@ namespace ArcadePcbDebugger.Tests.Part003
             Assert.Equal("Pacman", JsonConvert.DeserializeObject<DebugProject>(File.ReadAllText(json)).ProjectName);
         }
 
-        /// <summary>Sets the command line mono reports, which Application.StartupPath is taken from.</summary>
-        [DllImport("__Internal")]
-        private static extern int mono_runtime_set_main_args(int p_argc, string[] p_argv);
-
-        /// <summary>
-        /// Runs the action as if the program had been started from the test output folder: the Compile button finds the
-        /// assemblies scripts are compiled against beside the program (Application.StartupPath), which for the test
-        /// host is the test platform's folder.
-        /// </summary>
-        private static void AsStartedProgram(Action p_action)
-        {
-            string[] host = Environment.GetCommandLineArgs();
-
-            mono_runtime_set_main_args(1, new[] { Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ArcadePcbDebugger.exe") });
-            try
-            {
-                p_action();
-            }
-            finally
-            {
-                mono_runtime_set_main_args(host.Length, host);
-            }
-        }
-
         private ProjectTest[] AddTests(ProjectPage p_page, params string[] p_sources)
         {
-            File.WriteAllText(Path.Combine(GlobalInfo.ApplicationLocalSettings.ScriptsPath, "ScriptTemplate.cs"), ProjectPageTests.Template);
             for (int i = 0; i < p_sources.Length; i++)
             {
                 Ui.Input = "Test " + i;
                 Ui.Click(p_page, "btnAddTest");
-                Project(p_page).Tests.Last().SourceCode = p_sources[i];
+                Project(p_page).Tests.Last().SourceCode = ProjectPageTests.TestCode(p_sources[i]);
             }
             return Project(p_page).Tests.ToArray();
         }
@@ -127,7 +101,7 @@ namespace ArcadePcbDebugger.Tests.Part003
 
             test.StatusDetails = "from an earlier run";
             Ui.Get<DevExpress.XtraGrid.Views.Grid.GridView>(page, "gridViewTests").FocusedRowHandle = 0;
-            AsStartedProgram(() => Ui.Click(page, "btnRunTest"));
+            Part004.MainWindow.AsStartedProgram(() => Ui.Click(page, "btnRunTest"));
             Assert.Empty(Ui.Get<BaseErrorMessageCollection>(page, "projectErrors"));
             Assert.Contains(Ui.Shown, s => s.Contains("Codeblock Compiled Successfully"));
 

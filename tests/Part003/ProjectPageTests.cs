@@ -298,8 +298,12 @@ namespace ArcadePcbDebugger.Tests.Part003
             tests.ClearSelection();
             Assert.Equal("Memory Dump (00002000-0000200f)", Opened<MemoryDumpPage>(() => Ui.Click(page, "btnShowMemoryTest")).GetTabText());
         }
-        internal const string Template = "using System;\nusing LorraTro.ArcadePcbDebugger.DebuggerInterfaces;\n" +
-            "public class TesterClass : BaseTesterClass\n{\n  public override void StartTest()\n  {\n<<Content Inserted Here!>>\n  }\n}\n";
+        /// <summary>A test's code: the TesterClass that the shipped ScriptTemplate.cs expects, running the statements.</summary>
+        internal static string TestCode(string p_statements)
+        {
+            return "using System;\nusing LorraTro.ArcadePcbDebugger.DebuggerInterfaces;\n" +
+                "public class TesterClass : BaseTesterClass\n{\n  public override void StartTest()\n  {\n" + p_statements + "\n  }\n}\n";
+        }
 
         [Fact]
         public void TestScripts_AddMoveDuplicateDeleteInsertCompileRunAndCancel()
@@ -308,16 +312,15 @@ namespace ArcadePcbDebugger.Tests.Part003
             DevExpress.XtraGrid.Views.Grid.GridView tests = Ui.Get<DevExpress.XtraGrid.Views.Grid.GridView>(page, "gridViewTests");
             string scripts = GlobalInfo.ApplicationLocalSettings.ScriptsPath;
 
-            File.WriteAllText(Path.Combine(scripts, "ScriptTemplate.cs"), Template);
-            File.WriteAllText(Path.Combine(scripts, "Fill.cs"), "Tester.WriteMemory(0x4000, 4, 0x5A);\nDumpMemory(0x4000, 4, false);");
+            File.WriteAllText(Path.Combine(scripts, "Fill.cs"), TestCode("Tester.WriteMemory(0x4000, 4, 0x5A);\nDumpMemory(0x4000, 4, false);"));
             foreach (string name in new[] { "Write", "Broken", "Loop", "After" })
             {
                 Ui.Input = name;
                 Ui.Click(page, "btnAddTest");
             }
             List<ProjectTest> added = Project(page).Tests.ToList();
-            added[1].SourceCode = "int x = ;";
-            added[2].SourceCode = "DisplayStatusMessage(\"looping\");\nwhile (KeepProcessingTests()) { }";
+            added[1].SourceCode = TestCode("int x = ;");
+            added[2].SourceCode = TestCode("DisplayStatusMessage(\"looping\");\nwhile (KeepProcessingTests()) { }");
 
             tests.FocusedRowHandle = 0;
             Ui.Prepare = f =>

@@ -30,7 +30,6 @@ namespace ArcadePcbDebugger.Tests.Part003
             fForm = ScriptWindow.Start();
             fFirst = ScriptWindow.WriteScript("Blink.cs", "// blinks the LED\n");
             fSecond = ScriptWindow.WriteScript(Path.Combine("Tools", "Fill.cs"), "// fills the RAM\n");
-            ScriptWindow.WriteScript("ScriptTemplate.cs", "<<Content Inserted Here!>>\n");
         }
 
         private void Open()
@@ -147,24 +146,30 @@ namespace ArcadePcbDebugger.Tests.Part003
         {
             Open();
             fTree.FocusedNode = Node(fFirst);
-            Code = "\nnamespace CustomerClass\n{\n    public class CustomerCode\n    {\n        public int Count = \"one\";\n    }\n}\n";
+            Code = "\npublic class TesterClass : LorraTro.ArcadePcbDebugger.DebuggerInterfaces.BaseTesterClass\n{\n    public int Count = 1\n}\n";
 
             using (DialogAnswerer answerer = new DialogAnswerer(form => DialogResult.OK))
             {
                 Press("compileButton");
                 Assert.Equal(new[] { "Compile Error; Check Compile Errors Tab" }, answerer.Shown);
             }
-            BaseErrorMessageCollection errors = ScriptWindow.Field<BaseErrorMessageCollection>(fPage, "_messages");
-            Assert.Contains(errors, e => e.Description.StartsWith("Line:6 "));
-            Assert.StartsWith("using System;\nnamespace CustomerClass", ScriptWindow.Field<ScintillaNET.Scintilla>(fPage, "_generatedCode").Text);
+            ScriptWindow.Field<DevExpress.XtraLayout.TabbedControlGroup>(fPage, "tabbedControlGroup").SelectedTabPage = ScriptWindow.Field<DevExpress.XtraLayout.LayoutControlGroup>(fPage, "compileGroup");
+            DataGridView grid = ScriptWindow.Field<Control>(fPage, "errorGridControl").Controls.OfType<DataGridView>().Single();
+            Assert.True(grid.Visible);
+            string[] shown = grid.Rows[0].Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.FormattedValue)).ToArray();
+            BaseErrorMessage error = ScriptWindow.Field<BaseErrorMessageCollection>(fPage, "_messages").Single();
+            Assert.Equal(new[] { "0", error.Message, error.Description }, shown);
+            Assert.StartsWith("Unexpected symbol `}'", error.Message);
+            Assert.StartsWith("Line:5 ", error.Description);
+            Assert.StartsWith("using System;\npublic class TesterClass", ScriptWindow.Field<ScintillaNET.Scintilla>(fPage, "_generatedCode").Text);
 
-            Code = Code.Replace("\"one\"", "1");
+            Code = Code.Replace("= 1", "= 1;");
             using (DialogAnswerer answerer = new DialogAnswerer(form => DialogResult.OK))
             {
                 Press("compileButton");
                 Assert.Equal(new[] { "Compile Successful" }, answerer.Shown);
             }
-            Assert.Empty(errors);
+            Assert.Empty(ScriptWindow.Field<BaseErrorMessageCollection>(fPage, "_messages"));
         }
 
         public void Dispose()

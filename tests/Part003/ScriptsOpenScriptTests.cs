@@ -25,21 +25,10 @@ namespace ArcadePcbDebugger.Tests.Part003
     public class ScriptsOpenScriptTests : IClassFixture<TesterBoardFixture>, IDisposable
     {
         private const string Usings = @"using System;
-using LorraTro.ArcadePcbDebugger.BusinessObjects;
 using LorraTro.ArcadePcbDebugger.DebuggerInterfaces;
-using Weldetra.Framework.BaseObjects;
 
-namespace CustomerClass
+public class TesterClass : BaseTesterClass
 {
-    public class CustomerCode : BaseTesterClass
-    {
-        public RESULT MyMethod(DebugProject p_project, BaseDebuggerInterface p_tester, BaseErrorMessageCollection p_log)
-        {
-            StartTester(p_project, p_tester, p_log);RETURN
-        }
-
-        public override void StartTest()
-        {
 ";
 
         private readonly TesterBoardFixture fBoards;
@@ -50,15 +39,13 @@ namespace CustomerClass
             fBoards = p_boards;
             fForm = ScriptWindow.Start();
             GlobalInfo.ApplicationLocalSettings.ArduinoSettings.ComPortName = fBoards.PortName("fpga");
-            ScriptWindow.WriteScript("ScriptTemplate.cs", "<<Content Inserted Here!>>\nnamespace CustomerClass\n{\n    public static class Board\n    {\n<<BoardHelpers>>\n    }\n}\n");
             ScriptWindow.WriteScript("BoardHelpers.cs", "        public static byte[] Complement(byte[] p_bytes)\n        {\n            byte[] result = new byte[p_bytes.Length];\n            for (int i = 0; i < p_bytes.Length; i++)\n                result[i] = (byte)~p_bytes[i];\n            return result;\n        }\n");
         }
 
-        /// <summary>A script running the body as its test; with a result, MyMethod returns it (a failure unless "").</summary>
-        private static string Script(string p_body, string p_result = null)
+        /// <summary>A script for the shipped ScriptTemplate.cs: a TesterClass running the body as its test, with the library's board helpers.</summary>
+        private static string Script(string p_body, string p_members = "")
         {
-            return Usings.Replace("RESULT", p_result == null ? "void" : "string").Replace("RETURN", p_result == null ? "" : "\n            return \"" + p_result + "\";")
-                + p_body + "        }\n    }\n}\n";
+            return Usings + p_members + "    public override void StartTest()\n    {\n" + p_body + "    }\n}\n\npublic static class Board\n{\n<<BoardHelpers>>\n}\n";
         }
 
         /// <summary>Clicks "Open Script" and picks the given script in the dialog; other dialogs get the answer.</summary>
@@ -130,13 +117,12 @@ namespace CustomerClass
             Assert.Contains(page.CompileErrors, e => e.Description.StartsWith("Line: " + line + " "));
             Assert.Empty(GlobalInfo.ScriptMruList);
 
-            script = ScriptWindow.WriteScript("Failing.cs", Script("            LogMessage(\"Reading the ROM\");\n", "ROM check failed"));
+            script = ScriptWindow.WriteScript("Failing.cs", Script("", "    public TesterClass() { throw new InvalidOperationException(\"no board\"); }\n"));
             using (DialogAnswerer answerer = OpenScript(script, form => DialogResult.OK))
             {
-                Assert.Equal("Error executing " + script + " Errors: ROM check failed", answerer.Shown[1]);
+                Assert.StartsWith("Error executing " + script + " Errors: An Error Occurred", answerer.Shown[1]);
             }
             page = ScriptWindow.Pages<ScriptErrorPage>(fForm).Single(p => p.ScriptName == script);
-            Assert.Equal("Reading the ROM", page.ExecutionLog.Single().Message);
             Assert.Empty(page.CompileErrors);
         }
 
@@ -180,11 +166,10 @@ namespace CustomerClass
         }
 
         [Fact]
-        public void OpenScript_WithoutUsings_GetsTheMainWindowsUsingsAndClosesTheTemplatesNamespace()
+        public void OpenScript_WithoutUsings_GetsTheMainWindowsUsingsAndItsLastBrace()
         {
-            ScriptWindow.WriteScript("ScriptTemplate.cs", "namespace CustomerClass\n{\n<<Content Inserted Here!>>");
             string code = Script("            DisplayStatusMessage(\"Bare script ran\");\n");
-            string script = ScriptWindow.WriteScript("Bare.cs", code.Substring(code.IndexOf("    public class"), code.LastIndexOf('}') - code.IndexOf("    public class")));
+            string script = ScriptWindow.WriteScript("Bare.cs", code.Substring(code.IndexOf("public class"), code.LastIndexOf('}') - code.IndexOf("public class")));
 
             using (DialogAnswerer answerer = OpenScript(script, form => DialogResult.OK))
             {

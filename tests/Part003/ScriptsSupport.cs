@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using LorraTro.ArcadePcbDebugger;
@@ -74,22 +73,6 @@ namespace ArcadePcbDebugger.Tests.Part003
         private static string[] fTestHostArgs;
         private static SynchronizationContext fTestContext;
 
-        /// <summary>Sets the command line mono reports (Environment.GetCommandLineArgs).</summary>
-        [DllImport("__Internal")]
-        private static extern int mono_runtime_set_main_args(int p_argc, string[] p_argv);
-
-        /// <summary>
-        /// Application.StartupPath is the folder of the program started (its first command line argument): for the
-        /// test host it is the test platform's folder. The program finds the assemblies scripts are compiled against
-        /// beside itself, so while the main window runs, the command line names ArcadePcbDebugger.exe in the test
-        /// output folder, as if it had been started there.
-        /// </summary>
-        private static void StartAs(string[] p_args)
-        {
-            if (mono_runtime_set_main_args(p_args.Length, p_args) != 0)
-                throw new InvalidOperationException("The command line could not be set");
-        }
-
         /// <summary>
         /// Posts to the thread of the given window, as the Windows Forms synchronization context that Application.Run
         /// gives a program does (mono's posts to the thread that made the first one, maybe another test's).
@@ -125,7 +108,7 @@ namespace ArcadePcbDebugger.Tests.Part003
 
             Directory.CreateDirectory(home);
             fTestHostArgs = Environment.GetCommandLineArgs();
-            StartAs(new[] { Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ArcadePcbDebugger.exe") });
+            Part004.MainWindow.StartAs(new[] { Part004.MainWindow.Program });
             fTestContext = SynchronizationContext.Current;
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", home);
             GlobalInfo.ApplicationLocalSettings.ScriptsPath = "";
@@ -148,7 +131,7 @@ namespace ArcadePcbDebugger.Tests.Part003
             GlobalInfo.DebuggerInterface = null;
             p_form.Close();
             p_form.Dispose();
-            StartAs(fTestHostArgs);
+            Part004.MainWindow.StartAs(fTestHostArgs);
             SynchronizationContext.SetSynchronizationContext(fTestContext);
             WindowsFormsSynchronizationContext.AutoInstall = true;
             if (home != null && home.Contains("apd-scripts-") && Directory.Exists(home))

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using LorraTro.ArcadePcbDebugger;
@@ -34,9 +35,43 @@ namespace ArcadePcbDebugger.Tests.Part004
         public static MainForm Start()
         {
             MainForm form = new MainForm();
-            form.Show();
+            AsStartedProgram(() => form.Show());
             PumpUntil(() => Field<Control>(form, "xtraTabControl1").Visible);
             return form;
+        }
+
+        /// <summary>The program as built into the test output folder, beside the files it ships with.</summary>
+        public static readonly string Program = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ArcadePcbDebugger.exe");
+
+        /// <summary>Sets the command line mono reports (Environment.GetCommandLineArgs).</summary>
+        [DllImport("__Internal")]
+        private static extern int mono_runtime_set_main_args(int p_argc, string[] p_argv);
+
+        /// <summary>
+        /// Application.StartupPath is the folder of the program started (its first command line argument): for the
+        /// test host it is the test platform's folder. The program finds what it ships with (lists, script template)
+        /// and the assemblies scripts are compiled against beside itself, so the command line can name the program.
+        /// </summary>
+        public static void StartAs(string[] p_args)
+        {
+            if (mono_runtime_set_main_args(p_args.Length, p_args) != 0)
+                throw new InvalidOperationException("The command line could not be set");
+        }
+
+        /// <summary>Runs the action as if the program had been started from the test output folder.</summary>
+        public static void AsStartedProgram(Action p_action)
+        {
+            string[] host = Environment.GetCommandLineArgs();
+
+            StartAs(new[] { Program });
+            try
+            {
+                p_action();
+            }
+            finally
+            {
+                StartAs(host);
+            }
         }
 
         public static void PumpUntil(Func<bool> p_condition)

@@ -35,12 +35,7 @@ namespace ArcadePcbDebugger.Tests.Part004
             foreach (string folder in new[] { "dumps", "projects", "scripts", "documents", "logs", Path.Combine("scripts", "Commands") })
                 Assert.True(Directory.Exists(Path.Combine(settings, folder)), folder);
             Assert.Equal(Path.Combine(settings, "scripts"), GlobalInfo.ApplicationLocalSettings.ScriptsPath);
-            Assert.Contains(GlobalInfo.ActionLog, a => a.Message.Contains(Path.Combine(Application.StartupPath, "JSONFiles", "MemoryMapList.json")));
-            // the test host is not the program's folder: the lists shipped beside the program load as the start loads them
-            string lists = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "JSONFiles");
-            GlobalInfo.LoadGameList(Path.Combine(lists, "GameList.json"));
-            GlobalInfo.LoadRomList(Path.Combine(lists, "RomList.json"));
-            GlobalInfo.LoadMemoryMapList(Path.Combine(lists, "MemoryMapList.json"));
+            Assert.Equal(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Scripts", "ScriptTemplate.cs")), File.ReadAllText(Path.Combine(settings, "scripts", "ScriptTemplate.cs")));
             Assert.Equal(1, GlobalInfo.GameList.FindItem("GameID", 1).GameID);
             Assert.Equal(new[] { 1, 1 }, new[] { GlobalInfo.RomList[0].GameID, GlobalInfo.MemoryMap[0].GameID });
             Assert.Equal(BarItemVisibility.Never, MainWindow.Field<BarButtonItem>(form, "helpToolbarButton").Visibility);

@@ -201,6 +201,9 @@ namespace LorraTro.ArcadePcbDebugger {
       if ((GlobalInfo.ApplicationLocalSettings.ScriptsPath == "") || (GlobalInfo.ApplicationLocalSettings.ScriptsPath == null)) {
         GlobalInfo.ApplicationLocalSettings.ScriptsPath = Path.Combine(GlobalInfo.GetLocalSettingsPath(), "scripts");
         CheckDirectory(GlobalInfo.ApplicationLocalSettings.ScriptsPath);
+        if (!File.Exists(Path.Combine(GlobalInfo.ApplicationLocalSettings.ScriptsPath, "ScriptTemplate.cs"))) {
+          File.Copy(Path.Combine(Application.StartupPath, "Scripts", "ScriptTemplate.cs"), Path.Combine(GlobalInfo.ApplicationLocalSettings.ScriptsPath, "ScriptTemplate.cs"));
+        }
       }
 
       if ((GlobalInfo.ApplicationLocalSettings.DocumentPath == "") || (GlobalInfo.ApplicationLocalSettings.DocumentPath == null)) {

@@ -196,7 +196,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // 
             this.colErrorNumber.DisplayFormat.FormatString = "g";
             this.colErrorNumber.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
-            this.colErrorNumber.FieldName = "ErrorNumber";
+            this.colErrorNumber.FieldName = "ErrorCode";
             this.colErrorNumber.Name = "colErrorNumber";
             this.colErrorNumber.OptionsColumn.AllowEdit = false;
             this.colErrorNumber.Visible = true;
@@ -207,7 +207,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // 
             this.colErrorDetail.DisplayFormat.FormatString = "g";
             this.colErrorDetail.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
-            this.colErrorDetail.FieldName = "ErrorDetail";
+            this.colErrorDetail.FieldName = "Description";
             this.colErrorDetail.Name = "colErrorDetail";
             this.colErrorDetail.OptionsColumn.AllowEdit = false;
             this.colErrorDetail.Visible = true;
@@ -226,7 +226,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             // 
             this.colErrorMessage.DisplayFormat.FormatString = "g";
             this.colErrorMessage.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
-            this.colErrorMessage.FieldName = "ErrorMessage";
+            this.colErrorMessage.FieldName = "Message";
             this.colErrorMessage.Name = "colErrorMessage";
             this.colErrorMessage.OptionsColumn.AllowEdit = false;
             this.colErrorMessage.Visible = true;
