@@ -323,10 +323,20 @@ namespace DevExpress.XtraEditors
             set
             {
                 m_panelVisibility = value;
-                m_split.Panel1Collapsed = value == SplitPanelVisibility.Panel2;
-                m_split.Panel2Collapsed = value == SplitPanelVisibility.Panel1;
+                if (Created)
+                    ApplyVisibility();
             }
         }
+
+        // a panel is collapsed once the windows in it are made: made when the panel opens, they start at 1x1, where an
+        // AutoScroll control's scroll bars fail under mono (the message box's details)
+        private void ApplyVisibility()
+        {
+            m_split.Panel1Collapsed = m_panelVisibility == SplitPanelVisibility.Panel2;
+            m_split.Panel2Collapsed = m_panelVisibility == SplitPanelVisibility.Panel1;
+        }
+
+        protected override void OnCreateControl() { base.OnCreateControl(); ApplyVisibility(); }
 
         public int SplitterPosition { get { return m_splitterPosition; } set { m_splitterPosition = value; ApplyPosition(); } }
 

@@ -71,6 +71,27 @@ namespace ArcadePcbDebugger.Tests.Part007
         }
 
         [Fact]
+        public void MessageBoxMoreDetailsShowsTheDetailsAndTheBoxStaysOpen()
+        {
+            Ui.Run(() =>
+            {
+                string details = null;
+                Ui.WhenShown<MessageBoxDialog>(d =>
+                {
+                    Ui.Find<SimpleButton>(d, "DetailsButton").PerformClick();
+                    Application.DoEvents();
+                    LabelControl label = Ui.Find<LabelControl>(d, "ExtendedInformationLabel");
+                    if (d.Visible && label.Visible && label.Height > 0 && Ui.Find<XtraScrollableControl>(d, "XtraScrollableControl2").Height > 0)
+                        details = label.Text;
+                    Ui.Find<SimpleButton>(d, "Button3").PerformClick();
+                });
+
+                Assert.Equal(DialogResult.OK, MessageBox.Show(new InvalidOperationException("The tester did not answer"), "Connect"));
+                Assert.Contains("System.InvalidOperationException: The tester did not answer", details);
+            });
+        }
+
+        [Fact]
         public void InputBoxReturnsTheTextTypedOrItsOwnAnswerOnCancel()
         {
             Ui.Run(() =>
