@@ -208,5 +208,29 @@ namespace ArcadePcbDebugger.Tests.Part004
             Assert.Equal("Disconnect", connect.Text);
             form.Close();
         }
+
+        [Fact]
+        public void Connect_AfterChoosingTheOtherBoard_TheDevicePageTalksToIt()
+        {
+            MainWindow.NewSettingsFolder();
+            MainForm form = MainWindow.Start();
+            GlobalInfo.ApplicationLocalSettings.ArduinoSettings.ComPortName = fBoard.PortName("fpga");
+            SimpleButton connect = MainWindow.Field<SimpleButton>(form, "btnConnect");
+            connect.PerformClick();
+            connect.PerformClick();
+
+            GlobalInfo.ApplicationLocalSettings.ArduinoSettings.ComPortName = fBoard.PortName("arduino");
+            MainWindow.Field<ComboBoxEdit>(form, "comboDebugger").SelectedIndex = 1;
+            connect.PerformClick();
+            Assert.IsType<Arduino2560MegaInCircuitTesterDebugger>(GlobalInfo.DebuggerInterface);
+            DevicePage device = Assert.IsType<DevicePage>(MainWindow.ActivePage(form));
+            MainWindow.Field<ComboBoxEdit>(device, "SelectedCommandEdit").Text = "R 0020";
+            MainWindow.Field<SimpleButton>(device, "SendCommandButton").PerformClick();
+            MemoEdit terminal = MainWindow.Field<MemoEdit>(device, "ResponseTerminal");
+            Assert.True(terminal.Visible);
+            Assert.Contains("-- Response Received: success:ok^x" + TesterBoardFixture.Rom[0x20].ToString("X2"), terminal.Text);
+            connect.PerformClick();
+            form.Close();
+        }
     }
 }

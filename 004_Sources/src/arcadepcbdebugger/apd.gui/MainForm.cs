@@ -2186,6 +2186,7 @@ namespace LorraTro.ArcadePcbDebugger {
       }
     }
     private void PerformConnect(string p_probe, string p_progPath, string p_scriptPath, bool p_runProgram) {
+      GlobalInfo.CheckConnection();
       if (GlobalInfo.DebuggerInterface == null) {
         SetUiInterface();
       }
