@@ -133,21 +133,27 @@ namespace ArcadePcbDebugger.Tests.Part007
             public int Size { get; set; }
         }
 
+        private static Form MakeGridForm(out GridView p_view)
+        {
+            var form = new Form();
+            var grid = new DevExpress.XtraGrid.GridControl { Dock = DockStyle.Fill };
+            p_view = new GridView();
+            grid.MainView = p_view;
+            grid.DataSource = new BindingList<Rom> { new Rom { Name = "pacman.6e", Crc = "c1e6ab10", Size = 4096 } };
+            form.Controls.Add(grid);
+            form.Show();
+            p_view.PopulateColumns();
+            return form;
+        }
+
         [Fact]
         public void GridEditorsChangeTheColumnsAndUndoOnCancel()
         {
             Ui.Run(() =>
             {
-                using (var form = new Form())
+                GridView view;
+                using (var form = MakeGridForm(out view))
                 {
-                    var grid = new DevExpress.XtraGrid.GridControl { Dock = DockStyle.Fill };
-                    var view = new GridView();
-                    grid.MainView = view;
-                    grid.DataSource = new BindingList<Rom> { new Rom { Name = "pacman.6e", Crc = "c1e6ab10", Size = 4096 } };
-                    form.Controls.Add(grid);
-                    form.Show();
-                    view.PopulateColumns();
-
                     // the column editor lists the columns; unticking one hides it
                     List<string> listed = null;
                     Ui.WhenShown<AdvancedGridColumnEditorDialog>(d =>
@@ -169,6 +175,30 @@ namespace ArcadePcbDebugger.Tests.Part007
                     });
                     new AdvancedGridPropertiesEditor { GridView = view }.ShowDialog();
                     Assert.False(view.Columns["Crc"].Visible);
+                }
+            });
+        }
+
+        [Fact]
+        public void GridColumnEditorCancelBringsBackAnUntickedColumn()
+        {
+            Ui.Run(() =>
+            {
+                GridView view;
+                using (MakeGridForm(out view))
+                {
+                    bool hidden = false;
+                    Ui.WhenShown<AdvancedGridColumnEditorDialog>(d =>
+                    {
+                        var list = Ui.Field<CheckedListBoxControl>(d, "ColumnListEdit");
+                        list.SetItemChecked(1, false);
+                        Application.DoEvents();
+                        hidden = list.Visible && !view.Columns["Crc"].Visible;
+                        Ui.Find<SimpleButton>(d, "cmdCancelButton").PerformClick();
+                    });
+                    Assert.Equal(DialogResult.Cancel, new AdvancedGridColumnEditorDialog { GridView = view }.ShowDialog());
+                    Assert.True(hidden);
+                    Assert.True(view.Columns["Crc"].Visible);
                 }
             });
         }

@@ -214,6 +214,7 @@ namespace Weldetra.DeveloperExpress.Dialogs
             this.Name = "AdvancedGridColumnEditorDialog";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Advanced Grid Column Editor";
+            this.FormClosed += new FormClosedEventHandler(this.AdvancedGridColumnEditorDialog_FormClosed);
             this.Load += new System.EventHandler(this.AdvancedGridColumnEditorDialog_Load);
             ((System.ComponentModel.ISupportInitialize)(this.PanelControl1)).EndInit();
             this.PanelControl1.ResumeLayout(false);
@@ -276,6 +277,20 @@ namespace Weldetra.DeveloperExpress.Dialogs
             ColumnListEdit.SelectedIndex = 0;
         }
 
+        private void AdvancedGridColumnEditorDialog_FormClosed(object sender, System.Windows.Forms.FormClosedEventArgs e)
+        {
+            if (this.DialogResult == System.Windows.Forms.DialogResult.OK)
+            {
+                return;
+            }
+
+            if (m_oldLayout != null)
+            {
+                System.IO.MemoryStream st = new System.IO.MemoryStream(m_oldLayout);
+
+                m_gridView.RestoreLayoutFromStream(st, OptionsLayoutBase.FullLayout);
+            }
+        }
 
         #endregion
         #region Helper Methods
