@@ -75,5 +75,34 @@ namespace ArcadePcbDebugger.Tests.Part007
                 }
             });
         }
+
+        [Fact]
+        public void ConnectionEditorShowsTheStringBuilt()
+        {
+            Ui.Run(() =>
+            {
+                string shown = null;
+                Ui.WhenShown<ConnectionEditorDialog>(d =>
+                {
+                    Ui.Find<CheckEdit>(d, "UseDatabaseEdit").Checked = true;
+                    Ui.WhenShown<ConnectionStringBuilderDialog>(b =>
+                    {
+                        Ui.Find<TextEdit>(b, "ServerNameEdit").Text = "localhost";
+                        Ui.Find<TextEdit>(b, "DatabaseNameEdit").Text = "apd";
+                        Ui.Find<CheckEdit>(b, "UseTrustedConnectionEdit").Checked = true;
+                        Click(b, "cmdOKButton");
+                    });
+                    Click(d, "cmdBuildConnectionButton");
+                    MemoEdit box = Ui.Find<MemoEdit>(d, "ConnectionStringEdit");
+                    if (box.Visible)
+                        shown = box.Text;
+                    Click(d, "cmdCancelButton");
+                });
+                var dialog = new ConnectionEditorDialog();
+                dialog.ShowDialog();
+                Assert.Contains("Data Source=localhost", shown);
+                Assert.Equal(dialog.Connection.ConnectionString, shown);
+            });
+        }
     }
 }

@@ -79,6 +79,7 @@ namespace Weldetra.DeveloperExpress.Dialogs
             if (s.ShowDialog() == DialogResult.OK)
             {
                 m_editObject.ConnectionString = s.Connection.ConnectionString;
+                ConnectionStringEdit.DataBindings["EditValue"].ReadValue(); // mono's BindingSource shows no change of a single object by itself
             }
 
             SetControlStates();
