@@ -24,6 +24,17 @@ namespace ArcadePcbDebugger.Tests.Part008
             Assert.True(parser.ProcessExpression("Twice(ItemID) > Limit", item));
         }
 
+        [Fact]
+        public void ExpressionDateFunctionsTakeQuotedUnitsAndFormats()
+        {
+            var parser = new BaseExpressionParser { AllowEvents = true };
+            parser.ValueNeededEvent += (s, e) => { if (e.VariableName == "Born") e.ReturnValue = "1990-05-17"; };
+            var item = new GenericLookupItem(1, "Galaxian");
+            Assert.Equal(new System.DateTime(1990, 5, 27), System.DateTime.Parse(parser.EvaluateExpression("DateAdd('days', 10, Born)", item)));
+            Assert.Equal(new System.DateTime(1990, 7, 17), System.DateTime.Parse(parser.EvaluateExpression("DateAdd(\"months\", 2, Born)", item)));
+            Assert.Equal("1990-05-17", parser.EvaluateExpression("DateToString(Born, 'yyyy-MM-dd')", item));
+        }
+
         private static GenericLookupItemCollection Games()
         {
             var list = new GenericLookupItemCollection();

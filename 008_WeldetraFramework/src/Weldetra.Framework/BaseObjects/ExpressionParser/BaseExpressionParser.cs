@@ -1554,7 +1554,7 @@ namespace Weldetra.Framework.BaseObjects.ExpressionParser
               p_functionInformation.FunctionName));
 
           returnValue = Convert.ToDateTime(Convert.ToString(p_functionInformation.Parameters[0])).ToString(
-            Convert.ToString(p_functionInformation.Parameters[1]));
+            GetUnQuotedString(Convert.ToString(p_functionInformation.Parameters[1])));
 
           break;
         case "dateadd":
@@ -1575,7 +1575,7 @@ namespace Weldetra.Framework.BaseObjects.ExpressionParser
           intValue = Convert.ToInt32(p_functionInformation.Parameters[1]);
           dateValue = Convert.ToDateTime(p_functionInformation.Parameters[2]);
 
-          switch (p_functionInformation.Parameters[0].ToString().ToLower())
+          switch (GetUnQuotedString(p_functionInformation.Parameters[0].ToString()).ToLower())
           {
             case "days":
               return dateValue.AddDays(intValue).ToString();
