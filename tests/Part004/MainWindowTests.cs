@@ -229,6 +229,7 @@ namespace ArcadePcbDebugger.Tests.Part004
             MemoEdit terminal = MainWindow.Field<MemoEdit>(device, "ResponseTerminal");
             Assert.True(terminal.Visible);
             Assert.Contains("-- Response Received: success:ok^x" + TesterBoardFixture.Rom[0x20].ToString("X2"), terminal.Text);
+            Assert.Equal(DevExpress.XtraLayout.Utils.LayoutVisibility.Never, MainWindow.Field<DevExpress.XtraLayout.LayoutControlGroup>(device, "apgStatus").Visibility);
             connect.PerformClick();
             form.Close();
         }

@@ -2230,7 +2230,7 @@ namespace LorraTro.ArcadePcbDebugger {
     }
 
     private void btnMode_ItemClick() {
-      CreateNewPage(typeof(LorraTro.ArcadePcbDebugger.GUI.UserPages.DevicePage));
+      CreateNewPage(typeof(LorraTro.ArcadePcbDebugger.GUI.UserPages.DevicePage)).PageActivated(); //an open device page takes up the interface just connected
     }
 
     /// <summary>
