@@ -220,14 +220,17 @@ namespace ArcadePcbDebugger.Tests.Part004
             connect.PerformClick();
 
             GlobalInfo.ApplicationLocalSettings.ArduinoSettings.ComPortName = fBoard.PortName("arduino");
-            MainWindow.Field<ComboBoxEdit>(form, "comboDebugger").SelectedIndex = 1;
+            ComboBoxEdit debugger = MainWindow.Field<ComboBoxEdit>(form, "comboDebugger");
+            debugger.SelectedIndex = 1;
             connect.PerformClick();
             Assert.IsType<Arduino2560MegaInCircuitTesterDebugger>(GlobalInfo.DebuggerInterface);
             DevicePage device = Assert.IsType<DevicePage>(MainWindow.ActivePage(form));
-            MainWindow.Field<ComboBoxEdit>(device, "SelectedCommandEdit").Text = "R 0020";
-            MainWindow.Field<SimpleButton>(device, "SendCommandButton").PerformClick();
+            ComboBoxEdit command = MainWindow.Field<ComboBoxEdit>(device, "SelectedCommandEdit");
+            SimpleButton send = MainWindow.Field<SimpleButton>(device, "SendCommandButton");
             MemoEdit terminal = MainWindow.Field<MemoEdit>(device, "ResponseTerminal");
-            Assert.True(terminal.Visible);
+            Assert.True(connect.Visible && debugger.Visible && command.Visible && send.Visible && terminal.Visible);
+            command.Text = "R 0020";
+            send.PerformClick();
             Assert.Contains("-- Response Received: success:ok^x" + TesterBoardFixture.Rom[0x20].ToString("X2"), terminal.Text);
             Assert.Equal(DevExpress.XtraLayout.Utils.LayoutVisibility.Never, MainWindow.Field<DevExpress.XtraLayout.LayoutControlGroup>(device, "apgStatus").Visibility);
             connect.PerformClick();
