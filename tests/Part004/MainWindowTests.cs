@@ -203,5 +203,33 @@ namespace ArcadePcbDebugger.Tests.Part004
             Assert.Equal("Disconnect", connect.Text);
             form.Close();
         }
+
+        [Fact]
+        public void Connect_AfterChoosingTheOtherBoard_TheDevicePageTalksToIt()
+        {
+            MainWindow.NewSettingsFolder();
+            MainForm form = MainWindow.Start();
+            GlobalInfo.ApplicationLocalSettings.ArduinoSettings.ComPortName = fBoard.PortName("fpga");
+            SimpleButton connect = MainWindow.Field<SimpleButton>(form, "btnConnect");
+            connect.PerformClick();
+            connect.PerformClick();
+
+            GlobalInfo.ApplicationLocalSettings.ArduinoSettings.ComPortName = fBoard.PortName("arduino");
+            ComboBoxEdit debugger = MainWindow.Field<ComboBoxEdit>(form, "comboDebugger");
+            debugger.SelectedIndex = 1;
+            connect.PerformClick();
+            Assert.IsType<Arduino2560MegaInCircuitTesterDebugger>(GlobalInfo.DebuggerInterface);
+            DevicePage device = Assert.IsType<DevicePage>(MainWindow.ActivePage(form));
+            ComboBoxEdit command = MainWindow.Field<ComboBoxEdit>(device, "SelectedCommandEdit");
+            SimpleButton send = MainWindow.Field<SimpleButton>(device, "SendCommandButton");
+            MemoEdit terminal = MainWindow.Field<MemoEdit>(device, "ResponseTerminal");
+            Assert.True(connect.Visible && debugger.Visible && command.Visible && send.Visible && terminal.Visible);
+            command.Text = "R 0020";
+            send.PerformClick();
+            Assert.Contains("-- Response Received: success:ok^x" + TesterBoardFixture.Rom[0x20].ToString("X2"), terminal.Text);
+            Assert.Equal(DevExpress.XtraLayout.Utils.LayoutVisibility.Never, MainWindow.Field<DevExpress.XtraLayout.LayoutControlGroup>(device, "apgStatus").Visibility);
+            connect.PerformClick();
+            form.Close();
+        }
     }
 }

@@ -2189,6 +2189,7 @@ namespace LorraTro.ArcadePcbDebugger {
       }
     }
     private void PerformConnect(string p_probe, string p_progPath, string p_scriptPath, bool p_runProgram) {
+      GlobalInfo.CheckConnection();
       if (GlobalInfo.DebuggerInterface == null) {
         SetUiInterface();
       }
@@ -2232,7 +2233,7 @@ namespace LorraTro.ArcadePcbDebugger {
     }
 
     private void btnMode_ItemClick() {
-      CreateNewPage(typeof(LorraTro.ArcadePcbDebugger.GUI.UserPages.DevicePage));
+      CreateNewPage(typeof(LorraTro.ArcadePcbDebugger.GUI.UserPages.DevicePage)).PageActivated(); //an open device page takes up the interface just connected
     }
 
     /// <summary>
