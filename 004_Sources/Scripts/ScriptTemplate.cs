@@ -4,6 +4,7 @@
 // below, and each library tag (a name between double angle brackets) takes the file of that name in the scripts folder.
 // A script holds the class TesterClass, derived from BaseTesterClass, whose StartTest runs the test:
 // a project's test runs it as it is, Open Script through CustomerClass.CustomerCode.MyMethod below.
+// Open Script puts its usings in front of a script that lacks "using System;", and one closing brace at its end.
 namespace CustomerClass
 {
     public class CustomerCode : global::TesterClass
