@@ -110,12 +110,19 @@ namespace ArcadePcbDebugger.Tests.Part003
         }
 
         [Theory, InlineData("arduino"), InlineData("fpga")]
-        public void Write_FillsTheRangeWithTheValue(string p_board)
+        public void Write_ValueAndWriteShownBesideLastDump_FillTheRangeWithTheValue(string p_board)
         {
             using (MainWindow window = new MainWindow(fBoards, p_board))
             {
                 MemoryDumpPage page = OpenData(window);
+                Control last = MainWindow.Get<Control>(page, "labelLastDump");
 
+                foreach (Control shown in new[] { MainWindow.Get<Control>(page, "textEdit1"), MainWindow.Get<Control>(page, "simpleButton4") })
+                {
+                    Assert.True(shown.Visible && shown.Parent == last.Parent && shown.Parent.ClientRectangle.Contains(shown.Bounds), shown.Name + " is not shown");
+                    Assert.True(shown.Left >= last.Right && shown.Top < last.Bottom && shown.Bottom > last.Top, shown.Name + " is not beside Last Dump");
+                    Assert.Contains(MainWindow.Get<DevExpress.XtraLayout.LayoutControlGroup>(page, "layoutControlGroupRoot").Items, i => (i as DevExpress.XtraLayout.LayoutControlItem)?.Control == shown);
+                }
                 MainWindow.Get<TextEdit>(page, "textStartAddress").Text = "0x1000";
                 MainWindow.Get<TextEdit>(page, "textLength").Text = "20";
                 MainWindow.Get<TextEdit>(page, "textEdit1").Text = "0x" + (p_board == "fpga" ? "A5" : "5A");

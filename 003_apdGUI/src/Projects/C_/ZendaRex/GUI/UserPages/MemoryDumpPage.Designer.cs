@@ -97,6 +97,8 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
 			this.layoutControlMain.Controls.Add(this.simpleButton3);
 			this.layoutControlMain.Controls.Add(this.dropDownUtilities);
 			this.layoutControlMain.Controls.Add(this.labelLastDump);
+			this.layoutControlMain.Controls.Add(this.textEdit1);
+			this.layoutControlMain.Controls.Add(this.simpleButton4);
 			this.layoutControlMain.Controls.Add(this.textSha1);
 			this.layoutControlMain.Controls.Add(this.textCrc);
 			this.layoutControlMain.Controls.Add(this.checkEditGrid);
