@@ -1,8 +1,8 @@
 // Stand-in for the DevExpress WinForms suite (commercial, not served by any registry here), written from the
 // project's callers on plain System.Windows.Forms: DevExpress.XtraGrid — a GridControl hosting a DataGridView that
 // shows its DataSource's rows and its GridView's columns by FieldName, with focused row, selected rows, GetRow, the
-// row and cell events the project handles, an in-place ButtonEdit for button-edit columns, and layout save/restore
-// to a stream.
+// row and cell events the project handles, an in-place ButtonEdit for button-edit columns, a new-item row under the
+// rows, and layout save/restore to a stream.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -56,6 +56,8 @@ namespace DevExpress.XtraGrid
         private BaseView m_mainView;
         private bool m_initializing;
         internal readonly DataGridView Grid = new DataGridView();
+        /// <summary>The new-item row: one unbound row under the rows (mono's bound new row adds an item for each cell typed).</summary>
+        internal readonly DataGridView NewItemGrid = new DataGridView { Dock = DockStyle.Bottom, AllowUserToAddRows = false, ColumnHeadersVisible = false, ScrollBars = ScrollBars.None, Visible = false };
 
         public GridControl()
         {
@@ -75,6 +77,7 @@ namespace DevExpress.XtraGrid
             Grid.KeyUp += (s, e) => OnKeyUp(e);
             Grid.DataError += (s, e) => { e.ThrowException = false; };
             Controls.Add(Grid);
+            Controls.Add(NewItemGrid);
         }
 
         [AttributeProvider(typeof(IListSource))]
@@ -483,6 +486,8 @@ namespace DevExpress.XtraGrid.Views.Grid
                 RowClick?.Invoke(this, v_args);
             };
             v_grid.DoubleClick += (s, e) => DoubleClick?.Invoke(this, e);
+            GridControl.NewItemGrid.Leave += (s, e) => AddNewItem();
+            GridControl.NewItemGrid.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) AddNewItem(); };
             v_grid.Click += (s, e) => Click?.Invoke(this, e);
             v_grid.KeyDown += (s, e) => KeyDown?.Invoke(this, e);
             v_grid.UserDeletedRow += (s, e) => RowDeleted?.Invoke(this, new RowDeletedEventArgs(e.Row.Index, e.Row.DataBoundItem));
@@ -542,8 +547,31 @@ namespace DevExpress.XtraGrid.Views.Grid
                     if (v_column.AppearanceCell.Font != null) v_gridColumn.DefaultCellStyle.Font = v_column.AppearanceCell.Font;
                     v_grid.Columns.Add(v_gridColumn);
                 }
+                DataGridView v_new = GridControl.NewItemGrid;
+                v_new.Columns.Clear();
+                foreach (DataGridViewColumn v_column in v_grid.Columns) { var v_copy = (DataGridViewColumn)v_column.Clone(); v_copy.Tag = v_column.Tag; v_new.Columns.Add(v_copy); }
+                if (v_new.Columns.Count > 0) v_new.Height = v_new.Rows[v_new.Rows.Add()].Height + 4;
             }
             finally { m_rebuilding = false; }
+        }
+
+        /// <summary>Adds the item typed into the new-item row to the list (AddNew, its values, EndNew) and raises RowUpdated.</summary>
+        private void AddNewItem()
+        {
+            DataGridView v_new = GridControl.NewItemGrid;
+            IBindingList v_list = ListBindingHelper.GetList(m_dataSource, m_dataMember) as IBindingList;
+            if (v_list == null || v_new.Rows.Count == 0 || !v_new.EndEdit()) return;
+            DataGridViewCell[] v_typed = v_new.Rows[0].Cells.Cast<DataGridViewCell>().Where(c => !string.IsNullOrEmpty(Convert.ToString(c.Value))).ToArray();
+            if (v_typed.Length == 0) return;
+            object v_item = v_list.AddNew();
+            foreach (DataGridViewCell v_cell in v_typed)
+            {
+                PropertyDescriptor v_property = TypeDescriptor.GetProperties(v_item).Find(v_cell.OwningColumn.DataPropertyName, true);
+                if (v_property != null && !v_property.IsReadOnly) v_property.SetValue(v_item, v_property.PropertyType.IsInstanceOfType(v_cell.Value) ? v_cell.Value : v_property.Converter.ConvertFrom(v_cell.Value));
+                v_cell.Value = null;
+            }
+            (v_list as ICancelAddNew)?.EndNew(v_list.IndexOf(v_item));
+            RowUpdated?.Invoke(this, new RowObjectEventArgs(v_list.IndexOf(v_item), v_item));
         }
 
         private PropertyDescriptorCollection ItemProperties()
@@ -582,7 +610,10 @@ namespace DevExpress.XtraGrid.Views.Grid
             v_grid.ColumnHeadersVisible = OptionsView.ShowColumnHeaders;
             v_grid.ReadOnly = !OptionsBehavior.Editable || OptionsBehavior.ReadOnly;
             v_grid.EditMode = OptionsBehavior.Editable ? DataGridViewEditMode.EditOnKeystrokeOrF2 : DataGridViewEditMode.EditProgrammatically;
-            v_grid.AllowUserToAddRows = OptionsView.NewItemRowPosition != NewItemRowPosition.None && OptionsBehavior.Editable;
+            GridControl.NewItemGrid.Visible = OptionsView.NewItemRowPosition != NewItemRowPosition.None && OptionsBehavior.Editable && !OptionsBehavior.ReadOnly;
+            GridControl.NewItemGrid.RowHeadersVisible = OptionsView.ShowIndicator;
+            GridControl.NewItemGrid.RowHeadersWidth = v_grid.RowHeadersWidth;
+            GridControl.NewItemGrid.AutoSizeColumnsMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
             v_grid.MultiSelect = OptionsSelection.MultiSelect;
             v_grid.SelectionMode = OptionsSelection.MultiSelectMode == GridMultiSelectMode.CellSelect ? DataGridViewSelectionMode.CellSelect : DataGridViewSelectionMode.FullRowSelect;
             v_grid.AutoSizeColumnsMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
