@@ -891,12 +891,20 @@ namespace DevExpress.XtraEditors
     public class LookUpEdit : ButtonEdit
     {
         private bool m_filling;
+        private IBindingList m_followedList;
 
         public LookUpEdit()
         {
             var v_combo = (ComboBox)m_inner;
             v_combo.SelectedIndexChanged += (s, e) => { if (!m_filling && !SettingValue) SetValueFromInner(ValueOf(v_combo.SelectedItem)); };
             Properties.DataSourceChanged += (s, e) => FillItems();
+            // mono pushes no value when the bound item changes (ResetCurrentItem): read it again, as .NET's CurrencyManager does
+            DataBindings.CollectionChanged += (s, e) =>
+            {
+                Binding v_binding = e.Element as Binding;
+                if (e.Action == CollectionChangeAction.Add && v_binding?.DataSource is IBindingList)
+                    ((IBindingList)v_binding.DataSource).ListChanged += (s2, e2) => { if (e2.ListChangedType == ListChangedType.ItemChanged && v_binding.IsBinding) v_binding.ReadValue(); };
+            };
         }
 
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemLookUpEdit(); }
@@ -919,8 +927,17 @@ namespace DevExpress.XtraEditors
             return v_property == null ? null : v_property.GetValue(p_row);
         }
 
+        // a BindingSource (or other binding list) gets its rows later: fill again when its list changes
+        private void FollowedList_ListChanged(object sender, ListChangedEventArgs e) { FillItems(); }
+
         private void FillItems()
         {
+            if (m_followedList != Properties.DataSource)
+            {
+                if (m_followedList != null) m_followedList.ListChanged -= FollowedList_ListChanged;
+                m_followedList = Properties.DataSource as IBindingList;
+                if (m_followedList != null) m_followedList.ListChanged += FollowedList_ListChanged;
+            }
             m_filling = true;
             try
             {

@@ -359,7 +359,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.PropertyPages
             // colUtilityType
             // 
             this.colUtilityType.ColumnEdit = this.utilityTypeComboBox;
-            this.colUtilityType.FieldName = "Type";
+            this.colUtilityType.FieldName = "UtilityType";
             this.colUtilityType.Name = "colUtilityType";
             this.colUtilityType.Visible = true;
             this.colUtilityType.VisibleIndex = 0;
@@ -371,12 +371,13 @@ namespace LorraTro.ArcadePcbDebugger.GUI.PropertyPages
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.utilityTypeComboBox.Items.AddRange(new object[] {
             "0",
-            "1"});
+            "1",
+            "MemoryDump"});
             this.utilityTypeComboBox.Name = "utilityTypeComboBox";
             // 
             // colUtilityDescription
             // 
-            this.colUtilityDescription.FieldName = "Description";
+            this.colUtilityDescription.FieldName = "UtilityName";
             this.colUtilityDescription.Name = "colUtilityDescription";
             this.colUtilityDescription.Visible = true;
             this.colUtilityDescription.VisibleIndex = 1;
@@ -384,7 +385,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.PropertyPages
             // colUtilityFileName
             // 
             this.colUtilityFileName.ColumnEdit = this.utilityFileNameButtonEdit;
-            this.colUtilityFileName.FieldName = "FileName";
+            this.colUtilityFileName.FieldName = "PathToUtility";
             this.colUtilityFileName.Name = "colUtilityFileName";
             this.colUtilityFileName.Visible = true;
             this.colUtilityFileName.VisibleIndex = 2;
@@ -399,7 +400,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.PropertyPages
             // 
             // colUtilityF1
             // 
-            this.colUtilityF1.FieldName = "F1";
+            this.colUtilityF1.FieldName = "CommandLineParameters";
             this.colUtilityF1.Name = "colUtilityF1";
             this.colUtilityF1.Visible = true;
             this.colUtilityF1.VisibleIndex = 3;
@@ -611,14 +612,14 @@ namespace LorraTro.ArcadePcbDebugger.GUI.PropertyPages
             // 
             // colRomEndAddr
             // 
-            this.colRomEndAddr.FieldName = "EndAddr";
+            this.colRomEndAddr.FieldName = "EndAddress";
             this.colRomEndAddr.Name = "colRomEndAddr";
             this.colRomEndAddr.Visible = true;
             this.colRomEndAddr.VisibleIndex = 2;
             // 
             // colRomStartAddr
             // 
-            this.colRomStartAddr.FieldName = "StartAddr";
+            this.colRomStartAddr.FieldName = "StartAddress";
             this.colRomStartAddr.Name = "colRomStartAddr";
             this.colRomStartAddr.Visible = true;
             this.colRomStartAddr.VisibleIndex = 5;
@@ -914,7 +915,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.PropertyPages
             // 
             // colGameManufacturer
             // 
-            this.colGameManufacturer.FieldName = "Manufacturer";
+            this.colGameManufacturer.FieldName = "ManufacturerName";
             this.colGameManufacturer.Name = "colGameManufacturer";
             this.colGameManufacturer.Visible = true;
             this.colGameManufacturer.VisibleIndex = 4;
@@ -928,7 +929,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.PropertyPages
             // 
             // colGameYear
             // 
-            this.colGameYear.FieldName = "Year";
+            this.colGameYear.FieldName = "YearReleased";
             this.colGameYear.Name = "colGameYear";
             this.colGameYear.Visible = true;
             this.colGameYear.VisibleIndex = 3;
@@ -1054,7 +1055,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.PropertyPages
             // 
             // colGameManufacturer2
             // 
-            this.colGameManufacturer2.FieldName = "Manufacturer";
+            this.colGameManufacturer2.FieldName = "ManufacturerName";
             this.colGameManufacturer2.Name = "colGameManufacturer2";
             // 
             // colGameSourceRom2
@@ -1064,7 +1065,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.PropertyPages
             // 
             // colGameYear2
             // 
-            this.colGameYear2.FieldName = "Year";
+            this.colGameYear2.FieldName = "YearReleased";
             this.colGameYear2.Name = "colGameYear2";
             // 
             // colGameCloneList2
@@ -1220,11 +1221,11 @@ namespace LorraTro.ArcadePcbDebugger.GUI.PropertyPages
             new DevExpress.XtraEditors.Controls.LookUpColumnInfo("TabName", "TabName", 50, DevExpress.Utils.FormatType.None, "", true, DevExpress.Utils.HorzAlignment.Near, DevExpress.Data.ColumnSortOrder.None, DevExpress.Utils.DefaultBoolean.Default),
             new DevExpress.XtraEditors.Controls.LookUpColumnInfo("Id", "Id", 46, DevExpress.Utils.FormatType.None, "", false, DevExpress.Utils.HorzAlignment.Near, DevExpress.Data.ColumnSortOrder.None, DevExpress.Utils.DefaultBoolean.Default)});
             this.skinLookUpEdit.Properties.DataSource = this.skinBindingSource;
-            this.skinLookUpEdit.Properties.DisplayMember = "TabName";
+            this.skinLookUpEdit.Properties.DisplayMember = "ItemText";
             this.skinLookUpEdit.Properties.NullText = "";
             this.skinLookUpEdit.Properties.ShowFooter = false;
             this.skinLookUpEdit.Properties.ShowHeader = false;
-            this.skinLookUpEdit.Properties.ValueMember = "ID";
+            this.skinLookUpEdit.Properties.ValueMember = "ItemKey";
             this.skinLookUpEdit.Size = new System.Drawing.Size(230, 20);
             this.skinLookUpEdit.StyleController = this.contentLayout;
             toolTipTitleItem5.Text = "Skin";
