@@ -56,8 +56,8 @@ namespace DevExpress.XtraGrid
         private BaseView m_mainView;
         private bool m_initializing;
         internal readonly DataGridView Grid = new DataGridView();
-        /// <summary>The new-item row: one unbound row under the rows (mono's bound new row adds an item for each cell typed).</summary>
-        internal readonly DataGridView NewItemGrid = new DataGridView { Dock = DockStyle.Bottom, AllowUserToAddRows = false, ColumnHeadersVisible = false, ScrollBars = ScrollBars.None, Visible = false };
+        /// <summary>The new-item row, shown under the rows when the view has one: one unbound row (mono's bound new row adds an item for each cell typed).</summary>
+        internal readonly DataGridView NewItemGrid = new DataGridView { Dock = DockStyle.Bottom, AllowUserToAddRows = false, ColumnHeadersVisible = false, ScrollBars = ScrollBars.None };
 
         public GridControl()
         {
@@ -77,7 +77,6 @@ namespace DevExpress.XtraGrid
             Grid.KeyUp += (s, e) => OnKeyUp(e);
             Grid.DataError += (s, e) => { e.ThrowException = false; };
             Controls.Add(Grid);
-            Controls.Add(NewItemGrid);
         }
 
         [AttributeProvider(typeof(IListSource))]
@@ -610,7 +609,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             v_grid.ColumnHeadersVisible = OptionsView.ShowColumnHeaders;
             v_grid.ReadOnly = !OptionsBehavior.Editable || OptionsBehavior.ReadOnly;
             v_grid.EditMode = OptionsBehavior.Editable ? DataGridViewEditMode.EditOnKeystrokeOrF2 : DataGridViewEditMode.EditProgrammatically;
-            GridControl.NewItemGrid.Visible = OptionsView.NewItemRowPosition != NewItemRowPosition.None && OptionsBehavior.Editable && !OptionsBehavior.ReadOnly;
+            GridControl.NewItemGrid.Parent = OptionsView.NewItemRowPosition != NewItemRowPosition.None && OptionsBehavior.Editable && !OptionsBehavior.ReadOnly ? GridControl : null;
             GridControl.NewItemGrid.RowHeadersVisible = OptionsView.ShowIndicator;
             GridControl.NewItemGrid.RowHeadersWidth = v_grid.RowHeadersWidth;
             GridControl.NewItemGrid.AutoSizeColumnsMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
