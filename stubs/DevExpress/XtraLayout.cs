@@ -146,6 +146,9 @@ namespace DevExpress.XtraLayout
                     v_inner = Rectangle.FromLTRB(v_inner.Left + v_textWidth + v_distance, v_inner.Top, v_inner.Right, v_inner.Bottom);
                 }
             }
+            // a label of the default auto-size mode takes its item's size in a layout, as the real one does
+            var v_label = m_control as DevExpress.XtraEditors.LabelControl;
+            if (v_label != null && v_label.AutoSizeMode == DevExpress.XtraEditors.LabelAutoSizeMode.Default) { v_label.AutoSize = false; v_label.AutoEllipsis = true; }
             m_control.Visible = v_visible;
             m_control.Dock = DockStyle.None;
             m_control.Anchor = AnchorStyles.Top | AnchorStyles.Left;

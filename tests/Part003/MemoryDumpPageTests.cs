@@ -115,6 +115,14 @@ namespace ArcadePcbDebugger.Tests.Part003
             using (MainWindow window = new MainWindow(fBoards, p_board))
             {
                 MemoryDumpPage page = OpenData(window);
+
+                MainWindow.Get<TextEdit>(page, "textStartAddress").Text = "0x1000";
+                MainWindow.Get<TextEdit>(page, "textLength").Text = "20";
+                MainWindow.Get<TextEdit>(page, "textEdit1").Text = "0x" + (p_board == "fpga" ? "A5" : "5A");
+                MainWindow.Click(page, "simpleButton4");
+                Dump(page, "0x0FFF", "22");
+
+                window.Form.Width = 1100;
                 Control last = MainWindow.Get<Control>(page, "labelLastDump");
 
                 foreach (Control shown in new[] { MainWindow.Get<Control>(page, "textEdit1"), MainWindow.Get<Control>(page, "simpleButton4") })
@@ -123,11 +131,6 @@ namespace ArcadePcbDebugger.Tests.Part003
                     Assert.True(shown.Left >= last.Right && shown.Top < last.Bottom && shown.Bottom > last.Top, shown.Name + " is not beside Last Dump");
                     Assert.Contains(MainWindow.Get<DevExpress.XtraLayout.LayoutControlGroup>(page, "layoutControlGroupRoot").Items, i => (i as DevExpress.XtraLayout.LayoutControlItem)?.Control == shown);
                 }
-                MainWindow.Get<TextEdit>(page, "textStartAddress").Text = "0x1000";
-                MainWindow.Get<TextEdit>(page, "textLength").Text = "20";
-                MainWindow.Get<TextEdit>(page, "textEdit1").Text = "0x" + (p_board == "fpga" ? "A5" : "5A");
-                MainWindow.Click(page, "simpleButton4");
-                Dump(page, "0x0FFF", "22");
 
                 Assert.Equal(new byte[] { 0 }.Concat(Enumerable.Repeat((byte)(p_board == "fpga" ? 0xA5 : 0x5A), 20)).Concat(new byte[] { 0 }), Shown(page));
             }

@@ -278,7 +278,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
 			this.layoutControlItem14.Name = "layoutControlItem14";
 			this.layoutControlItem14.Size = new System.Drawing.Size(90, 26);
 			this.layoutControlItem14.Text = "Value";
-			this.layoutControlItem14.TextSize = new System.Drawing.Size(30, 13);
+			this.layoutControlItem14.TextSize = new System.Drawing.Size(40, 13);
 			// 
 			// simpleButton4
 			// 
