@@ -97,6 +97,8 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
 			this.layoutControlMain.Controls.Add(this.simpleButton3);
 			this.layoutControlMain.Controls.Add(this.dropDownUtilities);
 			this.layoutControlMain.Controls.Add(this.labelLastDump);
+			this.layoutControlMain.Controls.Add(this.textEdit1);
+			this.layoutControlMain.Controls.Add(this.simpleButton4);
 			this.layoutControlMain.Controls.Add(this.textSha1);
 			this.layoutControlMain.Controls.Add(this.textCrc);
 			this.layoutControlMain.Controls.Add(this.checkEditGrid);
@@ -276,7 +278,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
 			this.layoutControlItem14.Name = "layoutControlItem14";
 			this.layoutControlItem14.Size = new System.Drawing.Size(90, 26);
 			this.layoutControlItem14.Text = "Value";
-			this.layoutControlItem14.TextSize = new System.Drawing.Size(30, 13);
+			this.layoutControlItem14.TextSize = new System.Drawing.Size(40, 13);
 			// 
 			// simpleButton4
 			// 
