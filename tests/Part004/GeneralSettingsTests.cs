@@ -113,9 +113,6 @@ namespace ArcadePcbDebugger.Tests.Part004
         {
             MainWindow.NewSettingsFolder();
             MainForm form = MainWindow.Start();
-            string lists = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "JSONFiles");
-            GlobalInfo.LoadGameList(Path.Combine(lists, "GameList.json"));
-            GlobalInfo.LoadRomList(Path.Combine(lists, "RomList.json"));
             GeneralPropertyPage page = OpenGeneral(form);
 
             ShowTab(page, "gamesGroup");
@@ -153,7 +150,6 @@ namespace ArcadePcbDebugger.Tests.Part004
 
             form = MainWindow.Start();
             Assert.Equal("Office 2019 Colorful", OnScreen<LookUpEdit>(OpenGeneral(form), "skinLookUpEdit").Text);
-            GlobalInfo.LoadGameList(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "JSONFiles", "GameList.json"));
             File.WriteAllText(Path.Combine(settings, "board.project.json"), BaseSerializers.JsonSerialize(new DebugProject { ProjectName = "Board", GameID = 1 }));
             File.WriteAllText(Path.Combine(settings, "old.xml"), BaseSerializers.XMLSerialize(new DebugProject { ProjectName = "Old", GameID = 1 }));
             foreach (string project in new[] { "board.project.json", "old.xml" })
