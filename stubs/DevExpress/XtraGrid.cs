@@ -115,6 +115,15 @@ namespace DevExpress.XtraGrid
         // the designer sets the data source before the view's columns: bind (and populate an empty view) once it is done
         public void BeginInit() { m_initializing = true; }
         public void EndInit() { m_initializing = false; BindData(); }
+
+        /// <summary>Set once the grid is being disposed (mono's Control.Disposing turns true only when it is done).</summary>
+        internal bool BeingDisposed { get; private set; }
+
+        protected override void Dispose(bool p_disposing)
+        {
+            BeingDisposed = true;
+            base.Dispose(p_disposing);
+        }
     }
 }
 
@@ -477,7 +486,8 @@ namespace DevExpress.XtraGrid.Views.Grid
                 if (v_args.Valid) RowUpdated?.Invoke(this, new RowObjectEventArgs(v_row, GetRow(v_row)));
                 else { m_dirtyRow = v_row; v_grid.BeginInvoke(new Action(() => { if (v_row < v_grid.Rows.Count && v_grid.CurrentCell != null) v_grid.CurrentCell = v_grid.Rows[v_row].Cells[v_grid.CurrentCell.ColumnIndex]; })); }
             };
-            v_grid.SelectionChanged += (s, e) => SelectionChanged?.Invoke(this, new SelectionChangedEventArgs(CollectionChangeAction.Refresh, FocusedRowHandle));
+            // mono's DataGridView clears its selection when it is disposed: the real grid reports no selection change then
+            v_grid.SelectionChanged += (s, e) => { if (!GridControl.BeingDisposed) SelectionChanged?.Invoke(this, new SelectionChangedEventArgs(CollectionChangeAction.Refresh, FocusedRowHandle)); };
             v_grid.CellMouseClick += (s, e) =>
             {
                 if (e.RowIndex < 0) return;

@@ -164,6 +164,46 @@ namespace ArcadePcbDebugger.Tests.Part004
             form.Close();
             Assert.False(form.Visible);
         }
+
+        [Fact]
+        public void Close_WithAProjectHoldingTheExampleGamesRoms_EndsApplicationRun()
+        {
+            MainWindow.NewSettingsFolder();
+            MainForm form = new MainForm();
+            ProjectPage page = null;
+            int roms = 0;
+            bool stuck = false;
+            Timer answering = Part003.Ui.StartAnswering();
+            Timer steps = new Timer { Interval = 100 };
+            steps.Tick += (s, e) =>
+            {
+                if (!MainWindow.Field<Control>(form, "xtraTabControl1").Visible)
+                    return;
+                steps.Stop();
+                MainWindow.Field<SimpleButton>(form, "btnUpload").PerformClick();
+                page = (ProjectPage)MainWindow.ActivePage(form);
+                MainWindow.Field<LookUpEdit>(page, "cbGameID").EditValue = 1;
+                roms = MainWindow.Field<DevExpress.XtraGrid.Views.Grid.GridView>(page, "gridViewRoms").RowCount;
+                form.Close();
+            };
+            // Application.Run(form) runs the form in a context of its own, as here. A lost quit message leaves Run waiting with
+            // no window left: the watchdog ends it after a minute (mono posts the quit to the main form's window while the
+            // context holds one), and the test fails.
+            ApplicationContext context = new ApplicationContext(form);
+            Timer watchdog = new Timer { Interval = 60000 };
+            watchdog.Tick += (s, e) => { stuck = true; context.MainForm = null; context.ExitThread(); };
+            steps.Start();
+            watchdog.Start();
+
+            Part003.Ui.Reply = DialogResult.Yes;
+            MainWindow.AsStartedProgram(() => Application.Run(context));
+            watchdog.Dispose();
+            steps.Dispose();
+            answering.Dispose();
+            Assert.Equal(1, roms);
+            Assert.True(page.IsDisposed);
+            Assert.False(stuck, "Application.Run did not return when the main window closed");
+        }
     }
 
     /// <summary>Connect, DevicePage, Disconnect and alerts against the tester board stand-in on a pty.</summary>
