@@ -380,7 +380,7 @@ namespace LorraTro.ArcadePcbDebugger.BusinessObjects
 
             this._address = "";
             this._asciiDisplay = "";
-            this._bytes = new string[16];
+            this._bytes = new string[] { "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "" };
             this.Modified = false;
         }
         
