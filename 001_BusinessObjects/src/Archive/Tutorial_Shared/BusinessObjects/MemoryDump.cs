@@ -137,7 +137,19 @@ namespace LorraTro.ArcadePcbDebugger.BusinessObjects
             
             this._dateOfDump = ((MemoryDump)p_item).DateOfDump;			
             this._dumpNotes = ((MemoryDump)p_item).DumpNotes;
-            this._dumpDetails = ((MemoryDump)p_item).DumpDetails;
+            MemoryDumpLineCollection sourceDetails = ((MemoryDump)p_item).DumpDetails;
+            if (sourceDetails == null || sourceDetails == this._dumpDetails)
+            {
+                this._dumpDetails = sourceDetails;
+            }
+            else
+            {
+                this._dumpDetails = new MemoryDumpLineCollection();
+                foreach (MemoryDumpLine line in sourceDetails)
+                {
+                    this._dumpDetails.Add(line);
+                }
+            }
             this._startingAddress = ((MemoryDump)p_item).StartingAddress;
             this._length = ((MemoryDump)p_item).Length;
             this.Modified = p_item.Modified;
