@@ -280,7 +280,7 @@ namespace LorraTro.ArcadePcbDebugger.BusinessObjects.Settings
 			m_applicationY = ((ApplicationLocalSettings)p_item).ApplicationY;
 			m_applicationX = ((ApplicationLocalSettings)p_item).ApplicationX;
 			m_saveMainWindowLocation = ((ApplicationLocalSettings)p_item).SaveMainWindowLocation;
-			m_keyBindings = ((ApplicationLocalSettings)p_item).KeyBindings;
+			m_keyBindings.Assign(((ApplicationLocalSettings)p_item).KeyBindings);
 			m_scriptsPath = ((ApplicationLocalSettings)p_item).ScriptsPath;
 			m_defaultProjectPath = ((ApplicationLocalSettings)p_item).DefaultProjectPath;
 			m_memoryDumpPath = ((ApplicationLocalSettings)p_item).MemoryDumpPath;
