@@ -165,6 +165,7 @@ namespace LorraTro.ArcadePcbDebugger.BusinessObjects
         #region "Public properties"
 
         [Display(Name = "Game Memory Map", Description = "The Game Memory Map ID of the Game Memory Map.")]
+        [DataMember()]
         public int GameMemoryMapID
         {
             get
@@ -595,11 +596,11 @@ namespace LorraTro.ArcadePcbDebugger.BusinessObjects
             // Set result.
             if (StartAddress == EndAddress)
             {
-                result = "$" + chars;
+                result = "${0:" + format + "}";
             }
             else
             {
-                result = "$" + chars + "-$" + format;
+                result = "${0:" + format + "}-${1:" + format + "}";
             }
 
             // Return result.
