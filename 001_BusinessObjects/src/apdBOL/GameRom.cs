@@ -183,7 +183,8 @@ namespace LorraTro.ArcadePcbDebugger.BusinessObjects
 		/// Property for GameRomID
 		/// </summary>
 		[Display(Name = "Game Rom", 
-			 Description = "The Game Rom ID of the Game Roms.")]
+			 Description = "The Game Rom ID of the Game Roms."), 
+		 DataMember()]
 		public int GameRomID
 		{
 			get	{return m_GameRomID;}
