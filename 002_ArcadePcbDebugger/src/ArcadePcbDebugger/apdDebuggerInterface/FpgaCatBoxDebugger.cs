@@ -339,6 +339,9 @@ namespace LorraTro.ArcadePcbDebugger.DebuggerInterfaces
 
       bytValues = ReadMemory(p_address, p_length, p_saveCommandToHistory);
 
+      if (bytValues == null)
+        return strReturnValue;
+
       strReturnValue = BitConverter.ToString(crcAlg.ComputeHash(bytValues)).Replace("-", "").ToUpper();
 
       return strReturnValue;
