@@ -335,6 +335,9 @@ namespace LorraTro.ArcadePcbDebugger.GUI.Dialogs.General
         }
         private void textEdit1_KeyUp(object sender, KeyEventArgs e)
         {
+            // wait for a non-modifier key so the full combination is captured
+            if (e.KeyCode == Keys.ShiftKey || e.KeyCode == Keys.ControlKey || e.KeyCode == Keys.Menu)
+                return;
             // display the key binding
             boundKey.KeyName = e.KeyCode.ToString();
             boundKey.ShiftKey = e.Shift;
@@ -374,7 +377,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.Dialogs.General
             textEdit1.Properties.ReadOnly = true;
             textEdit1.Size = new System.Drawing.Size(391, 20);
             textEdit1.TabIndex = 0;
-            textEdit1.KeyUp += new System.Windows.Forms.KeyEventHandler(textEdit1_KeyUp);
+            textEdit1.KeyDown += new System.Windows.Forms.KeyEventHandler(textEdit1_KeyUp);
             // 
             // labelControl1
             // 
