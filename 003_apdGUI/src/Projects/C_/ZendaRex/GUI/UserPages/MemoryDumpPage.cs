@@ -397,7 +397,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
 			v_fileName = Path.GetTempFileName();
 			File.WriteAllBytes(v_fileName, m_memoryDump.GetRawDumpData());
 			
-			v_commandLineParameters = string.Format(p_utilityItem.CommandLineParameters, "\"" + v_fileName + "\"", string.Format("\\u0024{0:X8}", m_memoryDump.StartingAddress), string.Format("\\u0024{0:X8}", m_memoryDump.Length));
+			v_commandLineParameters = string.Format(p_utilityItem.CommandLineParameters, "\"" + v_fileName + "\"", string.Format("\u0024{0:X8}", m_memoryDump.StartingAddress), string.Format("\u0024{0:X8}", m_memoryDump.Length));
 			
 			// Validate
 			if (File.Exists(p_utilityItem.PathToUtility) == false)
@@ -634,7 +634,17 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
 		/// <param name="e">The <see cref="System.EventArgs" /> instance containing the event data.</param>
 		private void WriteButton_Click(object sender, System.EventArgs e)
 		{
-			Write_Memory(Convert.ToByte(Convert_ToInt32(textEdit1.Text)));
+			byte v_value;
+			try
+			{
+				v_value = Convert.ToByte(textEdit1.Text.Trim(), textEdit1.Text.Trim().StartsWith("0x", StringComparison.OrdinalIgnoreCase) ? 16 : 10);
+			}
+			catch (Exception ex)
+			{
+				OnDisplayError(ex);
+				return;
+			}
+			Write_Memory(v_value);
 		}
 		
 		/// <summary>
