@@ -649,6 +649,11 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
                     OnDisplayError(-1, "Failed to create the File. The Folder does not exist");
                     return;
                 }
+                if (File.Exists(filePath))
+                {
+                    OnDisplayError(-1, "Failed to create the File. File already exists");
+                    return;
+                }
                 if (p_defaultName == "")
                 {
                     File.WriteAllText(filePath, string.Format("// Script created {0}\r\n", DateTime.Now));
@@ -928,6 +933,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
                         return;
                     }
                     Directory.Move(oldFile, newFile);
+                    SyncChildNodes(e.Node, oldFile, newFile);
                 }
                 else
                 {
@@ -1021,9 +1027,9 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
                 {
                     SyncChildNodes(nde, oldPath, newPath);
                 }
-                if (nde.Tag != null && nde.Tag.ToString().StartsWith(oldPath))
+                if (nde.Tag != null && nde.Tag.ToString().StartsWith(oldPath + Path.DirectorySeparatorChar))
                 {
-                    nde.Tag = nde.Tag.ToString().Replace(oldPath, newPath);
+                    nde.Tag = newPath + nde.Tag.ToString().Substring(oldPath.Length);
                 }
             }
         }
