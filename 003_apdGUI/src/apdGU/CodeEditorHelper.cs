@@ -175,7 +175,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI
             string root = "";
             string codeNameToReplace = "";
             string replacementData = "";
-            string matchString = @"\<<(?<Tag>.*?)>>";
+            string matchString = @"\<<(?<Tag>[^\s<>][^\r\n<>]*?(?<!\s))>>";
             RegexOptions regexOptions =
                 RegexOptions.IgnoreCase | RegexOptions.Multiline | RegexOptions.Singleline;
             Regex regex = new Regex(matchString, regexOptions);
