@@ -458,7 +458,8 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
                 if (nv1sRHng37.Text.StartsWith("0x") ||
                     nv1sRHng37.Text.StartsWith("$"))
                 {
-                    myIntValue = Convert.ToInt32(nv1sRHng37.Text, 16);
+                    myIntValue = Convert.ToInt32(nv1sRHng37.Text.StartsWith("$") ?
+                        nv1sRHng37.Text.Substring(1) : nv1sRHng37.Text, 16);
                 }
                 else
                 {
@@ -467,6 +468,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             }
             catch
             {
+                throw;
             }
 
             return Convert.ToByte(myIntValue);
@@ -488,7 +490,15 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             }
 
             // Get write value.
-            writeValue = getWriteValue();
+            try
+            {
+                writeValue = getWriteValue();
+            }
+            catch (Exception ex)
+            {
+                OnDisplayError(ex);
+                return;
+            }
 
             // Write.
             if (string.IsNullOrEmpty(MDTslFcxu9.Text))
@@ -582,7 +592,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             }
             else
             {
-                tmpValue = ParseHexValue(nv1sRHng37.Text);
+                tmpValue = getWriteValue();
             }
 
             // Increase.
