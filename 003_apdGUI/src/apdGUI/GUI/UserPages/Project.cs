@@ -325,7 +325,14 @@ public partial class ProjectPage : Weldetra.DeveloperExpress.Controls.BaseUserPa
         openFileDialog1.FileName = "";
         if(openFileDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK)
         {
+        try
+        {
         LoadRomList(openFileDialog1.FileName);
+        }
+        catch (Exception ex)
+        {
+            base.OnDisplayError(ex);
+        }
         }
     }
 
