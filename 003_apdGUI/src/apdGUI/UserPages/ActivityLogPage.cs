@@ -157,8 +157,8 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages {
 
         private void saveButton_Click(object sender, EventArgs e) {
 
-            this.gridSaveFile.DefaultExt = ".xls";
-            this.gridSaveFile.Filter = "Excel Workbook Files (*.xls)|*.xls";
+            this.gridSaveFile.DefaultExt = ".xlsx";
+            this.gridSaveFile.Filter = "Excel Workbook Files (*.xlsx)|*.xlsx";
 
             if (this.gridSaveFile.ShowDialog() == System.Windows.Forms.DialogResult.OK) {
                 this.enhancedGridView1.ExportToXlsx(this.gridSaveFile.FileName);
