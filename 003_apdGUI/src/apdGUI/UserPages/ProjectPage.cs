@@ -393,7 +393,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
             if (projectTest == null)
                 return;
 
-            project.Tests.Add(new ProjectTest() { TestName = projectTest.TestName, SortOrder = project.Tests.Count + 1 });
+            project.Tests.Add(new ProjectTest() { TestName = projectTest.TestName, SourceCode = projectTest.SourceCode, SortOrder = project.Tests.Count + 1 });
         }
 
         private void btnDisplayTest_Click(object sender, EventArgs e)
