@@ -2264,6 +2264,10 @@ namespace LorraTro.ArcadePcbDebugger {
       string content = "";
 
       //Read the project file information from file and deserialize it into an object
+      if (!File.Exists(p_projectFilename)) {
+        GlobalInfo.DisplayError(Name, -1, "The project file " + p_projectFilename + " could not be found");
+        return;
+      }
       content = File.ReadAllText(p_projectFilename);
       if (content.Contains(@"xmlns")) { //older projects were stored as XML
         debugProject = (DebugProject)BaseSerializers.XMLDeserialize(content, typeof(DebugProject));
