@@ -21,6 +21,7 @@ namespace Updater
             l_binding.OpenTimeout = TimeSpan.FromSeconds(p_openTimeout);
             // Replies carry whole installers
             l_binding.MaxReceivedMessageSize = int.MaxValue;
+            l_binding.MaxBufferSize = int.MaxValue;
             l_binding.ReaderQuotas.MaxArrayLength = int.MaxValue;
 
             return new ChannelFactory<iAutoUpdates>(l_binding, new EndpointAddress(p_url)).CreateChannel();
