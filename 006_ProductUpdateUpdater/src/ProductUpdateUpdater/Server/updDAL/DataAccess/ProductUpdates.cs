@@ -1802,7 +1802,7 @@ namespace Updater.DataAccess
 			sqlCmd.Parameters.Add(new SqlParameter("@TopCount", SqlDbType.Int, 4, "TopCount"));
 
 			sqlCmd.Prepare();
-			sqlCmd.Parameters["@ProductUpdateID"].Value = 0;
+			sqlCmd.Parameters["@ProductUpdateID"].Value = p_productUpdateID;
 			sqlCmd.Parameters["@TopCount"].Value = p_count;
 
 			return this.LoadRecords(sqlCmd, p_loadChildren, BaseClass.LoadedStates.FullObject);
