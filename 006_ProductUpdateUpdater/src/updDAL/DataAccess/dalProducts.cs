@@ -1318,7 +1318,7 @@ namespace Updater.DataAccess
 			tempCmd.Parameters.Add(new SqlParameter("@ProductID", SqlDbType.Int, 4, "ProductID"));
 			tempCmd.Parameters.Add(new SqlParameter("@TopCount", SqlDbType.Int, 4, "TopCount"));
 			tempCmd.Prepare();
-			tempCmd.Parameters["@ProductID"].Value = 0;
+			tempCmd.Parameters["@ProductID"].Value = p_productID;
 			tempCmd.Parameters["@TopCount"].Value = p_count;
 
 			return this.LoadRecords(tempCmd, p_loadChildren, BaseClass.LoadedStates.Complete);
