@@ -25,7 +25,7 @@ namespace Weldetra.DeveloperExpress.Reports
 
             _Report.ExportToHtml(_Stream);
 
-            r_html = System.Text.Encoding.ASCII.GetString(_Stream.ToArray());
+            r_html = System.Text.Encoding.UTF8.GetString(_Stream.ToArray());
 
             _Stream.Close();
             _Stream.Dispose();
