@@ -542,14 +542,14 @@ namespace Weldetra.DeveloperExpress.Controls.EditControls
                 return;
             }
 
-            if (e.KeyCode == Keys.C && p_options.DisableCopy)
+            if (e.KeyCode == Keys.C && e.Control && p_options.DisableCopy)
             {
                 e.Handled = true;
                 e.SuppressKeyPress = true;
                 return;
             }
 
-            if (e.KeyCode == Keys.V && p_options.DisablePaste)
+            if (e.KeyCode == Keys.V && e.Control && p_options.DisablePaste)
             {
                 e.Handled = true;
                 e.SuppressKeyPress = true;
