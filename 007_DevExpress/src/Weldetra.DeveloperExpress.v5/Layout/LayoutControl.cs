@@ -650,6 +650,11 @@ namespace Weldetra.DeveloperExpress.Controls.XtraLayout
                         m_layout.Assign(m_newLayout);
                     }
                 }
+                if (m_layout.DefaultLayout && !m_layout.Equals(p_item))
+                {
+                    m_layout.DefaultLayout = false;
+                    this.SaveCustomization(m_layout);
+                }
                 m_layout.DefaultLayout = false;
             }
 
