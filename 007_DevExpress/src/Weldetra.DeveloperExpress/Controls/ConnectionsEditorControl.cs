@@ -135,7 +135,7 @@ namespace Weldetra.DeveloperExpress.Controls
             dlg.Connection = conn2;
             if (dlg.ShowDialog() == global::System.Windows.Forms.DialogResult.OK)
             {
-                if (dlg.Connection.DefaultConnection && conn1.DefaultConnection != dlg.Connection.DefaultConnection)
+                if (dlg.Connection.DefaultConnection)
                     ClearDefaultConnectionFlag();
                 conn2.Assign(dlg.Connection);
                 m_connections.Add(conn2);
