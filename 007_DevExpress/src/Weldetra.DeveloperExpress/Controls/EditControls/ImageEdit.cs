@@ -656,12 +656,16 @@ namespace Weldetra.DeveloperExpress.Controls.EditControls
         private void RotateLeftButton_Click(object sender, System.EventArgs e)
         {
             ImageToEdit.Image.RotateFlip(RotateFlipType.Rotate270FlipNone);
+            ResizeImageToEdit();
+            SetScaleAndRectSize();
             ImageToEdit.Invalidate();
         }
 
         private void RotateRightButton_Click(object sender, System.EventArgs e)
         {
             ImageToEdit.Image.RotateFlip(RotateFlipType.Rotate90FlipNone);
+            ResizeImageToEdit();
+            SetScaleAndRectSize();
             ImageToEdit.Invalidate();
         }
 
@@ -681,6 +685,7 @@ namespace Weldetra.DeveloperExpress.Controls.EditControls
         private void CropImage()
         {
             byte[] tempBytearray = null;
+            if (ImageToEdit.Image == null) return;
             CalculateScale();
             var cropRect = new Rectangle((int) (m_cropLeft*m_xScale), (int) (m_cropTop*m_yScale),
                 (int) (m_cropWidth*m_xScale), (int) (m_cropHeight*m_yScale));
@@ -719,7 +724,10 @@ namespace Weldetra.DeveloperExpress.Controls.EditControls
             if (m_cropHeight > ImageToEdit.ClientRectangle.Height)
             {
                 m_cropHeight = (ImageToEdit.ClientRectangle.Height - m_cropTop);
-                m_cropWidth = (int) ((decimal) m_cropHeight * ResizeRatio);
+                if (ResizeRatio > 0)
+                {
+                    m_cropWidth = (int) ((decimal) m_cropHeight * ResizeRatio);
+                }
             }
 
             //make sure they aren't over dragging the horizontal
@@ -799,7 +807,9 @@ namespace Weldetra.DeveloperExpress.Controls.EditControls
                 ImageToEdit.Height = Convert.ToInt32(imgSource.Height*scale);
                 m_currentScale = scale;
                 m_cropWidth = Convert.ToInt32(m_requiredWidth*m_currentScale);
-                m_cropHeight = (int) ((decimal)m_cropWidth*ResizeRatio);
+                m_cropHeight = ResizeRatio > 0
+                    ? (int) ((decimal)m_cropWidth/ResizeRatio)
+                    : Convert.ToInt32(m_requiredHeight*m_currentScale);
                 ImageToEdit.Invalidate();
             }
         }
@@ -813,6 +823,8 @@ namespace Weldetra.DeveloperExpress.Controls.EditControls
             try
             {
                 ImageToEdit.Load(openFileDialog1.FileName);
+                ResizeImageToEdit();
+                SetScaleAndRectSize();
             }
             catch (Exception ex)
             {
