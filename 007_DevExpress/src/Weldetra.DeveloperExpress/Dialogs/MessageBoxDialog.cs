@@ -329,7 +329,7 @@ namespace Weldetra.DeveloperExpress.Dialogs
 
         private void SetupOptions()
         {
-            DetailsButton.Visible = m_extendedInformation.Trim() != "";
+            DetailsButton.Visible = !string.IsNullOrWhiteSpace(m_extendedInformation);
 
 
             switch (ActionType)
