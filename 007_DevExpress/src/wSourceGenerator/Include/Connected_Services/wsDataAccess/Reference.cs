@@ -13,8 +13,19 @@ namespace Weldetra.DeveloperExpress.wsDataAccess {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class ExecuteCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
+        private object[] results;
+        
         internal ExecuteCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        /// <remarks/>
+        public object Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((object)(this.results[0]));
+            }
         }
     }
 }
