@@ -247,7 +247,7 @@ namespace Weldetra.Framework.Common.Parsing {
 				tstAddrParts.NumberSuffix = wTheAddress.Substring(xAddrExt ,wAddressType - xAddrExt).Trim();
 				if (tstAddrParts.NumberSuffix.Trim() != "")
 				{
-					wTheAddress = wTheAddress.Replace(tstAddrParts.NumberSuffix.Trim(), "");
+					wTheAddress = wTheAddress.Remove(xAddrExt - 1, 1 + tstAddrParts.NumberSuffix.Trim().Length);
 				}
 				tstAddrParts.NumberSuffix = tstAddrParts.NumberSuffix.Replace("-", "").Trim();
 			}
