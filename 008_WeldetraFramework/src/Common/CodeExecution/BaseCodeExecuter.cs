@@ -104,6 +104,7 @@ namespace Weldetra.Framework.Common.CodeExecution
 			if (p_methodName == "")
 				throw new Weldetra.Framework.BaseObjects.BaseException("Method Name is required for code execution.");
 
+			this.CompilerParameters.TempFiles = new TempFileCollection(this.CompilerParameters.TempFiles.TempDir, this.CompilerParameters.TempFiles.KeepFiles);
 			this.CompilerParameters.GenerateInMemory = true;
 			this.CompilerParameters.GenerateExecutable = false;
 			m_compilerResults = CompileCode(p_code);
@@ -135,6 +136,7 @@ namespace Weldetra.Framework.Common.CodeExecution
 			if (p_code == "")
 				throw new Weldetra.Framework.BaseObjects.BaseException("Code is required for code execution.");
 
+      this.CompilerParameters.TempFiles = new TempFileCollection(this.CompilerParameters.TempFiles.TempDir, this.CompilerParameters.TempFiles.KeepFiles);
       this.CompilerParameters.GenerateInMemory = true;
       this.CompilerParameters.GenerateExecutable = false;
       m_compilerResults = CompileCode(p_code);
