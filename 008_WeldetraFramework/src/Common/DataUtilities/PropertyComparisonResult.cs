@@ -384,7 +384,7 @@ namespace Weldetra.Framework.Common.DataUtilities
 								aPropertyValues += decimal.Parse(aValue.ToString()).ToString();
 								break;
 							default:
-								aPropertyValues += aValue.ToString().Replace(Environment.NewLine, "");
+								aPropertyValues += QuoteCsvValue(aValue.ToString().Replace(Environment.NewLine, ""));
 								break;
 						}
 					}
@@ -400,6 +400,13 @@ namespace Weldetra.Framework.Common.DataUtilities
 					aFile.Close();
 				}
 			}
+		}
+
+		private static string QuoteCsvValue(string p_value)
+		{
+			if (p_value.IndexOf(',') < 0 && p_value.IndexOf('"') < 0)
+				return p_value;
+			return "\"" + p_value.Replace("\"", "\"\"") + "\"";
 		}
 
 		#endregion
