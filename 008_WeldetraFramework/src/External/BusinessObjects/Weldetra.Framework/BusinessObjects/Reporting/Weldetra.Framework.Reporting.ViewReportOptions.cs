@@ -31,6 +31,7 @@ namespace Weldetra.Framework.Reporting.BusinessObjects
                 throw new BaseException("Invalid type of object passed to the assign method.");
 
             m_linkedFields.Assign(((ViewReportOptions)p_item).LinkedFields);
+            m_drillDownReportID = ((ViewReportOptions)p_item).DrillDownReportID;
 
             this.Modified = p_item.Modified;
         }
