@@ -193,7 +193,7 @@ namespace Weldetra.Reporting.BusinessObjects
 		/// </summary>
 		public override Object Clone()
 		{
-            SavedReport clone = new SavedReport();
+            ReportResult clone = new ReportResult();
             clone.Assign(this);
 
 			//Return the new object
