@@ -548,7 +548,15 @@ namespace Weldetra.Framework.BaseObjects.DataAccess
             m_description = l_options.Description;
             m_childLevelsToLoad = l_options.ChildLevelsToLoad;
             m_defaultConnection = l_options.DefaultConnection;
-            m_otherSettings = l_options.OtherSettings;
+            BaseGenericDictionary<string, string> l_otherSettings = l_options.OtherSettings;
+            m_otherSettings = new BaseGenericDictionary<string, string>(StringComparer.CurrentCultureIgnoreCase);
+            if (l_otherSettings != null)
+            {
+                foreach (string l_key in l_otherSettings.Keys)
+                {
+                    m_otherSettings[l_key] = l_otherSettings[l_key];
+                }
+            }
             m_webServiceTimeout = l_options.WebServiceTimeout;
             m_useThreading = l_options.UseThreading;
             m_cacheSchema = l_options.CacheSchema;
