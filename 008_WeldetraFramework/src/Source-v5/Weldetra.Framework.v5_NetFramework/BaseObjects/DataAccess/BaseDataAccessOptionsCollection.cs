@@ -243,7 +243,7 @@ namespace Weldetra.Framework.BaseObjects.DataAccess
             try
             {
                 MemoryStream l_xmlStream = new MemoryStream();
-                XmlTextWriter l_xmlDoc = new XmlTextWriter(l_xmlStream, Encoding.ASCII);
+                XmlTextWriter l_xmlDoc = new XmlTextWriter(l_xmlStream, new UTF8Encoding(false));
                 l_xmlDoc.IndentChar = ' ';
                 l_xmlDoc.Formatting = Formatting.Indented;
                 l_xmlDoc.Indentation = 3;
@@ -254,7 +254,7 @@ namespace Weldetra.Framework.BaseObjects.DataAccess
                 l_xmlDoc.WriteEndDocument();
                 l_xmlDoc.Flush();
                 l_xmlStream.Seek(0, SeekOrigin.Begin);
-                l_result = Encoding.ASCII.GetString(l_xmlStream.GetBuffer(), 0, (int)l_xmlStream.Length);
+                l_result = new UTF8Encoding(false).GetString(l_xmlStream.GetBuffer(), 0, (int)l_xmlStream.Length);
             }
             catch (Exception undef)
             {
