@@ -186,6 +186,12 @@ namespace Weldetra.Framework.Common
             {
                 return p_image;
             }
+            finally
+            {
+                if (v_ag != null) v_ag.Dispose();
+                if (v_newImage != null) v_newImage.Dispose();
+                if (v_image != null) v_image.Dispose();
+            }
         }
 
         /// <summary>
@@ -231,6 +237,10 @@ namespace Weldetra.Framework.Common
             catch (Exception)
             {
                 return p_image;
+            }
+            finally
+            {
+                if (v_image != null) v_image.Dispose();
             }
         }
 
