@@ -157,34 +157,34 @@ namespace Weldetra.Framework.Common.TemplateProcessing
             switch (p_displayMask.ToLower())
             {
                 case "toupper":
-                    return ((String)p_dataValue).ToUpper();
+                    return Convert.ToString(p_dataValue).ToUpper();
                 case "tolower":
-                    return ((String)p_dataValue).ToLower();
+                    return Convert.ToString(p_dataValue).ToLower();
                 case "trim":
-                    return ((String)p_dataValue).Trim();
+                    return Convert.ToString(p_dataValue).Trim();
                 case "trimend":
-                    return ((String)p_dataValue).TrimEnd();
+                    return Convert.ToString(p_dataValue).TrimEnd();
                 case "trimstart":
-                    return ((String)p_dataValue).TrimStart();
+                    return Convert.ToString(p_dataValue).TrimStart();
                 case "withspaces":
-                    return Formatter.FormatColumnName((String)p_dataValue, false);
+                    return Formatter.FormatColumnName(Convert.ToString(p_dataValue), false);
                 case "withspacesleaveid":
-                    return Formatter.FormatColumnName((String)p_dataValue, true);
+                    return Formatter.FormatColumnName(Convert.ToString(p_dataValue), true);
                 case "withperiod":
-                    if ((String)p_dataValue != "")
+                    if (Convert.ToString(p_dataValue) != "")
                     {
-                        return (String)p_dataValue + ".";
+                        return Convert.ToString(p_dataValue) + ".";
                     }
                     else
                     {
                         return "";
                     }
                 case "camelcase":
-                    return Weldetra.Framework.Common.Formatting.Formatter.GetCamelCasedString((String)p_dataValue);
+                    return Weldetra.Framework.Common.Formatting.Formatter.GetCamelCasedString(Convert.ToString(p_dataValue));
                 case "pascalcase":
-                    return Weldetra.Framework.Common.Formatting.Formatter.GetPascalCasedString((String)p_dataValue);
+                    return Weldetra.Framework.Common.Formatting.Formatter.GetPascalCasedString(Convert.ToString(p_dataValue));
                 case "removelowercaseprefix":
-                    return Weldetra.Framework.Common.Formatting.Formatter.RemoveLowerCasePrefix((String)p_dataValue);
+                    return Weldetra.Framework.Common.Formatting.Formatter.RemoveLowerCasePrefix(Convert.ToString(p_dataValue));
                 default:	
                     return String.Format("{0:" + p_displayMask + "}", p_dataValue);
             }
@@ -197,7 +197,7 @@ namespace Weldetra.Framework.Common.TemplateProcessing
             string tempString = p_text;
             if (p_removeCRLF)
             {
-                if (p_text.Length >= p_code.Index + p_code.Length + Environment.NewLine.Length )
+                if (p_text.Length >= p_code.Index + p_code.Length + Environment.NewLine.Length && String.CompareOrdinal(p_text, p_code.Index + p_code.Length, Environment.NewLine, 0, Environment.NewLine.Length) == 0)
                 {
                     tempString = tempString.Remove(p_code.Index, p_code.Length + Environment.NewLine.Length);
                 }
