@@ -282,12 +282,17 @@ namespace Weldetra.Framework.Common.Parsing
         {
             base.Clear();
             m_number = 0;
+            m_numberSuffix = System.String.Empty;
             m_direction = System.String.Empty;
             m_streetName = System.String.Empty;
             m_suffix = System.String.Empty;
             m_postDirection = System.String.Empty;
+            m_unitType = System.String.Empty;
             m_unit = System.String.Empty;
             m_parcelID = System.String.Empty;
+            m_fullUnitName = System.String.Empty;
+            m_fullSuffixName = System.String.Empty;
+            m_fullDirectionName = System.String.Empty;
             m_formattedAddress = System.String.Empty;
         }
 
