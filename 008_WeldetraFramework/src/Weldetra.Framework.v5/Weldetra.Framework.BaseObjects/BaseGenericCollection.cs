@@ -105,7 +105,7 @@ namespace Weldetra.Framework.BaseObjects
 					this.m_sortItemCollection.Clear();
 				}
 
-				this.m_sortItemCollection = value;
+				this.m_sortItemCollection = value ?? this.m_sortItemCollection;
 				this.NotifyPropertyChanged("SortItemCollection");
 			}
 		}
@@ -209,6 +209,7 @@ namespace Weldetra.Framework.BaseObjects
 			if (!string.IsNullOrEmpty(this.Filter) && this.Filter.Trim() != "" && !m_locked)
 			{
 				this.m_sortItemCollection.Clear();
+				this.m_originalListValue.Clear();
 				this.Filter = "";
 			}
 
@@ -287,7 +288,8 @@ namespace Weldetra.Framework.BaseObjects
 
                 // Compare the property value to the key value 
                 // for the current item.
-                if (p_prop.GetValue(objectValue).Equals(p_key))
+                object l_propValue = p_prop.GetValue(objectValue);
+                if (l_propValue != null && l_propValue.Equals(p_key))
                 {
                     return l_item;
                 }
@@ -395,7 +397,7 @@ namespace Weldetra.Framework.BaseObjects
                 {
                     T l_object = this[l_item];
                     
-                    if (l_property.GetValue(l_object).Equals(p_value))
+                    if (object.Equals(l_property.GetValue(l_object), p_value))
                     {
                         l_genericCollection.Add(l_object);
                     }
@@ -407,7 +409,7 @@ namespace Weldetra.Framework.BaseObjects
                 {
                     T l_object = this.OriginalList[l_item];
                     
-                    if (l_property.GetValue(l_object).Equals(p_value))
+                    if (object.Equals(l_property.GetValue(l_object), p_value))
                     {
                         l_genericCollection.Add(l_object);
                     }
@@ -431,7 +433,7 @@ namespace Weldetra.Framework.BaseObjects
                 {
                     T objectValue = this[l_item];
 
-                    if (l_property.GetValue(objectValue).Equals(p_value))
+                    if (object.Equals(l_property.GetValue(objectValue), p_value))
                     {
                         l_result.Add(objectValue);
                     }
@@ -445,7 +447,7 @@ namespace Weldetra.Framework.BaseObjects
                     {
                         T objectValue = this.OriginalList[l_item];
 
-                        if (l_property.GetValue(objectValue).Equals(p_value))
+                        if (object.Equals(l_property.GetValue(objectValue), p_value))
                         {
                             l_result.Add(objectValue);
                         }
@@ -457,8 +459,8 @@ namespace Weldetra.Framework.BaseObjects
                     {
                         T objectValue = this[l_item];
 
-                        if (l_property.GetValue(
-                            objectValue).Equals(p_value))
+                        if (object.Equals(l_property.GetValue(
+                            objectValue), p_value))
                         {
                             l_result.Add(objectValue);
                         }
