@@ -300,6 +300,14 @@ namespace Weldetra.Framework.BaseObjects.ExpressionParser
           case "&":
           case "|":
           case "^":
+            // a minus that follows an operator (or starts the expression) begins a negative number
+            if (p_expression[letterCount] == '-' && currentToken == "" &&
+              (m_parsedExpressionList.Count == 0 ||
+              IsOperatorToken(m_parsedExpressionList[m_parsedExpressionList.Count - 1])))
+            {
+              currentToken = "-";
+              break;
+            }
             // handle operators by checking to see if there is a leading string and adding it
             if (currentToken != "")
             {
@@ -970,7 +978,8 @@ namespace Weldetra.Framework.BaseObjects.ExpressionParser
 
       isAString = (!IsNumeric(p_leftVar) || !IsNumeric(p_rightVar))
         && (p_leftVar.StartsWith("\"") || p_rightVar.StartsWith("\""));
-      isDate = IsDate(p_leftVar.Replace("\"", "")) && IsDate(p_rightVar.Replace("\"", ""));
+      isDate = !(IsNumeric(p_leftVar) && IsNumeric(p_rightVar)) &&
+        IsDate(p_leftVar.Replace("\"", "")) && IsDate(p_rightVar.Replace("\"", ""));
       isBoolean = (p_leftVar.ToLower() == "true" || p_leftVar.ToLower() == "false") &&
         (p_rightVar.ToLower() == "true" || p_rightVar.ToLower() == "false");
 
@@ -1449,7 +1458,7 @@ namespace Weldetra.Framework.BaseObjects.ExpressionParser
               p_functionInformation.FunctionName));
 
           subject = GetUnQuotedString(Convert.ToString(p_functionInformation.Parameters[0]));
-          returnValue = subject.Substring(Convert.ToInt32(p_functionInformation.Parameters[1]));
+          returnValue = subject.Substring(subject.Length - Convert.ToInt32(p_functionInformation.Parameters[1]));
 
           break;
         case "mid":
@@ -1622,6 +1631,18 @@ namespace Weldetra.Framework.BaseObjects.ExpressionParser
     {
       DateTime returnValue;
       return DateTime.TryParse(p_testValue, out returnValue);
+    }
+
+    private bool IsOperatorToken(string p_token)
+    {
+      switch (p_token.ToLower())
+      {
+        case ",": case "(": case "=": case "-": case "+": case "*": case "/":
+        case "&": case "|": case "^": case "!": case "<": case ">":
+        case "<=": case ">=": case "<>": case "><": case "between": case "in":
+          return true;
+      }
+      return false;
     }
     #endregion
 
