@@ -167,7 +167,8 @@ namespace Weldetra.Framework.Common.Formatting
                         l_captures = Regex.Matches(l_Result, corr.RegularExpression, RegexOptions.IgnoreCase | RegexOptions.Singleline);
                         if (l_captures.Count == 1)
                         {
-                            return l_tmpResult;
+                            l_tmpResult = Regex.Replace(l_Result, corr.RegularExpression, "", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+                            l_Result = l_tmpResult;
                         }
 
                     }
@@ -177,7 +178,6 @@ namespace Weldetra.Framework.Common.Formatting
                         if (l_captures.Count == 1)
                         {
                             l_Result = Regex.Replace(l_Result, corr.RegularExpression, corr.ReplacementText, RegexOptions.IgnoreCase);
-                            return l_Result;
                         }
 
                     }
