@@ -735,7 +735,7 @@ namespace Weldetra.Framework.Common.Formatting
             StringBuilder l_buffer = new StringBuilder();
             if (p_quoteCharacter == "") p_quoteCharacter = "\"";
             if (p_lineTerminator == "") p_lineTerminator = System.Environment.NewLine;
-            List<string> l_result = p_data.Split(p_lineTerminator.ToCharArray()).ToList();
+            List<string> l_result = p_data.Split(new string[] { p_lineTerminator }, StringSplitOptions.None).ToList();
             string l_currentChar;
             string l_nextChar;
             for (int i=0 ; i < l_result.Count; i++)
@@ -894,7 +894,7 @@ namespace Weldetra.Framework.Common.Formatting
             int l_mins = 0;
             bool l_pm = false;
             bool l_am = false;
-            string l_result = Formatter.CleanString(p_value, "1234567890AP");
+            string l_result = Formatter.CleanString(p_value.ToUpperInvariant(), "1234567890AP");
             if (l_result.Length == 0) return l_result;
 
             if (l_result.Contains("A"))
