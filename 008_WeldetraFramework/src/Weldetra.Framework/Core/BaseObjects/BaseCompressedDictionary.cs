@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 
 namespace Weldetra.Framework.BaseObjects
@@ -44,6 +45,34 @@ namespace Weldetra.Framework.BaseObjects
 		public BaseCompressedDictionary(CompressionLevel p_compressionLevel)
 		{
 			CompressionLevel = p_compressionLevel;
+		}
+
+		/// <summary>
+		/// Serialization constructor.
+		/// </summary>
+		/// <param name="info"></param>
+		/// <param name="context"></param>
+		/// <remarks></remarks>
+		protected BaseCompressedDictionary(SerializationInfo info, StreamingContext context)
+			: base(info, context)
+		{
+			m_compressionlevel = (CompressionLevel)info.GetInt32("BaseCompressedDictionary.CompressionLevel");
+			m_compressedBytes = info.GetInt64("BaseCompressedDictionary.CompressedBytes");
+			m_uncompressedBytes = info.GetInt64("BaseCompressedDictionary.UncompressedBytes");
+		}
+
+		/// <summary>
+		/// Adds the compression settings and counters to the serialized data.
+		/// </summary>
+		/// <param name="info"></param>
+		/// <param name="context"></param>
+		/// <remarks></remarks>
+		public override void GetObjectData(SerializationInfo info, StreamingContext context)
+		{
+			base.GetObjectData(info, context);
+			info.AddValue("BaseCompressedDictionary.CompressionLevel", (int)m_compressionlevel);
+			info.AddValue("BaseCompressedDictionary.CompressedBytes", m_compressedBytes);
+			info.AddValue("BaseCompressedDictionary.UncompressedBytes", m_uncompressedBytes);
 		}
 
 		#endregion
