@@ -165,8 +165,8 @@ namespace Weldetra.Framework.BaseObjects
 
                         case "system.string":
                         case "system.boolean":
-                            t_value1 = t_propertyInfo1.GetValue(p_item1, null).ToString();
-                            t_value2 = t_propertyInfo2.GetValue(p_item2, null).ToString();
+                            t_value1 = Convert.ToString(t_propertyInfo1.GetValue(p_item1, null));
+                            t_value2 = Convert.ToString(t_propertyInfo2.GetValue(p_item2, null));
                             t_return = string.Compare(t_value1, t_value2, true);
                             break;
 
@@ -198,7 +198,7 @@ namespace Weldetra.Framework.BaseObjects
 
                 if (t_return != 0)
                 {
-                    if ((t_return > 0) && (t_sortItem.SortOrder == Enums.SortOrder.None))
+                    if (t_sortItem.SortOrder == Enums.SortOrder.None)
                     {
                         t_return = 0;
                         continue;
