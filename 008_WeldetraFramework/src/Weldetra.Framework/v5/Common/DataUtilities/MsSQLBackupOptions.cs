@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using Weldetra.Framework.BaseObjects;
 
@@ -258,7 +259,7 @@ namespace Weldetra.Framework.Common.DataUtilities
         {
           withStatement += ",";
         }
-        withStatement += string.Format(" EXPIREDATE  = '{0}' ", ((DateTime)ExpirationDate).ToShortDateString());        
+        withStatement += string.Format(" EXPIREDATE  = '{0}' ", ((DateTime)ExpirationDate).ToString("yyyyMMdd", CultureInfo.InvariantCulture));        
       }
       if (RetainDays > 0)
       {
