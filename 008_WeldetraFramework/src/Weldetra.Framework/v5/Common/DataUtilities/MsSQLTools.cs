@@ -360,6 +360,7 @@ namespace Weldetra.Framework.Common.DataUtilities
       {
 
         sqlCommand.Connection = Connection;
+        sqlCommand.Transaction = Transaction;
         sqlCommand.CommandTimeout = Options.CommandTimeout;
         sqlCommand.CommandType = CommandType.Text;
         sqlCommand.CommandText = p_sqlCommand;
