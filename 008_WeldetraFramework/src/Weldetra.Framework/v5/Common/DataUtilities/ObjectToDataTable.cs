@@ -148,6 +148,11 @@ namespace Weldetra.Framework.Common.DataUtilities
                 {
                     pi = theObject.GetType().GetProperty(ci.ChildPropertyName, flags);
                     obj = pi.GetValue(theObject, null);
+                    if (obj == null)
+                    {
+                        dr[ci.ColumnName] = DBNull.Value;
+                        continue;
+                    }
 
                     if (ci.PropInfo.PropertyType.IsEnum)
                     {
@@ -228,7 +233,8 @@ namespace Weldetra.Framework.Common.DataUtilities
             if (ProcessChildObject(pi.Name))
             {
                 obj = pi.GetValue(p_object, null);
-                CreateTableStructure(p_parentObject, obj, pi.Name, true, ref p_props);
+                if (obj != null)
+                    CreateTableStructure(p_parentObject, obj, pi.Name, true, ref p_props);
             }
 
             //Check for correct data type      
