@@ -223,13 +223,13 @@ namespace Weldetra.Framework.BaseObjects.DataAccess
         /// <param name="p_command">Command to parse</param>
         private void ParseCommand(string p_command)
         {
-            string[] argument = p_command.Split('=');
+            string[] argument = p_command.Split(new char[] { '=' }, 2);
             string cmdName;
             string cmdValue;
             if (argument.Length == 2)
             {
-                cmdName = argument[0];
-                cmdValue = argument[1];
+                cmdName = argument[0].Trim();
+                cmdValue = argument[1].Trim();
             }
             else
             {
@@ -263,7 +263,7 @@ namespace Weldetra.Framework.BaseObjects.DataAccess
                     break;
                 case "TRUSTED_CONNECTION":
                 case "INTEGRATED SECURITY":
-                    if (cmdValue.ToUpper() == "TRUE" || cmdValue.ToUpper() == "YES")
+                    if (cmdValue.ToUpper() == "TRUE" || cmdValue.ToUpper() == "YES" || cmdValue.ToUpper() == "SSPI")
                     {
                         this.UseTrustedConnection = true;
                     }
