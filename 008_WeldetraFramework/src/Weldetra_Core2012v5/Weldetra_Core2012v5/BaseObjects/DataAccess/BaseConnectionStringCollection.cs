@@ -97,7 +97,7 @@ namespace Weldetra.Framework.BaseObjects.DataAccess
             try
             {
                 System.IO.MemoryStream memStrm = new System.IO.MemoryStream();
-                XmlTextWriter p_xmlDoc = new System.Xml.XmlTextWriter(memStrm, System.Text.Encoding.ASCII);
+                XmlTextWriter p_xmlDoc = new System.Xml.XmlTextWriter(memStrm, new System.Text.UTF8Encoding(false));
                 p_xmlDoc.Formatting = Formatting.Indented;
                 p_xmlDoc.Indentation = 3;
 
@@ -113,7 +113,7 @@ namespace Weldetra.Framework.BaseObjects.DataAccess
                 memStrm.Seek(0, System.IO.SeekOrigin.Begin);
 
                 // Build the xml string
-                p_Xml = System.Text.Encoding.ASCII.GetString(memStrm.GetBuffer(), 0, (int)(memStrm.Length));
+                p_Xml = new System.Text.UTF8Encoding(false).GetString(memStrm.GetBuffer(), 0, (int)(memStrm.Length));
             }
             catch (Exception ex)
             {
