@@ -44,6 +44,7 @@ namespace Weldetra.Framework.BaseObjects.DataAccess
             {
                 BasicHttpBinding l_httpBinding = new BasicHttpBinding();
                 l_httpBinding.MaxReceivedMessageSize = int.MaxValue;
+                l_httpBinding.MaxBufferSize = int.MaxValue;
                 l_httpBinding.ReaderQuotas.MaxArrayLength = int.MaxValue;
                 l_binding = l_httpBinding;
             }
