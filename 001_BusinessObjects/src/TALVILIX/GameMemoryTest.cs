@@ -68,6 +68,7 @@ namespace LorraTro.ArcadePcbDebugger.BusinessObjects
             }
         }
         [Display(Name = "Game Memory Map", Description = "The Game Memory Map ID of the Game Memory Map.")]
+        [DataMember()]
         public int GameMemoryTestID
         {
             get { return _gameMemoryTestID; }
