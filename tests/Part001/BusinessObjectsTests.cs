@@ -62,9 +62,9 @@ namespace ArcadePcbDebugger.Tests.Part001
             GameCollection games = JsonConvert.DeserializeObject<GameCollection>(
                 "[{\"GameID\":1,\"GameName\":\"Pac-Man\"},{\"GameID\":7,\"GameName\":\"Galaga\",\"CpuType\":\"Z80\"}]");
             GameRomCollection roms = JsonConvert.DeserializeObject<GameRomCollection>(
-                "[{\"GameID\":7,\"RomName\":\"gg1-1\",\"RomSize\":4096},{\"GameID\":1,\"RomName\":\"pacman.6e\"},{\"GameID\":7,\"RomName\":\"gg1-2\"}]");
+                "[{\"GameRomID\":5,\"GameID\":7,\"RomName\":\"gg1-1\",\"RomSize\":4096},{\"GameID\":1,\"RomName\":\"pacman.6e\"},{\"GameID\":7,\"RomName\":\"gg1-2\"}]");
             GameMemoryMapCollection maps = JsonConvert.DeserializeObject<GameMemoryMapCollection>(
-                "[{\"GameID\":7,\"MemoryType\":\"RAM\",\"StartAddress\":32768,\"EndAddress\":34815,\"GameMemoryPorts\":[{\"PortName\":\"IN0\",\"PortValue\":28672}]}]");
+                "[{\"GameMemoryMapID\":3,\"GameID\":7,\"MemoryType\":\"RAM\",\"StartAddress\":32768,\"EndAddress\":34815,\"GameMemoryPorts\":[{\"PortName\":\"IN0\",\"PortValue\":28672}]}]");
 
             Assert.Equal("Galaga/Z80", games.FindItem("GameID", 7).GameName + "/" + games.FindItem("GameID", 7).CpuType);
             Assert.Equal(new[] { "gg1-1", "gg1-2" }, roms.FindItems("GameID", 7).Select(r => r.RomName));
@@ -72,6 +72,8 @@ namespace ArcadePcbDebugger.Tests.Part001
             Assert.Single(maps.FindItems("GameID", 7));
             Assert.Empty(maps.FindItems("GameID", 1));
             Assert.Equal(28672, maps[0].GameMemoryPorts[0].PortValue);
+            Assert.False(roms[0].IsNew() || maps[0].IsNew());
+            Assert.Equal("$8000-$87FF", maps[0].AddressRange(16));
         }
 
         [Fact]

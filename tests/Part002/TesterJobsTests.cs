@@ -94,6 +94,7 @@ namespace ArcadePcbDebugger.Tests.Part002
 
             Assert.Equal(sha1, tester.CalculateSha1(0x10, 128));
             Assert.Equal("92012C09", tester.CalculateCrc(0x10, 128));
+            Assert.Equal("", tester.CalculateCrc(0xFFF0, 0x100));
             tester.Disconnect();
         }
 

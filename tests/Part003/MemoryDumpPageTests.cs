@@ -181,8 +181,14 @@ namespace ArcadePcbDebugger.Tests.Part003
                 {
                     UtilityName = "SHA-1 sum", UtilityType = "MemoryDump", PathToUtility = "/usr/bin/sha1sum", CommandLineParameters = "{0}", CaptureOutput = true
                 });
+                GlobalInfo.ApplicationLocalSettings.UtilityList.Add(new UtilityItem
+                {
+                    UtilityName = "Range", UtilityType = "MemoryDump", PathToUtility = "/bin/echo", CommandLineParameters = "{1} {2}", CaptureOutput = true
+                });
                 page = OpenData(window);
                 Dump(page, "0x40", "64");
+                ((DXPopupMenu)MainWindow.Get<DropDownButton>(page, "dropDownUtilities").DropDownControl).Items.Single(i => i.Caption == "Range").PerformClick();
+                Assert.StartsWith("$00000040 $00000040", Text(page, "richEditUtilityOutput"));
                 ((DXPopupMenu)MainWindow.Get<DropDownButton>(page, "dropDownUtilities").DropDownControl).Items.Single(i => i.Caption == "SHA-1 sum").PerformClick();
 
                 Assert.StartsWith(Text(page, "textSha1") + " ", Text(page, "richEditUtilityOutput"));

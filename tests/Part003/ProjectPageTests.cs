@@ -343,6 +343,7 @@ namespace ArcadePcbDebugger.Tests.Part003
             Assert.Equal(new[] { 2, 1 }, added.Take(2).Select(t => t.SortOrder));
             tests.FocusedRowHandle = 0;
             Ui.Click(page, "btnDuplicateTest");
+            Assert.Equal(((ProjectTest)tests.GetRow(0)).SourceCode, Project(page).Tests.Last().SourceCode);
             tests.FocusedRowHandle = 4;
             tests.ClearSelection();
             Ui.Click(page, "btnDelTest");

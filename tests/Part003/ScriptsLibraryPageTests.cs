@@ -99,6 +99,26 @@ namespace ArcadePcbDebugger.Tests.Part003
             Assert.Equal("// blinks the LED\n", File.ReadAllText(Path.Combine(folder, "Flash.cs")));
             Assert.False(File.Exists(renamed));
 
+            using (DialogAnswerer answerer = new DialogAnswerer(form => DialogAnswerer.Type(form, "Boards2")))
+            {
+                fTree.FocusedNode = fTree.Nodes[0];
+                Press("newFolderButton");
+            }
+            string sibling = folder + "2";
+            using (DialogAnswerer answerer = new DialogAnswerer(form => DialogResult.OK))
+            {
+                fTree.FocusedNode = Node(folder);
+                fTree.ShowEditor();
+                fTree.ActiveEditor.Text = "Kit";
+                fTree.CloseEditor();
+                fTree.MoveNode(fTree.FocusedNode, Node(sibling), DragInsertPosition.AsChild);
+                Assert.Empty(answerer.Shown);
+            }
+            var tags = new System.Collections.Generic.List<object>();
+            fTree.NodesIterator.DoOperation(n => tags.Add(n.Tag));
+            Assert.Contains(sibling, tags);
+            Assert.Contains(Path.Combine(sibling, "Kit", "Flash.cs"), tags);
+
             fTree.FocusedNode = Node(fSecond);
             using (DialogAnswerer answerer = new DialogAnswerer(form => DialogResult.No))
             {

@@ -70,7 +70,7 @@ public class TesterClass : BaseTesterClass
             string script = ScriptWindow.WriteScript("CopyRom.cs", Script(@"
             ConnectToTester("""", """");
             Tester.WriteMemory(0x4000, 16, Board.Complement(Tester.ReadMemory(0x10, 16)));
-            DisplayProgress(1, 4);
+            DisplayProgress(1, 1 << 4 >> 2);
             DumpMemory(0x4000, 16, Tester.ReadMemory(0x4000, 16), false);
             DisplayStatusMessage(""ROM copied"");
             DisconnectFromTester();

@@ -157,6 +157,8 @@ namespace ArcadePcbDebugger.Tests.Part004
                 MainWindow.Call(form, "RunProject", Path.Combine(settings, project));
                 Assert.Equal("Example Game", OnScreen<LookUpEdit>(MainWindow.ActivePage(form), "cbGameID").Text);
             }
+            MainWindow.Dialog<Weldetra.DeveloperExpress.Dialogs.MessageBoxDialog>(() => MainWindow.Call(form, "RunProject", Path.Combine(settings, "moved.json")));
+            Assert.Contains(GlobalInfo.ErrorLog, e => e.Message.Contains("moved.json"));
             form.Close();
         }
     }

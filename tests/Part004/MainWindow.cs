@@ -124,9 +124,15 @@ namespace ArcadePcbDebugger.Tests.Part004
                 }
             };
             timer.Start();
-            p_action();
-            PumpUntil(() => shown != null);
-            timer.Dispose();
+            try
+            {
+                p_action();
+                PumpUntil(() => shown != null);
+            }
+            finally
+            {
+                timer.Dispose();
+            }
             return shown;
         }
 

@@ -116,6 +116,14 @@ namespace ArcadePcbDebugger.Tests.Part007
 
                     form.ActiveControl = other;
                     Assert.Equal(GlobalAppearance.EditorRequiredNormalColor.ForeColor, edit.BackColor);
+
+                    edit.Options.DisableCopy = true;
+                    var letter = new KeyEventArgs(Keys.C);
+                    var copy = new KeyEventArgs(Keys.C | Keys.Control);
+                    Warp10ControlHelper.OnEditorKeyDown(edit, edit.Options, letter);
+                    Warp10ControlHelper.OnEditorKeyDown(edit, edit.Options, copy);
+                    Assert.False(letter.Handled);
+                    Assert.True(copy.Handled);
                 }
             });
         }
@@ -151,6 +159,11 @@ namespace ArcadePcbDebugger.Tests.Part007
                         Assert.Equal(cropped.Width, result.Width);
                         Assert.Equal(Color.Green.ToArgb(), result.GetPixel(10, 10).ToArgb());
                     }
+
+                    edit.ResizeRatio = 2;
+                    edit.ImageToCrop = png.ToArray();
+                    Ui.Find<SimpleButton>(edit, "CropButton").PerformClick();
+                    Assert.InRange(cropped.Height, 48, 52);
                 }
             });
         }

@@ -51,6 +51,8 @@ namespace ArcadePcbDebugger.Tests.Part008
             Assert.True(connection.IsValid());
             Assert.Equal("Data Source=127.0.0.1;Initial Catalog=Games;Persist Security Info=True;User ID=sa;Password=pw;Connect Timeout=5;", connection.ConnectionString);
             Assert.False(new BaseConnectionString { ConnectionString = "Initial Catalog=Games" }.IsValid());
+            var trusted = new BaseConnectionString { ConnectionString = "Data Source = db; Initial Catalog = Games; Integrated Security=SSPI; Password=p=w" };
+            Assert.Equal("db|Games|True|p=w", string.Join("|", trusted.ServerName, trusted.DatabaseName, trusted.UseTrustedConnection, trusted.Password));
 
             var connections = new BaseConnectionStringCollection { connection };
             var readBack = new BaseConnectionStringCollection();
@@ -59,6 +61,8 @@ namespace ArcadePcbDebugger.Tests.Part008
 
             var options = new BaseDataAccessOptions("Main", connection.ConnectionString, 30) { Description = "Scores" };
             options.OtherSettings.Add("Region", "EU");
+            options.OtherSettings.Add("City", "Zürich");
+            ((BaseDataAccessOptions)options.Clone()).Clear();
             var optionsList = new BaseDataAccessOptionsCollection();
             optionsList.Add(options);
             var optionsBack = new BaseDataAccessOptionsCollection();
@@ -67,6 +71,7 @@ namespace ArcadePcbDebugger.Tests.Part008
             Assert.Equal("Main", optionsBack[0].ConnectionName);
             Assert.Equal(connection.ConnectionString, optionsBack[0].ConnectionString);
             Assert.Equal("EU", optionsBack[0].OtherSettings["region"]);
+            Assert.Equal("Zürich", optionsBack[0].OtherSettings["City"]);
 
             var translations = new BaseColumnTranslationCollection();
             translations.Add("GAME_NAME", new BaseColumnTranslation("GAME_NAME", "GameName"));

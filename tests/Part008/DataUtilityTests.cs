@@ -40,6 +40,7 @@ namespace ArcadePcbDebugger.Tests.Part008
             BaseResult result = new TemplateProcessor().ProcessTemplate(template, GameData());
             Assert.Equal(BaseResult.ResultTypes.Success, result.ResultType);
             Assert.Equal("Game: PACMAN (1980)" + nl + "1. 6E,2. 6F" + nl + "has 2K" + nl + "no 1", result.Data);
+            Assert.Equal("1980 AB", new TemplateProcessor().ProcessTemplate("{:Year:ToUpper:} {?Roms(Size = 1)?}x{?/Roms(Size = 1)?}AB", GameData()).Data);
 
             var processor = new TemplateProcessor();
             BaseResult failed = processor.ProcessTemplate("{=Missing=}{+X+}{=/Missing=}", GameData());

@@ -16,6 +16,8 @@ namespace ArcadePcbDebugger.Tests.Part008
             var parser = new BaseExpressionParser();
             Assert.True(parser.ProcessExpression("ItemID > 5 AND Left(ItemText, 3) = 'Gal'", item));
             Assert.False(parser.ProcessExpression("ItemID IN (1, 2, 3)", item));
+            Assert.True(parser.ProcessExpression("ItemID > -1", item));
+            Assert.Equal("ian", parser.EvaluateExpression("Right(ItemText, 3)", item));
 
             parser.AllowEvents = true;
             parser.ValueNeededEvent += (s, e) => { if (e.VariableName == "Limit") e.ReturnValue = "10"; };
@@ -74,6 +76,12 @@ namespace ArcadePcbDebugger.Tests.Part008
             cleared.Filter = null;
             cleared.Clear();
             Assert.Empty(cleared);
+            cleared = Games();
+            cleared.Filter = "ItemID >= 2";
+            cleared.Clear();
+            Assert.Empty(cleared);
+            cleared.Add(new GenericLookupItem(4, null));
+            Assert.Equal(-1, cleared.FindIndex("ItemText", "Qix"));
         }
     }
 }

@@ -27,6 +27,7 @@ namespace ArcadePcbDebugger.Tests.Part008
             copy.Assign(report, true);
             Assert.Equal(report.ObjectID, copy.ObjectID);
             Assert.Throws<BaseException>(() => copy.Assign(new SavedReport()));
+            Assert.IsType<ReportResult>(new ReportResult().Clone());
             Assert.True(copy.IsDuplicate(report, new[] { "Title", "RunCount" }));
             copy.RunCount = 8;
             Assert.False(copy.IsDuplicate(report, new[] { "Title", "RunCount" }));

@@ -17,6 +17,8 @@ namespace ArcadePcbDebugger.Tests.Part008
             corrections.Add(new AutoCorrection("Mcdonald", "McDonald"));
             Assert.Equal("Old Mcdonald Had A Rom", Formatter.ProperCase("OLD MCDONALD had a ROM"));
             Assert.Equal("Old McDonald Had A Rom", Formatter.ProperCase("OLD MCDONALD had a ROM", corrections));
+            corrections.Add(new AutoCorrection(@"\s+Jr$"));
+            Assert.Equal("Old McDonald", Formatter.ProperCase("OLD MCDONALD JR", corrections));
 
             Assert.Equal("(800)555-1234", "1-800-555-1234".Formatted(StringExtensionMethods.FormatTypes.PhoneNumber));
             Assert.Equal("12345-6789", "123456789".Formatted(StringExtensionMethods.FormatTypes.ZipCode));
@@ -50,6 +52,7 @@ namespace ArcadePcbDebugger.Tests.Part008
             Assert.Equal("NW", address.PostDirection);
             Assert.Equal("STE", address.UnitType);
             Assert.Equal("12", address.Unit);
+            Assert.Equal("BROADWAY", new AddressParser().ParseAddress("123-B Broadway St").StreetName);
         }
 
         [Fact]
