@@ -1,657 +1,605 @@
 using System;
 using System.Collections.Generic;
-using System.Data;
-using System.IO;
-using System.Linq;
 using System.Windows.Forms;
-using LorraTro.ArcadePcbDebugger.BusinessObjects;
-using LorraTro.ArcadePcbDebugger.BusinessObjects.Settings;
-using LorraTro.ArcadePcbDebugger.DebuggerInterfaces;
-using LorraTro.ArcadePcbDebugger.Global;
-using LorraTro.ArcadePcbDebugger.GUI.Dialogs.General;
-using DevExpress.XtraEditors.Controls;
-using ScintillaNET;
+using System.IO;
+using DevExpress.Data;
+using DevExpress.Data.Filtering;
+using Newtonsoft.Json;
 using Weldetra.DeveloperExpress.Controls;
 using Weldetra.Framework.BaseObjects;
-using Weldetra.Framework.Common.CodeExecution;
+using Weldetra.DeveloperExpress.Dialogs;
+using LorraTro.ArcadePcbDebugger.BusinessObjects;
+using LorraTro.ArcadePcbDebugger.Global;
 
 namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
 {
-  public partial class ProjectPage: BaseUserPage
-  {
-    private string RunCodeAsync(string ACodeToCompile, bool AClearErrors)
+    public partial class ProjectPage : BaseUserPage
     {
-      BaseCodeExecuter codeExecuter = null;
-      string completeCode = "";
-      object[] parameters = new object[3];
+        private const string C_MESSAGE_DATACHANGED = "DataChanged";
 
-      try
-      {
-        projectErrors.Clear();
-
-        if (AClearErrors)
-          executionLog.Clear();
-
-        parameters[0] = project;
-        parameters[1] = GlobalInfo.DebuggerInterface;
-        parameters[2] = executionLog;
-        
-        completeCode = CodeEditorHelper.GetCompletedCodeBlock(GlobalInfo.ApplicationLocalSettings.ScriptsPath, ACodeToCompile);
-
-        if (completeCode == "")
+        public ProjectPage()
         {
-          GlobalInfo.DisplayError(Name, -1, $"There is no script currently defined.{Environment.NewLine}Please select a library script and recompile.");
+            InitializeComponent();
         }
 
-        rtbGeneratedCode.Text = completeCode;
-        codeExecuter = new CSharpCodeExecuter();
-
-        // Add our external object(s)
-
-        codeExecuter.CompilerParameters.ReferencedAssemblies.Add("System.dll");
-        codeExecuter.CompilerParameters.ReferencedAssemblies.Add("System.Core.dll");
-        codeExecuter.CompilerParameters.ReferencedAssemblies.Add("System.Data.dll");
-        codeExecuter.CompilerParameters.ReferencedAssemblies.Add("System.Data.DataSetExtensions.dll");
-        codeExecuter.CompilerParameters.ReferencedAssemblies.Add(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Weldetra.Framework.v5.dll"));
-        codeExecuter.CompilerParameters.ReferencedAssemblies.Add(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "apdGUI.dll"));
-        codeExecuter.CompilerParameters.ReferencedAssemblies.Add(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "apdBOL.dll"));
-        codeExecuter.CompilerParameters.ReferencedAssemblies.Add(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "apdDebuggerInterface.dll"));
-        codeExecuter.CompilerParameters.IncludeDebugInformation = true;
-        
-        // Compile and run the script..
-
-        object result;
-
-        var assembly = codeExecuter.GetCompiledAssembly(completeCode);
-
-        BaseTesterClass testerClass = (BaseTesterClass)assembly.CreateInstance("TesterClass"); 
-        testerClass.DisplayStatusMessageEvent += DisplayStatus;
-        testerClass.DisplayFileEvent += DisplayFile;
-        testerClass.DisplayProgressEvent += DisplayProgress;
-        testerClass.DisplayAlertMessageEvent += DisplayAlert;
-        testerClass.DisplayErrorMessageEvent += DisplayError;
-        testerClass.DumpMemoryEvent += DumpMemory;
-        testerClass.AskUserQuestionEvent += AskUserQuestion;
-        testerClass.AbortTestsEvent += AbortTesting;
-        testerClass.PauseTestEvent += PauseTest;
-        testerClass.KeepProcessingEvent += KeepProcessing;
-        testerClass.ConnectToTesterEvent += ConnectToTester;
-        testerClass.DisconnectFromTesterEvent += DisconnectFromTester;
-        
-        result = codeExecuter.Execute(assembly, testerClass, "StartTester", parameters);
-
-        if (codeExecuter.CompilerResults.Errors.Count > 0)
+        public override void PageCreated()
         {
-          foreach (System.CodeDom.Compiler.CompilerError error in codeExecuter.CompilerResults.Errors)
-          {
-            projectErrors.Add(new BaseErrorMessage() { Message = error.ErrorText, Description = $"Line: {error.Line}, Error: {error.ErrorNumber}" });
-          }
-
-          return "Errors compiling script.";
+            base.PageCreated();
+            cbGameID.Properties.DataSource = GlobalInfo.GameList;
         }
 
-        if (result != null)
+        public override bool IsModified()
         {
-          return Convert.ToString(result);
+            return project.Modified;
         }
-      }
-      catch (Exception e)
-      {
-        string FInternalError = "";
-        
-        if (codeExecuter == null)
-          return e.ToString();
 
-        if (codeExecuter.CompilerResults != null)
+        public override bool IsEditing(object sender, object p_id)
         {
-          if (codeExecuter.CompilerResults.Errors != null)
-          {
-            foreach (System.CodeDom.Compiler.CompilerError error in codeExecuter.CompilerResults.Errors)
+            if (p_id is string)
             {
-              projectErrors.Add(new BaseErrorMessage() { Message = error.ErrorText, Description = $"Line: {error.Line}, Error: {error.ErrorNumber}"});
-              FInternalError += $"{error.ErrorText}, Line: {error.Line}, Pos: {error.Column}{Environment.NewLine}";
+                if (project.ProjectFilename.ToLower() == p_id.ToString().ToLower())
+                    return true;
+            }
+            return false;
+        }
+
+        public override void PageClosing(Weldetra.DeveloperExpress.Controls.EventArgs.PageClosingEventArg p_pageClosingArgs)
+        {
+            base.PageClosing(p_pageClosingArgs);
+            if (IsModified() && !GlobalInfo.AskUser(this.Name, "CLOSE PROJECT", "The project has changes that were not saved.\r\n\r\nClose it anyway?"))
+            {
+                p_pageClosingArgs.Cancel = true;
+                p_pageClosingArgs.CancelMessage = "The project was not saved";
+            }
+        }
+
+        public override bool AllowMultipleCopies()
+        {
+            return true;
+        }
+
+        public override string GetTabText()
+        {
+            string s = "";
+
+            lblFilename.Text = "";
+            if (project.ProjectFilename != "")
+            {
+                s = project.ProjectName ?? "";
+                lblFilename.Text = project.ProjectFilename;
+            }
+            else if (project.ProjectName != "")
+                s = project.ProjectName + " (**NOT-SAVED**)";
+            else
+                s = "**NEW-PROJECT**";
+            if (project.Modified)
+                s = s + "  *";
+
+            return s;
+        }
+
+        public override void Edit(BaseClass p_objectToEdit, bool p_copy, object p_additionalData)
+        {
+            if (p_objectToEdit != null)
+            {
+                LoadingData = true;
+                project.Assign(p_objectToEdit);
+                dsProject.ResetCurrentItem();
+                project.Modified = false;
+                OnSetTabText();
+
+                SetDisplayTexts();
+
+                gridViewRoms.BestFitColumns();
+                gridViewTests.BestFitColumns();
+                gridViewMemory.BestFitColumns();
+                gridViewWatch.BestFitColumns();
+                LoadingData = false;
+            }
+        }
+
+        public override void Edit(int p_objectID, bool p_copy, object p_additionalData)
+        {
+        }
+
+        public override void EditCurrentRecord(bool p_promptUser)
+        {
+        }
+
+        public override void EditSpecificRecord(bool p_promptUser)
+        {
+        }
+
+        public override bool SaveCurrentRecord()
+        {
+            string sData = "";
+
+            if (project.ProjectFilename == "")
+                return false;
+
+            try
+            {
+                sData = BaseSerializers.JsonSerialize(project);
+
+                File.WriteAllText(project.ProjectFilename, sData);
+                OnDisplayStatus("Saved to: " + project.ProjectFilename);
+                project.Modified = false;
+                EnableOrDisableControls();
+                OnSetTabText();
+            }
+            catch (Exception ex)
+            {
+                OnDisplayError(ex);
+                return false;
+            }
+            return true;
+        }
+
+        public override void HandlePageCommand(object sender, string p_command, object p_data)
+        {
+            string[] sData = null;
+
+            if (p_command == C_MESSAGE_DATACHANGED)
+            {
+                if (p_data != null)
+                {
+                    sData = p_data.ToString().Split(new char[] { ':' });
+                    if (sData.Length > 0)
+                    {
+                        if (sData[0].ToLower() == "dropdowneditclosed")
+                        {
+                            if (reportingChange)
+                            {
+                                reportingChange = false;
+                                return;
+                            }
+
+                            if (btnRunTest.Enabled)
+                                HandleRunInstructions();
+                        }
+                        if (sData[0].ToLower() == "controlchanged")
+                        {
+                            if (reportingChange)
+                            {
+                                reportingChange = false;
+                                cancelRun = true;
+                            }
+                        }
+                    }
+                }
+            }
+        }
+
+        void SetDisplayTexts()
+        {
+            Game game = null;
+
+            if (project.GameID > 0)
+            {
+                game = GlobalInfo.GameList.FindItem("GameID", project.GameID);
+                lblGameData.Text = string.Format("CPU = {0}; Display = {1}; Resolution = {2}; Orientation = {3}", game.CpuType, game.DisplayType, game.Resolution, game.Orientation);
+            }
+        }
+
+        private void EnableOrDisableControls()
+        {
+            btnSaveProject.Enabled = project.Modified;
+            btnEditProject.Enabled = project.ProjectFilename != "";
+            btnDeleteTest.Enabled = gridViewTests.FocusedRowHandle >= 0;
+            btnDisplayTest.Enabled = btnDeleteTest.Enabled;
+
+            if (projectErrors.Count > 0)
+            {
+                layoutControlItem11.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
+                layoutControlItem27.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
+            }
+            else
+            {
+                layoutControlItem11.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
+                layoutControlItem27.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
             }
 
-            return $@"{e.Message}{Environment.NewLine}Debugger Script Compilation:{Environment.NewLine}{FInternalError}";
-          }
+            if (romErrors.Count > 0)
+                layoutRomErrors.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
+            else
+                layoutRomErrors.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
+
+            btnDuplicateRom.Enabled = gridViewRoms.SelectedRowsCount == 1;
+            btnDeleteRom.Enabled = gridViewRoms.SelectedRowsCount > 0;
+            btnEditRom.Enabled = gridViewRoms.SelectedRowsCount == 1;
+            btnSetRomOffset.Enabled = gridViewRoms.SelectedRowsCount > 0;
+
+            btnDuplicateMemory.Enabled = gridViewMemory.SelectedRowsCount == 1;
+            btnRemoveMemory.Enabled = gridViewMemory.SelectedRowsCount > 0;
+            btnUploadMemory.Enabled = gridViewMemory.SelectedRowsCount > 0;
+            btnAddMemory.Enabled = gridViewMemory.SelectedRowsCount > 0;
+            btnDownloadMemory.Enabled = gridViewMemory.SelectedRowsCount > 0;
+
+            btnAddRom.Enabled = true;
+            btnLoadRomList.Enabled = true;
+            btnClearRoms.Enabled = true;
+            btnSaveRomList.Enabled = gridViewRoms.SelectedRowsCount > 0;
+            btnDumpRom.Enabled = gridViewRoms.SelectedRowsCount > 0;
+
+            btnAddMemoryTest.Enabled = true;
+            btnResetMemoryTests.Enabled = true;
+            btnDuplicateMemoryTest.Enabled = gridViewMemoryTests.SelectedRowsCount == 1;
+            btnDeleteMemoryTest.Enabled = gridViewMemoryTests.SelectedRowsCount > 0;
+            btnShowMemoryTest.Enabled = gridViewMemoryTests.SelectedRowsCount > 0;
+
+            btnAddTest.Enabled = true;
+            btnDuplicateTest.Enabled = gridViewTests.SelectedRowsCount == 1;
+            btnDelTest.Enabled = gridViewTests.SelectedRowsCount > 0;
+            btnRunTest.Enabled = gridViewTests.SelectedRowsCount > 0;
+
+            btnAddWatch.Enabled = true;
+            btnDeleteWatch.Enabled = gridViewWatch.SelectedRowsCount > 0;
+            btnRobotScript.Enabled = gridViewWatch.SelectedRowsCount > 0;
+            btnLabelView.Enabled = gridViewWatch.SelectedRowsCount > 0;
+
+            OnSetTabText();
         }
 
-        return e.ToString();
-      }
-
-      return "";
-    }
-
-    #region Debugger Interface Handlers
-
-    private void DisconnectFromTester()
-    {
-      OnSendCommand("DisconnectTester", null);
-    }
-
-    private BaseDebuggerInterface ConnectToTester(string APort, string ABaudRate, string AWatchPort)
-    {
-      OnSendCommand("ConnectTester", new string[] { APort, ABaudRate, AWatchPort});
-      return GlobalInfo.DebuggerInterface;
-    }
-
-    private bool KeepProcessing()
-    {
-      Application.DoEvents();
-
-      return !cancelRun;
-    }
-
-    private bool PauseTest()
-    {
-      pauseRun = true;
-
-      OnDisplayStatus($"Paused Script.");
-
-      while (pauseRun == true)
-      {
-        Application.DoEvents();
-      }
-
-      return !cancelRun;
-    }
-
-    private void AbortTesting()
-    {
-      cancelRun = true;
-      Application.DoEvents();
-    }
-
-    private bool AskUserQuestion(string AQuestion, string AHint)
-    {
-      return GlobalInfo.AskUser(Name, AQuestion, AHint);
-    }
-
-    private void DumpMemory(int AAddress, int ASize, byte[] AData, bool AIsReadMemory)
-    {
-      BaseUserPage page = OnCreateNewPage(typeof(MemoryDumpPage));
-      page.PageActivated();
-      ((MemoryDumpPage)page).DumpMemory(AAddress, ASize, AData, "", AIsReadMemory);
-      OnGotoPage(this);
-    }
-
-    private void DisplayError(int AErrorNumber, string AErrorSource, string AErrorMessage)
-    {
-      OnDisplayError(AErrorNumber, AErrorSource, AErrorMessage);
-    }
-
-    private void DisplayAlert(string AMessage)
-    {
-      OnDisplayAlert(AMessage);
-    }
-
-    private void DisplayProgress(int AProgress, int Max)
-    {
-      OnDisplayProgress(AProgress, Max);
-    }
-
-
-    private void DisplayFile(string AFilename, bool AIsRelativePath)
-    {
-      ProjectReference reference = null;
-      string FilenameDocument = "";
-
-      FilenameDocument = AFilename;
-
-      reference = project.References.FindItem("Name", AFilename);
-      if (reference != null)
-      {
-        FilenameDocument = reference.Filename;
-      }
-      else
-      {
-        if (File.Exists(Path.Combine(GlobalInfo.ApplicationLocalSettings.DocumentPath, AFilename)))
+        private void cbGameID_CustomDisplayText(object sender, DevExpress.XtraEditors.Controls.CustomDisplayTextEventArgs e)
         {
-          FilenameDocument = Path.Combine(GlobalInfo.ApplicationLocalSettings.DocumentPath, AFilename);
+            Game game = null;
+
+            game = (Game)cbGameID.GetSelectedDataRow();
+            if (game == null)
+                return;
+
+            if (game.YearReleased > 0)
+            {
+                e.DisplayText = String.Format("{0} ({1}) {2}", game.GameName, game.YearReleased, game.ManufacturerName);
+            }
+            else
+            {
+                e.DisplayText = game.GameName + " (No Year) " + game.ManufacturerName;
+            }
         }
-      }
 
-      if (AIsRelativePath || FilenameDocument.StartsWith("http://") || FilenameDocument.StartsWith("https://"))
-      {
-        System.Diagnostics.Process.Start(FilenameDocument);
-        return;
-      }
-
-      List<BaseUserPage> FileDisplayPages = OnFindPages(typeof(FileDisplayPage));
-      if (FileDisplayPages != null || FileDisplayPages.Count > 0)
-      {
-        foreach (BaseUserPage page in FileDisplayPages)
+        private void cbGameID_EditValueChanged(object sender, EventArgs e)
         {
-          if (page.IsEditing(this, FilenameDocument))
-          {
-            this.OnGotoPage(page);
-            return;
-          }
+            if (project.Roms.Count == 0 && GlobalInfo.RomList.Count > 0 && project.GameID > 0)
+            {
+                if (GlobalInfo.ApplicationLocalSettings.AutoAddRomsToProject)
+                {
+                    AddRoms();
+                }
+            }
+
+            if (project.MemoryMap.Count == 0 && GlobalInfo.MemoryMap.Count > 0 && project.GameID > 0)
+            {
+                if (GlobalInfo.ApplicationLocalSettings.AutoAddMemoryMapsToProject)
+                {
+                    AddMemoryMaps();
+                }
+            }
+
+            if (project.ProjectName == "")
+            {
+                project.ProjectName = cbGameID.Text;
+            }
+
+            SetDisplayTexts();
         }
-      }
 
-      if (!FilenameDocument.StartsWith("http://") && !File.Exists(FilenameDocument))
-      {
-        OnDisplayStatus(AFilename + @" doesn't exist.");
-        return;
-      }
-
-      BaseUserPage fileDisplayPage = OnCreateNewPage(typeof(FileDisplayPage));
-      ((FileDisplayPage)fileDisplayPage).Filename = FilenameDocument;
-      fileDisplayPage.PageActivated();
-      this.OnGotoPage(this);
-    }
-
-    private void DisplayStatus(string AStatus)
-    {
-      OnDisplayStatus(AStatus);
-    }
-
-    #endregion
-
-    #region Custom Events
-
-    #region ScintillaNET
-
-    private void rtbFinalProgram_CharAdded(object sender, CharAddedEventArgs e)
-    {
-      if (LoadingData)
-        return;
-      
-      int currentPos = rtbFinalProgram.CurrentPosition;
-      int wordStart = rtbFinalProgram.WordStartPosition(currentPos, true);
-      int lenEntered = currentPos - wordStart;
-
-      if (lenEntered > 0)
-      {
-        if (!rtbFinalProgram.AutoCActive)
+        private void AddMemoryMaps()
         {
-          rtbFinalProgram.AutoCShow(lenEntered, "ReadWord " +
-            "Scan_Keyboard " +
-            "ReadPort " +
-            "ReadTarget " +
-            "ReadDeviceICPort " +
-            "ReadDeviceICPortAndConfirm " +
-            "WriteDeviceICPort " +
-            "ConfirmPortBits " +
-            "TestMachineInput " +
-            "ReadMachinePort " +
-            "WriteMachinePort " +
-            "SetPortClockLow " +
-            "SetPortClockHigh " +
-            "PulsePortClock " +
-            "ApplyDvgEamons " +
-            "PulseRomChipEnableLow " +
-            "SetRomControlLatches " +
-            "SetRomControlLatchesAndRead " +
-            "SetRomControlLatchesAndPulseEnableAndRead " +
-            "GetRomControlLatches " +
-            "SetRomEnablesAndRead " +
-            "WriteGenericDevice " +
-            "ReadGenericDevice " +
-            "wait " +
-            "break " +
-            "case " +
-            "continue " +
-            "do " +
-            "else " +
-            "for " +
-            "foreach " +
-            "goto " +
-            "if " +
-            "return " +
-            "switch " +
-            "while " +
-            "byte " +
-            "char " +
-            "sbyte " +
-            "short " +
-            "ushort " +
-            "int " +
-            "uint " +
-            "long " +
-            "ulong " +
-            "float " +
-            "double " +
-            "decimal ");
+            foreach (GameMemoryMap memoryMap in GlobalInfo.MemoryMap)
+            {
+                if (memoryMap.GameID == project.GameID)
+                    project.MemoryMap.Add(memoryMap);
+            }
         }
-      } 
-    }
-    
-    private void btnLibrary_Click(object sender, EventArgs e)
-    {
-      string SelectedScript;
-      SelectLibraryScriptDialog dialog = new SelectLibraryScriptDialog();
 
-      if (dialog.ShowDialog() == DialogResult.Cancel)
-        return;
-
-      SelectedScript = dialog.SelectedScriptName;
-      SelectedScript = SelectedScript.Replace(GlobalInfo.ApplicationLocalSettings.ScriptsPath, "");
-      if (SelectedScript.ToLower().EndsWith(".cs"))
-      {
-        SelectedScript = SelectedScript.Substring(0, SelectedScript.Length - 3);
-      }
-
-      rtbFinalProgram.InsertText(-1, "\r\n//Insert library script: " + SelectedScript + "\r\n");
-      project.Modified = true;
-      EnableOrDisableControls();
-    }
-
-    private void btnInsertFragment_Click(object sender, EventArgs e)
-    {
-      string CodeBlock, BlockName;
-      SelectLibraryScriptDialog dialog = new SelectLibraryScriptDialog();
-
-      if (dialog.ShowDialog() == DialogResult.Cancel)
-        return;
-
-      BlockName = dialog.SelectedScriptName;
-      BlockName = BlockName.Replace(GlobalInfo.ApplicationLocalSettings.ScriptsPath, "");
-      if (BlockName.ToLower().EndsWith(".cs"))
-      {
-        BlockName = BlockName.Substring(1, BlockName.Length - 4);
-      }
-      else
-      {
-        BlockName = BlockName.Substring(1);
-      }
-
-      CodeBlock = CodeEditorHelper.GetLibraryCodeBlock(GlobalInfo.ApplicationLocalSettings.ScriptsPath, BlockName);
-      if (CodeBlock != "")
-      {
-        rtbFinalProgram.InsertText(-1, "\r\n" + CodeBlock + "\r\n");
-        project.Modified = true;
-        EnableOrDisableControls();
-      }
-    }
-
-    #endregion
-
-    private void ProjectPage_Load(object sender, EventArgs e)
-    {
-      if (LoadingData)
-        return;
-      project.Modified = true;
-      EnableOrDisableControls();
-    }
-
-    private void salastPath_ButtonClick(object sender, EventArgs e)
-    {
-      openFileDialog1.Filter = "Information Files (*.szne)|*.szne";
-      openFileDialog1.FileName = "";
-
-      if (openFileDialog1.ShowDialog() == DialogResult.OK)
-      {
-        rtbFinalProgram.InsertText(-1, $@"wait(2000);Scan_Keyboard(""{openFileDialog1.FileName }""); wait(2000);");
-      }
-    }
-
-    private void btnFileReferencePath_ButtonClick(object sender, ButtonPressedEventArgs e)
-    {
-      openFileDialog1.Filter = "Information Files (*.szne)|*.szne";
-      openFileDialog1.FileName = "";
-
-      if (openFileDialog1.ShowDialog() == DialogResult.OK)
-      {
-        ((DevExpress.XtraEditors.ButtonEdit)sender).Text = openFileDialog1.FileName;
-      }
-    }
-
-
-    private void MemoryMap_ValidateRow(object sender, DevExpress.XtraGrid.Views.Base.ValidateRowEventArgs e)
-    {
-      EnableOrDisableControls();
-    }
-
-    private void mmpGameMemoryMap_SingleClick(object sender, EventArgs e)
-    {
-      EnableOrDisableControls();
-    }
-
-    private void mmpGameMemoryMap_Deleted(object sender, DevExpress.Data.RowDeletedEventArgs e)
-    {
-      EnableOrDisableControls();
-    }
-
-    private void gvGameProjectReferences_RowClick(object sender, DevExpress.XtraGrid.Views.Base.RowObjectEventArgs e)
-    {
-      EnableOrDisableControls();
-    }
-
-    private void tlpSpreadsheetMenu_Paint(object sender, EventArgs e)
-    {
-
-    }
-
-    private void btnCompilationErrorsSave_Click(object sender, EventArgs e)
-    {
-      string FileContents = "";
-
-      saveFileDialog1.Filter = "Information Files (*.szne)|*.szne";
-      saveFileDialog1.FileName = string.Format(@"Snippet1_{0}_{1}.cs", project.ProjectName, DateTime.Now);
-      saveFileDialog1.AddExtension = true;
-
-      if (saveFileDialog1.ShowDialog() != DialogResult.OK)
-        return;
-
-      foreach (BaseErrorMessage error in executionLog)
-      {
-        if (FileContents != "")
-          FileContents = FileContents + Environment.NewLine;
-
-        FileContents += $@"{error.DateCreated} - {error.Message} - {error.Description}"; 
-      }
-
-      File.WriteAllText(saveFileDialog1.FileName, FileContents);
-    }
-
-    private void btnCompilationErrorsClear_Click(object sender, EventArgs e)
-    {
-      executionLog.Clear();
-    }
-
-    #endregion
-
-    private void btnCancel_Click(object sender, EventArgs e)
-    {
-      cancelRun = true;
-      pauseRun = false;
-      btnCancelScript.Enabled = false;
-      System.Windows.Forms.Application.DoEvents();
-    }
-
-    private void btnRun_Click(object sender, EventArgs e)
-    {
-      RunScript();
-    }
-
-    private void RunScript()
-    { 
-      BaseUserPage page;
-      GameRom result = null;
-      int[] selectedRows = null;
-      
-      selectedRows = gridViewRoms.GetSelectedRows();
-      if (selectedRows.Length == 0)
-        return;
-
-      if (selectedRows.Length > 5)
-      {
-        if (!GlobalInfo.AskUser(Name, "You are about to dump more than 5 pages.", "Are you sure?") == true)
-          return;
-      }
-
-      foreach (int row in selectedRows)
-      {
-        result = (GameRom)gridViewRoms.GetRow(row);
-
-        page = OnCreateNewPage(typeof(MemoryDumpPage));
-        page.PageActivated();
-        ((MemoryDumpPage)page).DumpMemory(result.StartAddress, result.RomSize, null, result.Notes, false);
-      }
-
-      OnDisplayStatus("Complete.");
-
-      this.OnGotoPage(this);
-    }
-
-    private void mmpGameMemoryMap_DoubleClick(object sender, EventArgs e)
-    {
-      GoToMemoryDumpPage();
-    }
-
-    private void GoToMemoryDumpPage()
-    {
-      BaseUserPage page;
-      GameMemoryMapCollection results = new GameMemoryMapCollection();
-      GameMemoryMap map = null;
-      List<long> AddressesViewed = new List<long>();
-      int[] selectedRows = null;
-
-      selectedRows = gridViewMemory.GetSelectedRows();
-      if (selectedRows.Length == 0)
-        return;
-
-      foreach (int row in selectedRows)
-      {
-        map = (GameMemoryMap)gridViewMemory.GetRow(row);
-        results.Add(map);
-      }
-
-      foreach (GameMemoryMap result in results)
-      {
-        if (AddressesViewed.Contains(result.StartAddress))
-          continue;
-
-        AddressesViewed.Add(result.StartAddress);
-
-        page = OnCreateNewPage(typeof(MemoryDumpPage));
-        page.PageActivated();
-        ((MemoryDumpPage)page).DumpMemory((int)result.StartAddress, (int)result.AddressLength, null, result.Description, false);
-      }
-
-      this.OnGotoPage(this);
-    }
-
-    private void btnGoToMemoryDumpPage_Click(object sender, EventArgs e)
-    {
-      GoToMemoryDumpPage();
-    }
-
-    private void btnRunScript_Click(object sender, EventArgs e)
-    {
-      RunScript();
-    }
-
-    private void btnOpenFile_Click(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
-    {
-      ProjectReference reference = null;
-
-      if (!gridViewReferences.IsDataRow(gridViewReferences.FocusedRowHandle))
-        return;
-
-      reference = (ProjectReference)gridViewReferences.GetRow(gridViewReferences.FocusedRowHandle);
-      if (reference == null)
-        return;
-
-      DisplayFile(reference.Filename, (GlobalInfo.ApplicationLocalSettings.ProjectReferencesViewer == ApplicationLocalSettings.ProjectReferenceViewers.OperatingSystem));
-    }
-
-    private void btnClearGameMemoryInformation_Click(object sender, EventArgs e)
-    {
-      if (GlobalInfo.AskUser(Name, "Clear Game Memory Information?", "Are you sure?") == false)
-        return;
-
-      project.Roms.Clear();
-      UpdateMemoryRomsGrid();
-    }
-
-    private void ClearMemoryMap_Click(object sender, EventArgs e)
-    {
-      if (GlobalInfo.AskUser(Name, "Clear Memory Maps?", "Are you sure?") == false)
-        return;
-
-      project.MemoryMap.Clear();
-      UpdateMemoryMapGrid();
-    }
-
-    private void ViewProjectReference_Click(object sender, EventArgs e)
-    {
-      int[] selectedRows = null;
-
-      selectedRows = gridViewReferences.GetSelectedRows();
-      if (selectedRows.Length == 0)
-        return;
-
-      foreach (int row in selectedRows)
-      {
-        ProjectReference Reference = (ProjectReference)gridViewReferences.GetRow(row);
-        if (Reference == null)
-          continue;
-
-        DisplayFile(Reference.Filename, (GlobalInfo.ApplicationLocalSettings.ProjectReferencesViewer == ApplicationLocalSettings.ProjectReferenceViewers.OperatingSystem));
-      }
-    }
-
-    private void gcGameProjectReferences_DragDrop(object sender, DragEventArgs e)
-    {
-      ProjectReference Reference = null;
-
-      if (e.Data != null)
-      {
-        string[] fileList = (string[])e.Data.GetData(DataFormats.FileDrop);
-        if (fileList != null)
+        private void AddRoms()
         {
-          foreach (string file in fileList)
-          {
-            Reference = new ProjectReference();
-            Reference.Title = Path.GetFileNameWithoutExtension(file);
-            Reference.Filename = file;
-            project.References.Add(Reference);
-          }
+            foreach (GameRom romToCheck in GlobalInfo.RomList)
+            {
+                if (romToCheck.GameID == project.GameID)
+                    project.Roms.Add(romToCheck);
+            }
         }
-      }
+
+        private void btnSaveProject_Click(object sender, EventArgs e)
+        {
+            SaveProject();
+        }
+
+        private void SaveProject()
+        {
+            if (project.ProjectFilename == "")
+            {
+                if (GlobalInfo.ApplicationLocalSettings.DefaultProjectPath != "")
+                    saveFileDialog1.InitialDirectory = GlobalInfo.ApplicationLocalSettings.DefaultProjectPath;
+
+                saveFileDialog1.Filter = "Project Files (*.project.json)|*.project.json";
+                saveFileDialog1.FileName = project.ProjectName + ".project.json";
+                saveFileDialog1.AddExtension = true;
+                if (saveFileDialog1.ShowDialog() == DialogResult.OK)
+                {
+                    project.ProjectFilename = saveFileDialog1.FileName;
+                }
+                else
+                {
+                    return;
+                }
+
+            }
+            SaveCurrentRecord();
+        }
+
+        private void btnEditProject_Click(object sender, EventArgs e)
+        {
+            if (GlobalInfo.ApplicationLocalSettings.DefaultProjectPath != "")
+                saveFileDialog1.InitialDirectory = GlobalInfo.ApplicationLocalSettings.DefaultProjectPath;
+
+            saveFileDialog1.Filter = "Project Files (*.project.json)|*.project.json";
+            saveFileDialog1.FileName = project.ProjectName + ".project.json";
+            saveFileDialog1.AddExtension = true;
+            if (saveFileDialog1.ShowDialog() == DialogResult.OK)
+            {
+                project.ProjectFilename = saveFileDialog1.FileName;
+                SaveCurrentRecord();
+            }
+        }
+
+        private void project_ModifiedChanged(object sender, EventArgs e)
+        {
+            EnableOrDisableControls();
+            OnSetTabText();
+        }
+
+        private ProjectTest GetCurrentTest()
+        {
+            ProjectTest projectTest = null;
+
+            if (!gridViewTests.IsDataRow(gridViewTests.FocusedRowHandle))
+                return null;
+
+            projectTest = (ProjectTest)gridViewTests.GetRow(gridViewTests.FocusedRowHandle);
+            if (projectTest == null)
+                return null;
+
+            return projectTest;
+        }
+
+        private void btnDuplicateTest_Click(object sender, EventArgs e)
+        {
+            string sName = "";
+
+            sName = InputBox.Show("Please enter a name for the copy:", "");
+
+            if (sName == "")
+                return;
+
+            ProjectTest newProjectTest = new ProjectTest();
+
+            newProjectTest.TestName = sName;
+            newProjectTest.SortOrder = project.Tests.Count + 1;
+            project.Tests.Add(newProjectTest);
+
+            if (File.Exists(Path.Combine(GlobalInfo.ApplicationLocalSettings.ScriptsPath, "InitialScript.py")))
+            {
+                newProjectTest.SourceCode = File.ReadAllText(Path.Combine(GlobalInfo.ApplicationLocalSettings.ScriptsPath, "InitialScript.py"));
+            }
+        }
+
+        private void btnDuplicateTest_Click_1(object sender, EventArgs e)
+        {
+            ProjectTest projectTest = GetCurrentTest();
+
+            if (projectTest == null)
+                return;
+
+            project.Tests.Add(new ProjectTest() { TestName = projectTest.TestName, SourceCode = projectTest.SourceCode, SortOrder = project.Tests.Count + 1 });
+        }
+
+        private void btnDisplayTest_Click(object sender, EventArgs e)
+        {
+            HandleRunInstructions();
+        }
+
+        private void HandleRunInstructions()
+        {
+            ProjectTest projectTest = null;
+            ProjectTestCollection projectTests = new ProjectTestCollection();
+
+            string sError = "";
+            string sTitle = "";
+            string sMsg = "";
+
+            int[] rowHandles;
+            int nRow = 0;
+
+            rowHandles = gridViewTests.GetSelectedRows();
+            foreach (int rowHandle in rowHandles)
+            {
+                if (gridViewTests.IsDataRow(rowHandle))
+                    nRow++;
+            }
+
+            if (nRow == 0)
+                return;
+
+            if (nRow == 1)
+            {
+                projectTest = (ProjectTest)gridViewTests.GetRow(rowHandles[0]);
+                sTitle = "RUN TEST";
+                sMsg = string.Format("You are going to run project script: {0}\r\n\r\nContinue", projectTest.TestName);
+            }
+            else
+            {
+                sTitle = "RUN TEST";
+                sMsg = string.Format("You are going to run {0} project scripts.\r\n\r\nContinue", nRow);
+            }
+
+            if (GlobalInfo.ApplicationLocalSettings.ConfirmRunningScripts)
+            {
+                if (!GlobalInfo.AskUser(this.Name, sTitle, sMsg))
+                    return;
+            }
+
+            foreach (int rowHandle in rowHandles)
+            {
+                if (gridViewTests.IsDataRow(rowHandle))
+                {
+                    projectTest = (ProjectTest)gridViewTests.GetRow(rowHandle);
+                    if (projectTest != null)
+                        projectTests.Add(projectTest);
+                }
+            }
+
+            btnRunTest.Enabled = false;
+            btnAddTest.Enabled = false;
+            btnDuplicateTest.Enabled = false;
+            btnDelTest.Enabled = false;
+            btnSaveProject.Enabled = false;
+            btnEditProject.Enabled = false;
+            btnDisplayTest.Enabled = false;
+            btnUploadTests.Enabled = false;
+            btnDeleteTest.Enabled = false;
+            btnDisplayTest.Enabled = false;
+            btnDuplicateWatchpoints.Enabled = false;
+            btnRemoveWatchpoints.Enabled = false;
+            btnUploadWatchpoints.Enabled = false;
+            btnSaveProject.Enabled = false;
+            btnEditProject.Enabled = false;
+
+            btnCancelScript.Enabled = true;
+            cancelRun = false;
+            reportingChange = false;
+
+            nRow = 0;
+            foreach (ProjectTest testToRun in projectTests)
+            {
+                nRow++;
+                this.OnDisplayStatus("Executing script: " + testToRun.TestName);
+                OnDisplayProgress(nRow, rowHandles.Length);
+                sError = RunCodeAsync(testToRun.SourceCode, false);
+                testToRun.DateLastRun = DateTime.Now;
+
+                if (sError != "")
+                {
+                    testToRun.Status = "ERROR";
+                    testToRun.StatusDetails = sError;
+                    GlobalInfo.LogAction(this.Name, "Error when executing test [name=" + testToRun.TestName + "], details=" + sError);
+                    GlobalInfo.DisplayError(this.Name, -1, sError);
+                }
+                else
+                {
+                    testToRun.Status = "Success";
+                    testToRun.StatusDetails = "";
+                }
+
+                if (cancelRun)
+                {
+                    OnDisplayAlert("Cancelled");
+                    break;
+                }
+            }
+
+            btnUploadTests.Enabled = true;
+            btnDeleteTest.Enabled = true;
+            btnDisplayTest.Enabled = true;
+            btnDuplicateWatchpoints.Enabled = true;
+            btnRemoveWatchpoints.Enabled = true;
+            btnUploadWatchpoints.Enabled = true;
+            btnSaveProject.Enabled = true;
+            btnEditProject.Enabled = false;
+            btnCancelScript.Enabled = false;
+
+            OnDisplayStatus("Project saved to ");
+            OnDisplayProgress(0, 0);
+            EnableOrDisableControls();
+        }
+
+        private void btnDelTest_Click(object sender, EventArgs e)
+        {
+            HandleDeleteTest();
+        }
+
+        private void HandleDeleteTest()
+        {
+            ProjectTest projectTest = null;
+            BaseErrorMessageCollection errors = new BaseErrorMessageCollection();
+            ErrorDisplayDialog errorDialog = null;
+            ProjectTestCollection projectTests = new ProjectTestCollection();
+
+            string sTitle = "";
+            string sMsg = "";
+
+            int[] rowHandles;
+            int nRow = 0;
+            int nSkip = 0;
+            int nRun = 0;
+            int nNotExecuted = 0;
+
+            rowHandles = gridViewTests.GetSelectedRows();
+
+            foreach (int rowHandle in rowHandles)
+            {
+                if (gridViewTests.IsDataRow(rowHandle))
+                    nRow++;
+            }
+
+            if (nRow == 0)
+                return;
+
+            if (nRow == 1)
+            {
+                projectTest = (ProjectTest)gridViewTests.GetRow(rowHandles[0]);
+                sTitle = "DELETE TEST";
+                sMsg = string.Format("You are going to delete the project script: {0}\r\n\r\nDo you want to continue?", projectTest.TestName);
+            }
+            else
+            {
+                sTitle = "DELETE TEST";
+                sMsg = string.Format("You are going to delete {0} project scripts.\r\n\r\nDo you want to continue?", nRow);
+            }
+
+            if (!GlobalInfo.AskUser(this.Name, sTitle, sMsg))
+                return;
+
+            nRow = 0;
+            foreach (int rowHandle in rowHandles)
+            {
+                nRow++;
+                if (gridViewTests.IsDataRow(rowHandle))
+                {
+                    projectTest = (ProjectTest)gridViewTests.GetRow(rowHandle);
+                    if (projectTest != null)
+                    {
+                        OnDisplayStatus("Running script: " + projectTest.TestName);
+                        OnDisplayProgress(nRow, rowHandles.Length);
+                        projectTests.Add(projectTest);
+                        nRun++;
+                    }
+                }
+                else
+                {
+                    nSkip++;
+                }
+            }
+
+            if (errors.Count > 0)
+            {
+                errorDialog = new ErrorDisplayDialog();
+                errorDialog.ShowColumns(true, true, true, false);
+                errorDialog.ErrorList = errors;
+                errorDialog.ShowDialog();
+            }
+
+            foreach (ProjectTest testToDelete in projectTests)
+            {
+                project.Tests.Remove(testToDelete);
+            }
+
+            OnDisplayProgress(0, 0);
+            OnDisplayStatus("");
+            OnLogAction(string.Format("{0} records were skipped when deleting;  {1} records were deleted; {2} records were not executed.", nSkip, nRun, nNotExecuted));
+        }
+
     }
-
-    private void gcGameProjectReferences_DragEnter(object sender, DragEventArgs e)
-    {
-      e.Effect = DragDropEffects.All;
-    }
-
-    private void UpdateMemoryRomsGrid()
-    {
-      gridControlRoms.Refresh();
-      EnableOrDisableControls();
-    }
-
-    private void UpdateMemoryMapGrid()
-    {
-      gridControlMemory.Refresh();
-      EnableOrDisableControls();
-    }
-
-    private void btnAddNewRow_Click(object sender, EventArgs e)
-    {
-      project.MemoryTests.Add(new GameMemoryTest { GameID = project.GameID});
-      EnableOrDisableControls();
-    }
-
-    private void btnDuplicateRow_Click(object sender, EventArgs e)
-    {
-      GameMemoryTest Result = null;
-      GameMemoryTest ResultNew = new GameMemoryTest();
-
-      if (!gridViewMemoryTests.IsDataRow(gridViewMemoryTests.FocusedRowHandle))
-        return;
-
-      Result = (GameMemoryTest)gridViewMemoryTests.GetRow(gridViewMemoryTests.FocusedRowHandle);
-      if (Result == null)
-        return;
-
-      ResultNew.Assign(Result);
-      project.MemoryTests.Add(ResultNew);
-      EnableOrDisableControls();
-    }
-  }
 }
