@@ -191,7 +191,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
 			// 
 			// simpleButton2
 			// 
-			this.simpleButton2.Click += new System.EventHandler(this.SaveButtonBinary_Clicked);
+			this.simpleButton2.Click += new System.EventHandler(this.SaveButtonJson_Clicked);
 			this.simpleButton2.Location = new System.Drawing.Point(702, 2);
 			this.simpleButton2.Name = "simpleButton2";
 			this.simpleButton2.Size = new System.Drawing.Size(96, 22);
@@ -210,7 +210,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
 			// 
 			// simpleButton3
 			// 
-			this.simpleButton3.Click += new System.EventHandler(this.SaveButtonJson_Clicked);
+			this.simpleButton3.Click += new System.EventHandler(this.SaveButtonBinary_Clicked);
 			this.simpleButton3.Location = new System.Drawing.Point(802, 2);
 			this.simpleButton3.Name = "simpleButton3";
 			this.simpleButton3.Size = new System.Drawing.Size(96, 22);

@@ -709,7 +709,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
 		/// </summary>
 		/// <param name="sender">The sender.</param>
 		/// <param name="e">The <see cref="System.EventArgs" /> instance containing the event data.</param>
-		private void SaveButtonBinary_Clicked(object sender, System.EventArgs e)
+		private void SaveButtonJson_Clicked(object sender, System.EventArgs e)
 		{
 			saveFileDialog.InitialDirectory = GlobalInfo.ApplicationLocalSettings.MemoryDumpPath;
             if (comboSavedDumps.Text.Trim() == "")
@@ -732,7 +732,7 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
 		/// </summary>
 		/// <param name="sender">The sender.</param>
 		/// <param name="e">The <see cref="System.EventArgs" /> instance containing the event data.</param>
-		private void SaveButtonJson_Clicked(object sender, System.EventArgs e)
+		private void SaveButtonBinary_Clicked(object sender, System.EventArgs e)
 		{
 			saveFileDialog.InitialDirectory = GlobalInfo.ApplicationLocalSettings.MemoryDumpPath;
 			saveFileDialog.FileName = string.Format("{0:X8}-{1:X8}.txt", m_memoryDump.StartingAddress, m_memoryDump.EndingAddress);
