@@ -145,10 +145,7 @@ namespace LorraTro.ArcadePcbDebugger.BusinessObjects
             else
             {
                 this._dumpDetails = new MemoryDumpLineCollection();
-                foreach (MemoryDumpLine line in sourceDetails)
-                {
-                    this._dumpDetails.Add(line);
-                }
+                this._dumpDetails.Assign(sourceDetails, false, true);
             }
             this._startingAddress = ((MemoryDump)p_item).StartingAddress;
             this._length = ((MemoryDump)p_item).Length;
