@@ -32,14 +32,17 @@ namespace Weldetra.Framework
         /// </summary>
         public static void DisposeAllDALThreads()
         {
-            for (int i = ThreadedResults.Count - 1; i >= 0; i--)
+            lock (m_threadedResults)
             {
-                Weldetra.Framework.BaseObjects.BaseThreadedResult q = ThreadedResults[i];
-                if (q != null)
+                for (int i = ThreadedResults.Count - 1; i >= 0; i--)
                 {
-                    q.Dispose();
+                    Weldetra.Framework.BaseObjects.BaseThreadedResult q = ThreadedResults[i];
+                    if (q != null)
+                    {
+                        q.Dispose();
+                    }
+                    ThreadedResults.RemoveAt(i);
                 }
-                ThreadedResults.RemoveAt(i);
             }
         }
         private static void ThreadMonitorTimer_Elapsed(object sender, ElapsedEventArgs e)
@@ -47,18 +50,21 @@ namespace Weldetra.Framework
             m_threadMonitorTimer.Enabled = false;
             try
             {
-                if(m_threadedResults.Count == 0) {
-                    return;
-                }
+                lock (m_threadedResults)
+                {
+                    if(m_threadedResults.Count == 0) {
+                        return;
+                    }
 
-                for(int i = m_threadedResults.Count - 1; i >= 0; i--) {
-                    var tr = m_threadedResults[i];
-                    if(tr.Thread.IsAlive == false) {
-                        tr.Completed(); 
-                        if(m_threadedResults.Contains(tr)) {
-                            m_threadedResults.Remove(tr);
+                    for(int i = m_threadedResults.Count - 1; i >= 0; i--) {
+                        var tr = m_threadedResults[i];
+                        if(tr.Thread.IsAlive == false) {
+                            tr.Completed(); 
+                            if(m_threadedResults.Contains(tr)) {
+                                m_threadedResults.Remove(tr);
+                            }
+                            tr.Dispose();
                         }
-                        tr.Dispose();
                     }
                 }
             }

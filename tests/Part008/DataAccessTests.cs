@@ -40,6 +40,10 @@ namespace ArcadePcbDebugger.Tests.Part008
             Assert.Equal("([g].[GameName] LIKE @1 + '%') AND ([Year] >= @2) AND (CPU_3) AND (([g].[Manufacturer] LIKE '%' + @4 + '%') OR ([g].[Publisher] LIKE '%' + @5 + '%'))",
                 numbered.GenerateWhereClause(false));
             Assert.StartsWith("([g].[GameName] LIKE @Name + '%') AND ([Year] >= @Years) AND (CPU_1)", named.GenerateWhereClause(true));
+
+            Assert.Equal("((Year = 1985) OR (Year >= 1990) )", new BaseWhereClauseField("Years", "Year", "int", "", SearchTypes.Range).BuildFilterString("1985,1990+"));
+            Assert.Equal("", new BaseWhereClauseField("Year", "Year", "int", "", SearchTypes.ExactMatch).BuildFilterString(""));
+            Assert.Equal("", new BaseWhereClauseField("Made", "MadeOn", "datetime", "", SearchTypes.ExactMatch).BuildFilterString(""));
         }
 
         [Fact]

@@ -46,6 +46,10 @@ namespace ArcadePcbDebugger.Tests.Part008
             BaseResult failed = processor.ProcessTemplate("{=Missing=}{+X+}{=/Missing=}", GameData());
             Assert.Equal(BaseResult.ResultTypes.Error, failed.ResultType);
             Assert.Single(processor.Errors);
+
+            DataSet noGame = GameData();
+            noGame.Tables[0].Rows.Clear();
+            Assert.Equal("Game: ", new TemplateProcessor().ProcessTemplate("Game: {:Name:}", noGame).Data);
         }
 
         [Fact]
@@ -85,6 +89,11 @@ namespace ArcadePcbDebugger.Tests.Part008
             side.IncludePropertyList.Add("ItemText");
             side.CreateTableInfo(false);
             Assert.Equal(new object[] { "Pacman", "Qix" }, side.Rows[0].ItemArray);
+
+            var nested = new ObjectToDataTable { Objects = new List<object> { new { Name = "Pacman", Cpu = new { Chip = "Z80", Clock = new { Mhz = 3 } } } } };
+            nested.AdditionalProperties.AddRange(new[] { "Cpu", "Clock" });
+            nested.CreateTableInfo(false);
+            Assert.Equal(new object[] { "Z80", 3 }, new[] { nested.Rows[0]["Cpu_Chip"], nested.Rows[0]["Cpu.Clock_Mhz"] });
 
             Assert.Equal("Insert coin", DataCleaner.RemoveHTML("<p class=\"x\">Insert <b>coin</b></p>"));
         }

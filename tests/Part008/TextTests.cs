@@ -19,6 +19,9 @@ namespace ArcadePcbDebugger.Tests.Part008
             Assert.Equal("Old McDonald Had A Rom", Formatter.ProperCase("OLD MCDONALD had a ROM", corrections));
             corrections.Add(new AutoCorrection(@"\s+Jr$"));
             Assert.Equal("Old McDonald", Formatter.ProperCase("OLD MCDONALD JR", corrections));
+            corrections.Add(new AutoCorrection("A.I", "AI"));
+            corrections.Add(new AutoCorrection("C++", "C Plus Plus"));
+            Assert.Equal("Ari Game", Formatter.ProperCase("ARI GAME", corrections));
 
             Assert.Equal("(800)555-1234", "1-800-555-1234".Formatted(StringExtensionMethods.FormatTypes.PhoneNumber));
             Assert.Equal("12345-6789", "123456789".Formatted(StringExtensionMethods.FormatTypes.ZipCode));

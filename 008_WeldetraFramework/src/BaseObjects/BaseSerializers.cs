@@ -110,9 +110,9 @@ namespace Weldetra.Framework.BaseObjects
                 {
                     XmlSerializer t_xmlSerializer = new XmlSerializer(p_object.GetType());
                     t_xmlSerializer.Serialize(t_xmlWriter, p_object);
-                    t_return = t_stringWriter.ToString();
                     t_xmlWriter.Close();
                 }
+                t_return = t_stringWriter.ToString();
 
                 t_stringWriter.Close();
             }

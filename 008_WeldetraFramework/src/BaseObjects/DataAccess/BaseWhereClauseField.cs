@@ -522,7 +522,7 @@ namespace Weldetra.Framework.BaseObjects.DataAccess
                     throw new BaseException(string.Format("Cannot search {0} because it has a data type of {1}", m_fieldName, m_fieldType));
 
                 case ("bit"):
-                    if (object.Equals(p_fieldValue, EmptyValue) && ExcludeIfEmpty == true)
+                    if ((object.Equals(p_fieldValue, EmptyValue) || p_fieldValue == "") && ExcludeIfEmpty == true)
                         return "";
 
                     switch (SearchType)
@@ -552,7 +552,7 @@ namespace Weldetra.Framework.BaseObjects.DataAccess
                 case ("datetime"):
                 case ("date"):
                 case ("shordatetime"):
-                    if ((object.Equals(p_fieldValue, EmptyValue) || DateTime.Compare(DateTime.Parse(p_fieldValue), DateTime.MinValue) == 0) && ExcludeIfEmpty == true) 
+                    if ((object.Equals(p_fieldValue, EmptyValue) || p_fieldValue == "" || DateTime.Compare(DateTime.Parse(p_fieldValue), DateTime.MinValue) == 0) && ExcludeIfEmpty == true) 
                         return "";
                     
                     switch (SearchType)
@@ -589,7 +589,7 @@ namespace Weldetra.Framework.BaseObjects.DataAccess
                 case ("numeric"):
                 case ("real"):
                 case ("smallmoney"):
-                    if (object.Equals(p_fieldValue, EmptyValue) && ExcludeIfEmpty == true)
+                    if ((object.Equals(p_fieldValue, EmptyValue) || p_fieldValue == "") && ExcludeIfEmpty == true)
                         return "";
 
                     switch (SearchType)
@@ -820,6 +820,7 @@ namespace Weldetra.Framework.BaseObjects.DataAccess
             bool l_firstValue = true;
             int l_rangeBeginValue = 0;
             SortedList l_valueList = new SortedList();
+            List<string> l_orMoreValues = new List<string>();
 
             // Split the values out
             l_values = p_values.Split(',');
@@ -834,6 +835,11 @@ namespace Weldetra.Framework.BaseObjects.DataAccess
                     if (!l_valueList.ContainsKey(int.Parse(l_currentValue.Trim())))
                         l_valueList.Add(int.Parse(l_currentValue.Trim()), l_currentValue);
 
+                }
+                else if (l_currentValue.Contains("+"))
+                {
+                    // An 'or more' value is kept as it is.
+                    l_orMoreValues.Add(l_currentValue.Trim());
                 }
                 else
                 {
@@ -932,7 +938,10 @@ namespace Weldetra.Framework.BaseObjects.DataAccess
                 }
             }
 
-            return l_opitimzedValues;
+            if (l_opitimzedValues != "")
+                l_orMoreValues.Insert(0, l_opitimzedValues);
+
+            return string.Join(",", l_orMoreValues);
 
         }
 

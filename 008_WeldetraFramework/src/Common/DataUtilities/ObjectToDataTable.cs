@@ -146,8 +146,12 @@ namespace Weldetra.Framework.Common.DataUtilities
                 }
                 else
                 {
-                    pi = theObject.GetType().GetProperty(ci.ChildPropertyName, flags);
-                    obj = pi.GetValue(theObject, null);
+                    obj = theObject;
+                    foreach (string childName in ci.ChildPropertyName.Split('.'))
+                    {
+                        pi = obj.GetType().GetProperty(childName, flags);
+                        obj = pi.GetValue(obj, null);
+                    }
                     if (obj == null)
                     {
                         dr[ci.ColumnName] = DBNull.Value;
@@ -234,7 +238,7 @@ namespace Weldetra.Framework.Common.DataUtilities
             {
                 obj = pi.GetValue(p_object, null);
                 if (obj != null)
-                    CreateTableStructure(p_parentObject, obj, pi.Name, true, ref p_props);
+                    CreateTableStructure(p_parentObject, obj, p_isChildObject ? p_prefixFieldName + "." + pi.Name : pi.Name, true, ref p_props);
             }
 
             //Check for correct data type      

@@ -198,7 +198,7 @@ namespace Weldetra.Framework.Common.Formatting
                     }
                     else
                     {
-                        l_searchString = string.Format(@"\b({0})\b", @corr.SearchText);
+                        l_searchString = string.Format(@"\b({0})\b", Regex.Escape(corr.SearchText));
                     }
                     l_Result = Regex.Replace(l_Result, l_searchString, corr.ReplacementText, RegexOptions.IgnoreCase);
                 }

@@ -393,7 +393,7 @@ namespace Weldetra.Framework.Common.TemplateProcessing
         protected string ProcessTemplate(string p_startCode, string p_endCode,
             Match p_code, string p_template, DataSet p_data)
         {
-            DataRow drFacts = p_data.Tables[0].Rows[0];
+            DataRow drFacts = p_data.Tables[0].Rows.Count > 0 ? p_data.Tables[0].Rows[0] : null;
 
             string sDataValue, sDisplayMask, sColumnName;
             object oDataValue;
