@@ -165,8 +165,11 @@ namespace ArcadePcbDebugger.Tests.Part003
                 Assert.Equal(Rom(0x20, 16), Shown(page));
                 Assert.Equal(1, MainWindow.Get<GridView>(page, "gridViewDump").RowCount);
                 Assert.Equal("ROM, second line", Text(page, "memoEditNotes"));
-                Assert.Equal("00000020", Text(page, "textStartAddress"));
+                Assert.Equal("0x00000020", Text(page, "textStartAddress"));
                 Assert.Equal("Memory Dump (00000020-0000002f)", page.GetTabText());
+
+                Dump(page, Text(page, "textStartAddress").Replace("20", "30"), Text(page, "textLength"));
+                Assert.Equal(Rom(0x30, 16), Shown(page));
             }
         }
 

@@ -445,8 +445,8 @@ namespace LorraTro.ArcadePcbDebugger.GUI.UserPages
 		private void LoadPageValues()
 		{
 			LoadingData = true;
-			textStartAddress.Text = m_memoryDump.StartingAddress.ToString("x8").ToUpper();
-			textLength.Text = m_memoryDump.Length.ToString("x8").ToUpper();
+			textStartAddress.Text = "0x" + m_memoryDump.StartingAddress.ToString("x8").ToUpper();
+			textLength.Text = "0x" + m_memoryDump.Length.ToString("x8").ToUpper();
 			LoadingData = false;
 		}
 		/// <summary>
