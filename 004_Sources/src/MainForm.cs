@@ -2456,6 +2456,9 @@ namespace LorraTro.ArcadePcbDebugger {
 
       while (fPause) {
         System.Windows.Forms.Application.DoEvents();
+        //the script goes on when the user answers yes, and stops otherwise
+        fAbort = !GlobalInfo.AskUser(Name, "The process has been paused. Continue it?", "Process Paused");
+        fPause = false;
       }
 
       return !fAbort;

@@ -144,16 +144,23 @@ public class TesterClass : BaseTesterClass
             if (!KeepProcessingTests())
                 DisplayStatusMessage(""Aborted"");
 "));
-            // A paused script waits until fPause is cleared, which nothing in the main window does: the test resumes it.
+            // A paused script goes on when the user says so; should no question come within a second, the test resumes it so that the run ends.
             System.Windows.Forms.Timer resume = new System.Windows.Forms.Timer { Interval = 20 };
-            resume.Tick += (s, e) => { if (ScriptWindow.Status(fForm).StartsWith("Process has been paused")) ScriptWindow.SetField(fForm, "fPause", false); };
+            int pausedTicks = 0;
+            resume.Tick += (s, e) =>
+            {
+                pausedTicks = ScriptWindow.Status(fForm).StartsWith("Process has been paused") ? pausedTicks + 1 : 0;
+                if (pausedTicks == 50)
+                    ScriptWindow.SetField(fForm, "fPause", false);
+            };
             resume.Start();
 
             for (int run = 0; run < 2; run++)
             {
-                using (DialogAnswerer answerer = OpenScript(script, form => form.Text == "Board check" ? DialogResult.Yes : DialogResult.OK))
+                using (DialogAnswerer answerer = OpenScript(script, form => form.Text == "Board check" ? DialogResult.Yes
+                    : form.Text == "Process Paused" ? (run == 0 ? DialogResult.Yes : DialogResult.No) : DialogResult.OK))
                 {
-                    Assert.Equal(new[] { "Select Library Script", "Is the board powered?", "Checked by the script" }, answerer.Shown);
+                    Assert.Equal(new[] { "Select Library Script", "Is the board powered?", "Checked by the script", "The process has been paused. Continue it?" }, answerer.Shown);
                 }
             }
             resume.Dispose();
